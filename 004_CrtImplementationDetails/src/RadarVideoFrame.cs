@@ -1,0 +1,64 @@
+using System;
+using System.Runtime.InteropServices;
+using bradezo.nw10;
+
+/// <summary>
+/// Holds the decoded category 240 record for a video frame and reports whether it carries the items
+/// its frame type requires.
+/// </summary>
+class RadarVideoFrame : IDisposable
+{
+	public unsafe RadarVideo_record* m_sRadarVideoRecord;
+	public unsafe RainVideo_record* m_sRainVideoRecord;
+	private DecodeFrameType m_FrameType;
+	private unsafe ASTERIXRecord240* m_rec240;
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	private unsafe bool checkItemCat240()
+	{
+		bool result = false;
+		// Types 21, 24 and 25 pass with no item check, so m_rec240 is not read for them.
+		if (m_FrameType == (DecodeFrameType)21 || m_FrameType == (DecodeFrameType)24 || m_FrameType == (DecodeFrameType)25)
+		{
+			result = true;
+		}
+		else if (m_FrameType == (DecodeFrameType)22)
+		{
+			// Type 22 is accepted only when all seven of these items are present; any one missing
+			// rejects the frame.
+			if ((IntPtr)Module1.eff(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efe(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efg(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efj(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efk(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efl(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efm(m_rec240) != IntPtr.Zero)
+			{
+				result = true;
+			}
+		}
+		else if (m_FrameType == (DecodeFrameType)23 && (IntPtr)Module1.eff(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efe(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efg(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efj(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efk(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efl(m_rec240) != IntPtr.Zero && (IntPtr)Module1.efn(m_rec240) != IntPtr.Zero)
+		{
+			result = true;
+		}
+		return result;
+	}
+
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+	{
+		if (t)
+		{
+			unsafe
+			{
+				checked
+				{
+					// Only clears the pointers; the records they point to are not freed here.
+					this.m_sRadarVideoRecord = null;
+					this.m_sRainVideoRecord = null;
+					this.m_FrameType = 0;
+					this.m_rec240 = null;
+				}
+			}
+		}
+	}
+
+	public void Dispose()
+	{
+		Dispose(t: true);
+		GC.SuppressFinalize(this);
+	}
+}

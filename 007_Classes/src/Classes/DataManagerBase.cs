@@ -1,0 +1,5 @@
+namespace Classes {
+    public class DataManagerBase {
+      
+    }
+}

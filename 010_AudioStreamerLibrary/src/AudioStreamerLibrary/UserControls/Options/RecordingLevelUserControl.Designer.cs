@@ -1,0 +1,124 @@
+namespace AudioStreamerLibrary.UserControls.Options
+{
+    using System;
+    using System.Resources;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class RecordingLevelUserControl
+    {
+        private IContainer components;
+        private Panel panel2;
+        private Label labelClip;
+        private PictureBox pictureBox1;
+        private Label labelMonitor;
+        private CommonLibrary.Components.ProgressBarFastResponse verticalProgressBarMicrophoneLevel;
+        private Panel panel1;
+        private TrackBar trackBarMicrophoneLevel;
+        private Label labelMicLevel;
+
+        private void InitializeComponent()
+        {
+            var resources = new ComponentResourceManager(typeof(RecordingLevelUserControl));
+            this.panel2 = new Panel();
+            this.verticalProgressBarMicrophoneLevel = new CommonLibrary.Components.ProgressBarFastResponse();
+            this.labelClip = new Label();
+            this.pictureBox1 = new PictureBox();
+            this.labelMonitor = new Label();
+            this.panel1 = new Panel();
+            this.trackBarMicrophoneLevel = new TrackBar();
+            this.labelMicLevel = new Label();
+            this.PanelMain.SuspendLayout();
+            this.panel2.SuspendLayout();
+            ((ISupportInitialize) (this.pictureBox1)).BeginInit();
+            this.panel1.SuspendLayout();
+            ((ISupportInitialize) (this.trackBarMicrophoneLevel)).BeginInit();
+            base.SuspendLayout();
+            this.PanelMain.Controls.Add(this.panel2);
+            this.PanelMain.Controls.Add(this.panel1);
+            this.PanelMain.Dock = DockStyle.Fill;
+            this.PanelMain.Margin = new Padding(4, 4, 4, 4);
+            this.PanelMain.Size = new Size(155, 165);
+            this.panel2.BorderStyle = BorderStyle.FixedSingle;
+            this.panel2.Controls.Add(this.verticalProgressBarMicrophoneLevel);
+            this.panel2.Controls.Add(this.labelClip);
+            this.panel2.Controls.Add(this.pictureBox1);
+            this.panel2.Controls.Add(this.labelMonitor);
+            this.panel2.Dock = DockStyle.Right;
+            this.panel2.Location = new Point(0x4c, 0);
+            this.panel2.Margin = new Padding(0);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new Size(0x4f, 0xa5);
+            this.panel2.TabIndex = 0x1d;
+            this.verticalProgressBarMicrophoneLevel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.verticalProgressBarMicrophoneLevel.Location = new Point(0x1f, 0x18);
+            this.verticalProgressBarMicrophoneLevel.Name = "verticalProgressBarMicrophoneLevel";
+            this.verticalProgressBarMicrophoneLevel.Percentage = 0;
+            this.verticalProgressBarMicrophoneLevel.Size = new Size(12, 100);
+            this.verticalProgressBarMicrophoneLevel.TabIndex = 0x17;
+            this.verticalProgressBarMicrophoneLevel.Text = "verticalProgressBar1";
+            this.verticalProgressBarMicrophoneLevel.Value = 0;
+            this.labelClip.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.labelClip.Location = new Point(0x31, 8);
+            this.labelClip.Margin = new Padding(2, 0, 2, 0);
+            this.labelClip.Name = "labelClip";
+            this.labelClip.Size = new Size(0x18, 13);
+            this.labelClip.TabIndex = 0x1a;
+            this.labelClip.Text = "Clip";
+            this.pictureBox1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.pictureBox1.Location = new Point(30, 7);
+            this.pictureBox1.Margin = new Padding(2);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new Size(0x10, 0x10);
+            this.pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
+            this.pictureBox1.TabIndex = 0x1b;
+            this.pictureBox1.TabStop = false;
+            this.labelMonitor.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.labelMonitor.Location = new Point(2, 0x87);
+            this.labelMonitor.Margin = new Padding(2, 0, 2, 0);
+            this.labelMonitor.Name = "labelMonitor";
+            this.labelMonitor.Size = new Size(0x4d, 0x1b);
+            this.labelMonitor.TabIndex = 0x19;
+            this.labelMonitor.Text = "Monitor";
+            this.labelMonitor.TextAlign = ContentAlignment.MiddleCenter;
+            this.panel1.BorderStyle = BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.trackBarMicrophoneLevel);
+            this.panel1.Controls.Add(this.labelMicLevel);
+            this.panel1.Dock = DockStyle.Left;
+            this.panel1.Location = new Point(0, 0);
+            this.panel1.Margin = new Padding(0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new Size(0x4f, 0xa5);
+            this.panel1.TabIndex = 0x1e;
+            this.trackBarMicrophoneLevel.Location = new Point(0x12, 11);
+            this.trackBarMicrophoneLevel.Maximum = 100;
+            this.trackBarMicrophoneLevel.Name = "trackBarMicrophoneLevel";
+            this.trackBarMicrophoneLevel.Orientation = Orientation.Vertical;
+            this.trackBarMicrophoneLevel.RightToLeft = RightToLeft.No;
+            this.trackBarMicrophoneLevel.Size = new Size(0x2d, 0x77);
+            this.trackBarMicrophoneLevel.TabIndex = 12;
+            this.trackBarMicrophoneLevel.TickFrequency = 0x11;
+            this.trackBarMicrophoneLevel.TickStyle = TickStyle.Both;
+            this.trackBarMicrophoneLevel.Scroll += new EventHandler(this.trackBarMicrophoneLevel_Scroll);
+            this.labelMicLevel.Location = new Point(0, 0x8a);
+            this.labelMicLevel.Margin = new Padding(2, 0, 2, 0);
+            this.labelMicLevel.Name = "labelMicLevel";
+            this.labelMicLevel.Size = new Size(0x4d, 0x1b);
+            this.labelMicLevel.TabIndex = 0x18;
+            this.labelMicLevel.Text = "Mic Level";
+            this.labelMicLevel.TextAlign = ContentAlignment.MiddleCenter;
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.Name = className;
+            base.Size = new Size(155, 165);
+            this.PanelMain.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            ((ISupportInitialize) (this.pictureBox1)).EndInit();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            ((ISupportInitialize) (this.trackBarMicrophoneLevel)).EndInit();
+            base.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SpotlightLibrary.UserControls
+{
+    using System.Windows.Forms;
+
+    public partial class OptionDetailsSpotlightUserControl
+    {
+
+    }
+}

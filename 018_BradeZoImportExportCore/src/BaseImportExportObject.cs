@@ -1,0 +1,9 @@
+namespace BradeZo.ImportExport.Core
+{
+    /// <summary>
+    /// Common base of the types the import and export API handles.
+    /// </summary>
+    public abstract class BaseImportExportObject
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace BradeZo.ImportExport.Core.Kml
+{
+    /// <summary>
+    /// Represents a generic container
+    /// </summary>
+    internal abstract class Container : Feature
+    {
+    }
+}

@@ -1,0 +1,53 @@
+namespace BradeZo.ImportExport.Core.Kml
+{
+    using System;
+    using System.Xml;
+
+    /// <summary>
+    /// Represents Kml Feature.
+    /// </summary>
+    internal abstract class Feature : BaseKmlObject
+    {
+        public string Name { get; set; }
+
+        public StyleSelector StyleSelector { get; set; }
+
+        public StyleUrl StyleUrl { get; set; }
+
+        /// <summary>
+        /// Reads forward to end of input, keeping only the last feature found, and recurses on any
+        /// element that is not a Placemark.
+        /// </summary>
+        internal static Feature Read(XmlReader reader)
+        {
+            Feature feature = null;
+            while (reader.Read())
+            {
+                switch (reader.NodeType)
+                {
+                    case XmlNodeType.Element:
+                        switch (reader.Name.ToUpperInvariant())
+                        {
+                            // The name is compared in upper case, so the match ignores case.
+                            case "PLACEMARK":
+                                feature = Placemark.Read(reader);
+                                break;
+                            default:
+                                feature = Feature.Read(reader);
+                                break;
+                        }
+
+                        break;
+                    case XmlNodeType.Attribute:
+                        break;
+                    case XmlNodeType.Text:
+                        break;
+                    case XmlNodeType.EndElement:
+                        break;
+                }
+            }
+
+            return feature;
+        }
+    }
+}
