@@ -1,0 +1,25 @@
+#!/bin/bash
+# The one command: ./build.sh builds every part; ./build.sh test builds, then runs every test
+# under Mono (inside xvfb-run, since some tests open forms).
+set -e
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build build.proj -restore -m -v:minimal -nologo
+[ "$1" = "test" ] || exit 0
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+dlls=$(ls tests/*/bin/Debug/net48/*.Tests.dll)
+rm -rf TestResults && mkdir -p TestResults
+status=0
+for dll in $dlls; do
+  name=$(basename "$dll" .dll)
+  timeout 900 xvfb-run -a mono "$runner" "$dll" -noappdomain -parallel none -xml "TestResults/$name.xml" || status=1
+done
+python3 - <<'PY'
+import glob, xml.etree.ElementTree as ET
+p = f = s = 0
+for x in glob.glob('TestResults/*.xml'):
+    for a in ET.parse(x).getroot().iter('assembly'):
+        p += int(a.get('passed', 0)); f += int(a.get('failed', 0)) + int(a.get('errors', 0)); s += int(a.get('skipped', 0))
+print(f'{p} passed, {f} failed, {s} skipped')
+PY
+exit $status
