@@ -50,8 +50,8 @@ namespace ChartCopyTool
         {
             if (Directory.Exists(path))
             {
-                textBox_chart.Text = path + "\\CHARTS";
-                textBox_demo.Text = path + "\\Demo";
+                textBox_chart.Text = Path.Combine(path, "CHARTS");
+                textBox_demo.Text = Path.Combine(path, "Demo");
             }
             else
             {
@@ -289,21 +289,22 @@ namespace ChartCopyTool
         }
 
         /// <summary>
-        /// Joins dst_dir with the last backslash-separated name in src_path, e.g. C:\a\b with D:\x
-        /// gives D:\x\b. A trailing backslash is ignored. Empty input returns dst_dir.
+        /// Joins dst_dir with the last name in src_path (separated by a backslash or the host's
+        /// separator), e.g. C:\a\b with D:\x gives D:\x\b. A trailing separator is ignored.
+        /// Empty input returns dst_dir.
         /// </summary>
         private string GetDestPath(string src_path, string dst_dir)
         {
             string[] paths;
             string dest_name;
-            string[] separator = new string[] { (@"\") };
+            string[] separator = new string[] { (@"\"), Path.DirectorySeparatorChar.ToString() };
 
             dest_name = dst_dir;
             paths = src_path.Split(separator, StringSplitOptions.RemoveEmptyEntries);
 
             if (paths.Length > 0)
             {
-                dest_name = dst_dir + @"\" + paths[paths.Length - 1];
+                dest_name = Path.Combine(dst_dir, paths[paths.Length - 1]);
             }
 
             return dest_name;

@@ -47,7 +47,7 @@ namespace BradeZo.QualityAnalyzer
         /// A null list or null entries count as empty; an empty list gives 0 instead of letting Max
         /// throw.
         /// </summary>
-        internal static int ComputeMaxLength(IEnumerable<string> list)
+        internal static int ComputeMaxLength(this IEnumerable<string> list)
         {
             var lengths = new List<int>((list ?? new string[] { }).Select(delegate(string s) { return (s ?? string.Empty).Length; }));            
             if (lengths.Count <= 0) { return 0; }

@@ -82,6 +82,11 @@ namespace BradeZo.QualityAnalyzer
 
         #region Constants
         /// <summary>
+        /// Floor of the quality scale that runs up to 100; a missing or invalid rule set scores one
+        /// below it.
+        /// </summary>
+        internal const Int32 MinAssemblyQuality = 1;
+        /// <summary>
         /// Sum of the integer values of all known rules' levels, used as the full score.
         /// </summary>
         internal static Double TotalRulesPoints { get { return _RuleLevels.Select(kvp => (Int32)kvp.Value).Sum(); } }

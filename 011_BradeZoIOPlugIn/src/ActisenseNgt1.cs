@@ -84,7 +84,7 @@ namespace BradeZo.IOPlugIn
         RxCallback = RxCallbackHandler;
         var resRx = NativeMethods.NMEA2K.SetRxCallback(ActiHandle, RxCallback, System.Reflection.Missing.Value);
         if (resRx < 0) throw new IOException(Resources.ActisenseRxCallBackSetupFailed);
-        Object userData = null;
+        var userData = IntPtr.Zero;
         // Held in a field for the same reason as RxCallback: native code keeps calling it after
         // Open returns.
         DecodeCanConfigCallback = DecodeCanConfigCallbackHandler;

@@ -96,12 +96,13 @@ namespace BradeZo.IOPlugIn
     };
 
     /// <summary>
-    /// The order gives the implicit values 0, 1 and 2, which must match the native enum.
+    /// The order gives the implicit values 0 to 3, which must match the native enum.
     /// </summary>
     enum DecodeReason_t
     {
         drDecodeDataArrived,					// Reason = data has arrived and been decoded
         drDecodeTimeout,							// Reason = timeout period expired
-        drDecodeDataInvalid							// Reason = data is invalid
+        drDecodeDataInvalid,							// Reason = data is invalid
+        drCommand									// Reason = reply to a command
     };
 }

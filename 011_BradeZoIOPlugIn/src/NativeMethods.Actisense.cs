@@ -89,7 +89,7 @@ namespace BradeZo.IOPlugIn
             [DllImport("ActisenseComms.dll", EntryPoint = "ACommsDecode_SetCallback", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
             public static extern int SetCallback(int Handle, DecodeData_t DataType,
                                                DataDecodeCallback callback,
-                                               ref object UserCallbackData);
+                                               ref IntPtr UserCallbackData);
 
             [DllImport("ActisenseComms.dll", EntryPoint = "ACommsDecode_GetCanConfig", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
             public static extern int GetCanConfig(int Handle, out sDecodeCanConfig CanConfig);

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using BradeZo.StandardPlugIn;
 
 /// <summary>
 /// Holds its own pointer to the derived native object while the base holds the upcast pointer,

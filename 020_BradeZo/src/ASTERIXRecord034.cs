@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using BradeZo.IO.InputCommands.Asterix;
 
 /// <summary>
 /// Keeps its own derived pointer while the base holds the upcast one, so each class deletes only
