@@ -1,9 +1,9 @@
 #!/bin/bash
 # The one command: ./build.sh builds every part; ./build.sh test builds, then runs every test
-# under Mono (inside xvfb-run, since some tests open forms).
+# under Mono (inside xvfb-run, since some tests open forms). A test project that needs environment
+# settings for Mono (e.g. MONO_IOMAP=all) lists them, one NAME=value a line, in its mono.env.
 set -e
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
 dotnet build build.proj -restore -m -v:minimal -nologo
 [ "$1" = "test" ] || exit 0
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
@@ -12,7 +12,8 @@ rm -rf TestResults && mkdir -p TestResults
 status=0
 for dll in $dlls; do
   name=$(basename "$dll" .dll)
-  timeout 900 xvfb-run -a mono "$runner" "$dll" -noappdomain -parallel none -xml "TestResults/$name.xml" || status=1
+  env=$(cat "tests/$name/mono.env" 2>/dev/null || true)
+  timeout 900 env $env xvfb-run -a mono "$runner" "$dll" -noappdomain -parallel none -xml "TestResults/$name.xml" || status=1
 done
 python3 - <<'PY'
 import glob, xml.etree.ElementTree as ET
