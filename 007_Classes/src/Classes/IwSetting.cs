@@ -11,10 +11,10 @@ namespace Classes
 	{
 		public static string	m_targetName	= "NavNet4";
 		
-		private static string	m_workPathRoot			= @"D:\TEMP";
+		private static string	m_workPathRoot			= @"D:" + Path.DirectorySeparatorChar + "TEMP";
 		private static string	m_backupPathRoot		= @"D:";
-		private static string	m_preferencesDirectory	= @"\PREFERENCES";
-		private static string	m_LorsatroDirectory		= @"\PreferencesLorsatro";
+		private static string	m_preferencesDirectory	= Path.DirectorySeparatorChar + "PREFERENCES";
+		private static string	m_LorsatroDirectory		= Path.DirectorySeparatorChar + "PreferencesLorsatro";
 		private static string[]	m_targetLorsatroFiles		= new string[]
 		 {
 			"bk_RALSABEXSettings-1.txt",
@@ -67,12 +67,12 @@ namespace Classes
 				
 				for (int n = 0; n < m_targetLorsatroFiles.Count(); n++)
 				{
-					string	filename = backupPath + "\\" + m_targetLorsatroFiles[n];
+					string	filename = backupPath + Path.DirectorySeparatorChar + m_targetLorsatroFiles[n];
 					while (File.Exists(filename))
 					{
 						try
 						{
-							File.Copy(filename, workPath + "\\" + m_targetLorsatroFiles[n]);
+							File.Copy(filename, workPath + Path.DirectorySeparatorChar + m_targetLorsatroFiles[n]);
 							break;
 						}
 						catch (Exception ex)
@@ -83,7 +83,7 @@ namespace Classes
 					}
 				}
 
-				string	saveToFilePath = m_workPathRoot + "\\" + m_zipFileToIOS;
+				string	saveToFilePath = m_workPathRoot + Path.DirectorySeparatorChar + m_zipFileToIOS;
 				
 				if (File.Exists(saveToFilePath))
 				{
@@ -116,7 +116,7 @@ namespace Classes
 					Directory.CreateDirectory(m_workPathRoot);
 				}
 
-				string	tempFile = m_workPathRoot + "\\" + m_zipFileFromIOS;
+				string	tempFile = m_workPathRoot + Path.DirectorySeparatorChar + m_zipFileFromIOS;
 				
 				if (File.Exists(tempFile))
 				{
@@ -127,7 +127,7 @@ namespace Classes
 				
 				string	backupPath = m_backupPathRoot + m_preferencesDirectory + m_LorsatroDirectory;
 				
-				backupPath += "\\TEMP";
+				backupPath += Path.DirectorySeparatorChar + "TEMP";
 				if (Directory.Exists(backupPath))
 				{
 					Directory.Delete(backupPath, true);

@@ -41,6 +41,10 @@ namespace Classes
 		{
 			return GetResultArray_WithSet(this.Command, _result, data);
 		}
+		public byte[] GetResultArray_WithSet(eCMD _cmd, ePKT_KIND _result)
+		{
+			return GetResultArray_WithSet(_cmd, _result, null);
+		}
 		public byte[] GetResultArray_WithSet(eCMD _cmd, ePKT_KIND _result, byte[] data)
 		{
 			this.Result = _result;

@@ -12,7 +12,7 @@ namespace ImportExport {
         public const string TOKEN_SOFTAP_ADAPTER = "Wireless";
 
         /// <summary>loop back</summary>
-        private bool IS_LOOPBACK = false;
+        private bool IS_LOOPBACK = Properties.Settings.Default.IS_LOOPBACK;
 
         private Classes.Param_Launch m_paramLaunch;
         private string m_strWiredIP = "";

@@ -12,5 +12,13 @@ namespace ImportExport.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool IS_LOOPBACK {
+            get {
+                return ((bool)(this["IS_LOOPBACK"]));
+            }
+        }
     }
 }

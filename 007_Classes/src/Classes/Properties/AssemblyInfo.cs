@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// PubModule は internal のまま ImportExport から呼ばれる
+[assembly: InternalsVisibleTo("ImportExport")]
