@@ -1,0 +1,147 @@
+using System.Runtime.CompilerServices;
+using System.Security;
+
+// What this managed face of a mixed-mode module names and no file holds: the native functions
+// whose bodies live in the module's native half (declared without a body, as the other natives of
+// Module are), its constants, and the native types of the standard library (std) and of the
+// triangulation that the code reaches only through pointers and offsets (so declared without
+// fields).
+
+unsafe partial class Module {
+  /// <summary>
+  /// Two coordinates closer than ZERO count as equal. The codes are those that ErrorCode reports
+  /// for the memory and the internal exception; the files show neither value, so these are chosen.
+  /// </summary>
+  public const double ZERO = 1.0e-10;
+  public const int EX_MEMORY_CODE = 1;
+  public const int EX_INTERNAL_CODE = 2;
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void pa(std.cw* container);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void kz(std.b* text, sbyte* _Ptr, uint _Count);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void pc(std.ag* list);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void pf(std.ah* list);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void ph(std.ap* list);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void pj(std.aq* list);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void os(std.bq* list);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void qs(std.ap* target, std.ap* source);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void rn(std.ap* list, std.ap.iterator _Where, std.ap.const_iterator _First, std.ap.const_iterator _Last, std.forward_iterator_tag _Cat);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void mn(HFront* front);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void sm(ab* _First, uint _Count, ab* _Val, std.fn* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern void sp(HTri* _First, uint _Count, HTri* _Val, std.fp* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern ab* sr(ab* _First, ab* _Last, ab* _Dest, std.fn* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+
+  [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+  [SuppressUnmanagedCodeSecurity]
+  public static extern HTri* ss(HTri* _First, HTri* _Last, HTri* _Dest, std.fp* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+}
+
+namespace std {
+  public struct _Nonscalar_ptr_iterator_tag { }
+  public struct _Scalar_ptr_iterator_tag { }
+  public struct _String_base { }
+  public struct ag { }
+  public struct ah {
+    public struct iterator { }
+  }
+  public struct ap {
+    public struct const_iterator { }
+    public struct iterator { }
+  }
+  public struct aq { }
+  public struct ar { }
+  public struct av { }
+  public struct aw { }
+  public struct b { }
+  public struct bg { }
+  public struct bl { }
+  public struct bo { }
+  public struct bq { }
+  public struct bw { }
+  public struct cl {
+    public struct _Node { }
+  }
+  public struct co {
+    public struct _Node { }
+  }
+  public struct cv {
+    public struct _Node { }
+  }
+  public struct cw { }
+  public struct cz { }
+  public struct da {
+    public struct _Node { }
+  }
+  public struct dh {
+    public struct _Node { }
+  }
+  public struct dj {
+    public struct _Node { }
+  }
+  public struct em { }
+  public struct fl { }
+  public struct fn { }
+  public struct fo { }
+  public struct forward_iterator_tag { }
+  public struct fp { }
+  public struct logic_error { }
+}
+
+/// <summary>A point: two doubles, x then y.</summary>
+public struct ab { }
+
+/// <summary>A triangle: three 4-byte vertex indices.</summary>
+public struct HTri { }
+
+/// <summary>A rectangle: two corners of two doubles each.</summary>
+public struct HRect { }
+
+/// <summary>An advancing front, held in a list.</summary>
+public struct HFront { }
+
+public struct ExceptMem { }
+
+public struct ExceptInter { }
+
+public struct exception { }
+
+public struct _iobuf { }
+
+public struct _s__ThrowInfo { }

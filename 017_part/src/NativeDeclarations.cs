@@ -1,0 +1,1554 @@
+using System.Runtime.CompilerServices;
+using System.Security;
+using bradezo.nw10;
+
+// What the managed face of this mixed-mode module names and no file holds: the native functions
+// whose bodies live in the module's native half (declared as the other natives of Module1 are,
+// without a body), and the native types of bradezo.nw10, of the standard library (std) and of the
+// C runtime. The code reaches those types only through pointers and offsets, so they are declared
+// without fields, but for the one field that the code reads by name.
+
+internal unsafe partial class Module1
+{
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void dea(std.fb* p0, std.ez p1, std.fb* p2, std.ez p3, std.ez p4, uint p5);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern std.fi._Node* den(uint p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void deq(std.fb* p0, std.fd* p1, std.ez p2, bool* p3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void blk(std.ax* p0, std.ax* p1, uint p2, uint p3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern std.ax* blk(std.ax* p0, sbyte* p1, uint p2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void blr(std.bh* p0, std.bh* p1, uint p2, uint p3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern char* bmu(uint p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void emj(std._Container_base0* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void egj(std.fx* p0, uint p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXRecord** ehm(uint p0, ASTERIXRecord** p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSATT* cdv(ASTERIXCompoundSubItem034OSATT* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short ceb(ASTERIXCompoundSubItem034OSATT* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ced(ASTERIXCompoundSubItem034OSATT* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short cec(ASTERIXCompoundSubItem034OSATT* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cee(ASTERIXCompoundSubItem034OSATT* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSCOG* cej(ASTERIXCompoundSubItem034OSCOG* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort cep(ASTERIXCompoundSubItem034OSCOG* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ceq(ASTERIXCompoundSubItem034OSCOG* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSPOS* cev(ASTERIXCompoundSubItem034OSPOS* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int cfb(ASTERIXCompoundSubItem034OSPOS* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cfd(ASTERIXCompoundSubItem034OSPOS* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cff(ASTERIXCompoundSubItem034OSPOS* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int cfc(ASTERIXCompoundSubItem034OSPOS* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cfe(ASTERIXCompoundSubItem034OSPOS* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSROT* cfk(ASTERIXCompoundSubItem034OSROT* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short cfq(ASTERIXCompoundSubItem034OSROT* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cfr(ASTERIXCompoundSubItem034OSROT* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSSOG* cfw(ASTERIXCompoundSubItem034OSSOG* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort cgc(ASTERIXCompoundSubItem034OSSOG* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cgd(ASTERIXCompoundSubItem034OSSOG* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSTH* cgi(ASTERIXCompoundSubItem034OSTH* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort cgo(ASTERIXCompoundSubItem034OSTH* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cgp(ASTERIXCompoundSubItem034OSTH* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_000* cmi(ASTERIXItem_I010_000* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cmo(ASTERIXItem_I010_000* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cmp(ASTERIXItem_I010_000* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_010* cmu(ASTERIXItem_I010_010* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cna(ASTERIXItem_I010_010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cnc(ASTERIXItem_I010_010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cnb(ASTERIXItem_I010_010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cnd(ASTERIXItem_I010_010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_020* cni(ASTERIXItem_I010_020* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cno(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cny(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cnp(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cnz(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cnq(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool coa(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cnr(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cob(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cns(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool coc(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cnt(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cod(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cnu(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool coe(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cnv(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cof(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cnw(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cog(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cnx(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool coh(ASTERIXItem_I010_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_040* com(ASTERIXItem_I010_040* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort cos(ASTERIXItem_I010_040* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cou(ASTERIXItem_I010_040* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort cot(ASTERIXItem_I010_040* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cov(ASTERIXItem_I010_040* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_041* cpa(ASTERIXItem_I010_041* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int cpg(ASTERIXItem_I010_041* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cpi(ASTERIXItem_I010_041* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cpk(ASTERIXItem_I010_041* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int cph(ASTERIXItem_I010_041* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cpj(ASTERIXItem_I010_041* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_042* cpp(ASTERIXItem_I010_042* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short cpv(ASTERIXItem_I010_042* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cpx(ASTERIXItem_I010_042* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short cpw(ASTERIXItem_I010_042* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cpy(ASTERIXItem_I010_042* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_060* cqd(ASTERIXItem_I010_060* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cqj(ASTERIXItem_I010_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cqn(ASTERIXItem_I010_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cqk(ASTERIXItem_I010_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cqo(ASTERIXItem_I010_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cql(ASTERIXItem_I010_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cqp(ASTERIXItem_I010_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort cqm(ASTERIXItem_I010_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cqq(ASTERIXItem_I010_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_090* cqv(ASTERIXItem_I010_090* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte crb(ASTERIXItem_I010_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cre(ASTERIXItem_I010_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte crc(ASTERIXItem_I010_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool crf(ASTERIXItem_I010_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short crd(ASTERIXItem_I010_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool crg(ASTERIXItem_I010_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool crh(ASTERIXItem_I010_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_091* crm(ASTERIXItem_I010_091* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short crs(ASTERIXItem_I010_091* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool crt(ASTERIXItem_I010_091* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_131* cry(ASTERIXItem_I010_131* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cse(ASTERIXItem_I010_131* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool csf(ASTERIXItem_I010_131* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_140* csk(ASTERIXItem_I010_140* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern uint csq(ASTERIXItem_I010_140* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool csr(ASTERIXItem_I010_140* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_161* csw(ASTERIXItem_I010_161* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ctc(ASTERIXItem_I010_161* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ctd(ASTERIXItem_I010_161* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_170* cti(ASTERIXItem_I010_170* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cto(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ctx(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ctp(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cty(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ctq(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ctz(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ctr(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cua(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte cts(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cub(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ctt(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool cuc(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_170_getTOM(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_170_hasTOM(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_170_getDOU(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_170_hasDOU(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_170_getMRS(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_170_hasMRS(ASTERIXItem_I010_170* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_200* ASTERIXItem_I010_200_Construct(ASTERIXItem_I010_200* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ASTERIXItem_I010_200_getGROUNDSPEED(ASTERIXItem_I010_200* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_200_hasGROUNDSPEED(ASTERIXItem_I010_200* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ASTERIXItem_I010_200_getTRACKANGLE(ASTERIXItem_I010_200* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_200_hasTRACKANGLE(ASTERIXItem_I010_200* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_202* ASTERIXItem_I010_202_Construct(ASTERIXItem_I010_202* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short ASTERIXItem_I010_202_getVX(ASTERIXItem_I010_202* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_202_hasVX(ASTERIXItem_I010_202* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short ASTERIXItem_I010_202_getVY(ASTERIXItem_I010_202* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_202_hasVY(ASTERIXItem_I010_202* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_210* ASTERIXItem_I010_210_Construct(ASTERIXItem_I010_210* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern sbyte ASTERIXItem_I010_210_getAX(ASTERIXItem_I010_210* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_210_hasAX(ASTERIXItem_I010_210* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern sbyte ASTERIXItem_I010_210_getAY(ASTERIXItem_I010_210* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_210_hasAY(ASTERIXItem_I010_210* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_220* ASTERIXItem_I010_220_Construct(ASTERIXItem_I010_220* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern uint ASTERIXItem_I010_220_getTARGETADR(ASTERIXItem_I010_220* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_220_hasTARGETADR(ASTERIXItem_I010_220* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_245* ASTERIXItem_I010_245_Construct(ASTERIXItem_I010_245* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_245_getSTI(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_245_hasSTI(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_245_getCHARACTER1(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_245_hasCHARACTER1(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_245_getCHARACTER2(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_245_hasCHARACTER2(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_245_getCHARACTER3(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_245_hasCHARACTER3(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_245_getCHARACTER4(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_245_hasCHARACTER4(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_245_getCHARACTER5(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_245_hasCHARACTER5(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_245_getCHARACTER6(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_245_hasCHARACTER6(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_245_getCHARACTER7(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_245_hasCHARACTER7(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_245_getCHARACTER8(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_245_hasCHARACTER8(ASTERIXItem_I010_245* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_250* ASTERIXItem_I010_250_Construct(ASTERIXItem_I010_250* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ulong ASTERIXItem_I010_250_getMBDATA(ASTERIXItem_I010_250* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_250_hasMBDATA(ASTERIXItem_I010_250* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_250_getBDS1(ASTERIXItem_I010_250* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_250_hasBDS1(ASTERIXItem_I010_250* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_250_getBDS2(ASTERIXItem_I010_250* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_250_hasBDS2(ASTERIXItem_I010_250* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_270* ASTERIXItem_I010_270_Construct(ASTERIXItem_I010_270* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_270_getLENGTH(ASTERIXItem_I010_270* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_270_hasLENGTH(ASTERIXItem_I010_270* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_270_getORIENTATION(ASTERIXItem_I010_270* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_270_hasORIENTATION(ASTERIXItem_I010_270* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_270_getWIDTH(ASTERIXItem_I010_270* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_270_hasWIDTH(ASTERIXItem_I010_270* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_280* ASTERIXItem_I010_280_Construct(ASTERIXItem_I010_280* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern sbyte ASTERIXItem_I010_280_getDRHO(ASTERIXItem_I010_280* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_280_hasDRHO(ASTERIXItem_I010_280* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern sbyte ASTERIXItem_I010_280_getDTHETA(ASTERIXItem_I010_280* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_280_hasDTHETA(ASTERIXItem_I010_280* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_300* ASTERIXItem_I010_300_Construct(ASTERIXItem_I010_300* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_300_getVFI(ASTERIXItem_I010_300* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_300_hasVFI(ASTERIXItem_I010_300* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_310* ASTERIXItem_I010_310_Construct(ASTERIXItem_I010_310* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_310_getTRB(ASTERIXItem_I010_310* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_310_hasTRB(ASTERIXItem_I010_310* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_310_getMSG(ASTERIXItem_I010_310* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_310_hasMSG(ASTERIXItem_I010_310* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_500* ASTERIXItem_I010_500_Construct(ASTERIXItem_I010_500* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_500_getSIGMAX(ASTERIXItem_I010_500* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_500_hasSIGMAX(ASTERIXItem_I010_500* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_500_getSIGMAY(ASTERIXItem_I010_500* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_500_hasSIGMAY(ASTERIXItem_I010_500* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ASTERIXItem_I010_500_getSIGMAXY(ASTERIXItem_I010_500* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_500_hasSIGMAXY(ASTERIXItem_I010_500* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_550* ASTERIXItem_I010_550_Construct(ASTERIXItem_I010_550* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_550_getNOGO(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_550_hasNOGO(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_550_getOVL(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_550_hasOVL(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_550_getTSV(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_550_hasTSV(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_550_getDIV(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_550_hasDIV(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_550_getTTF(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I010_550_hasTTF(ASTERIXItem_I010_550* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_998* ASTERIXItem_I010_998_Construct(ASTERIXItem_I010_998* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_999* ASTERIXItem_I010_999_Construct(ASTERIXItem_I010_999* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010PlotExt* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010PlotExt(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010Kine* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010Kine(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010Ident* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010Ident(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010TrackQ* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010TrackQ(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010AISASTD* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISASTD(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010AISAEXT* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISAEXT(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010AISSAR* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISSAR(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010AISAtoN* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISAtoN(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010AISBSTD* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISBSTD(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem010AISBEXT* ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISBEXT(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I010_999_getVersion(ASTERIXItem_I010_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_000* ASTERIXItem_I034_000_Construct(ASTERIXItem_I034_000* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I034_000_getMSGTYPE(ASTERIXItem_I034_000* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_000_hasMSGTYPE(ASTERIXItem_I034_000* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_000_MSGTYPEIsValid(ASTERIXItem_I034_000* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_010* ASTERIXItem_I034_010_Construct(ASTERIXItem_I034_010* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I034_010_getSAC(ASTERIXItem_I034_010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_010_hasSAC(ASTERIXItem_I034_010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I034_010_getSIC(ASTERIXItem_I034_010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_010_hasSIC(ASTERIXItem_I034_010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_020* ASTERIXItem_I034_020_Construct(ASTERIXItem_I034_020* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I034_020_getSECTORNB(ASTERIXItem_I034_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_020_hasSECTORNB(ASTERIXItem_I034_020* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_030* ASTERIXItem_I034_030_Construct(ASTERIXItem_I034_030* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern uint ASTERIXItem_I034_030_GetTOD(ASTERIXItem_I034_030* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_030_HasTOD(ASTERIXItem_I034_030* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_030_TODIsValid(ASTERIXItem_I034_030* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_041* ASTERIXItem_I034_041_Construct(ASTERIXItem_I034_041* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ASTERIXItem_I034_041_GetARP(ASTERIXItem_I034_041* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_041_HasARP(ASTERIXItem_I034_041* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_050* ASTERIXItem_I034_050_Construct(ASTERIXItem_I034_050* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItemCOMSubfieldSCS* ASTERIXItem_I034_050_GetCOMSubfield(ASTERIXItem_I034_050* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItemPSRSubfieldSCS* ASTERIXItem_I034_050_GetPSRSubfield(ASTERIXItem_I034_050* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItemSSRSubfieldSCS* ASTERIXItem_I034_050_GetSSRSubfield(ASTERIXItem_I034_050* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItemMDSSubfieldSCS* ASTERIXItem_I034_050_GetMDSSubfield(ASTERIXItem_I034_050* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_060* ASTERIXItem_I034_060_Construct(ASTERIXItem_I034_060* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItemCOMSubfieldSPM* ASTERIXItem_I034_060_GetCOMSubfield(ASTERIXItem_I034_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItemPSRSubfieldSPM* ASTERIXItem_I034_060_GetPSRSubfield(ASTERIXItem_I034_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItemSSRSubfieldSPM* ASTERIXItem_I034_060_GetSSRSubfield(ASTERIXItem_I034_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItemMDSSubfieldSPM* ASTERIXItem_I034_060_GetMDSSubfield(ASTERIXItem_I034_060* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_070* ASTERIXItem_I034_070_Construct(ASTERIXItem_I034_070* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I034_070_GetTYP(ASTERIXItem_I034_070* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_070_HasTYP(ASTERIXItem_I034_070* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_070_TYPIsValid(ASTERIXItem_I034_070* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ASTERIXItem_I034_070_GetCOUNTER(ASTERIXItem_I034_070* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_070_HasCOUNTER(ASTERIXItem_I034_070* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_090* ASTERIXItem_I034_090_Construct(ASTERIXItem_I034_090* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern sbyte ASTERIXItem_I034_090_GetRANGEERROR(ASTERIXItem_I034_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_090_HasRANGEERROR(ASTERIXItem_I034_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern sbyte ASTERIXItem_I034_090_GetAZIMUTHERROR(ASTERIXItem_I034_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_090_HasAZIMUTHERROR(ASTERIXItem_I034_090* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_100* ASTERIXItem_I034_100_Construct(ASTERIXItem_I034_100* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ASTERIXItem_I034_100_GetRHOSTART(ASTERIXItem_I034_100* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_100_HasRHOSTART(ASTERIXItem_I034_100* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ASTERIXItem_I034_100_GetRHOEND(ASTERIXItem_I034_100* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_100_HasRHOEND(ASTERIXItem_I034_100* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ASTERIXItem_I034_100_GetTHETASTART(ASTERIXItem_I034_100* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_100_HasTHETASTART(ASTERIXItem_I034_100* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ushort ASTERIXItem_I034_100_GetTHETAEND(ASTERIXItem_I034_100* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_100_HasTHETAEND(ASTERIXItem_I034_100* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_110* ASTERIXItem_I034_110_Construct(ASTERIXItem_I034_110* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I034_110_GetTYP(ASTERIXItem_I034_110* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_110_HasTYP(ASTERIXItem_I034_110* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_110_TYPIsValid(ASTERIXItem_I034_110* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_120* ASTERIXItem_I034_120_Construct(ASTERIXItem_I034_120* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern short ASTERIXItem_I034_120_GetHEIGHT(ASTERIXItem_I034_120* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_120_HasHEIGHT(ASTERIXItem_I034_120* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int ASTERIXItem_I034_120_GetLATITUDE(ASTERIXItem_I034_120* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_120_HasLATITUDE(ASTERIXItem_I034_120* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_120_LATITUDEIsValid(ASTERIXItem_I034_120* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int ASTERIXItem_I034_120_GetLONGITUDE(ASTERIXItem_I034_120* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXItem_I034_120_HasLONGITUDE(ASTERIXItem_I034_120* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_998* ASTERIXItem_I034_998_Construct(ASTERIXItem_I034_998* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_999* ASTERIXItem_I034_999_Construct(ASTERIXItem_I034_999* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSPOS* ASTERIXItem_I034_999_GetOSPOS(ASTERIXItem_I034_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSSOG* ASTERIXItem_I034_999_GetOSSOG(ASTERIXItem_I034_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSCOG* ASTERIXItem_I034_999_GetOSCOG(ASTERIXItem_I034_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSTH* ASTERIXItem_I034_999_GetOSTH(ASTERIXItem_I034_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSATT* ASTERIXItem_I034_999_GetOSATT(ASTERIXItem_I034_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXCompoundSubItem034OSROT* ASTERIXItem_I034_999_GetOSROT(ASTERIXItem_I034_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXItem_I034_999_GetVersion(ASTERIXItem_I034_999* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXBlock* ASTERIXBlock_Construct(ASTERIXBlock* p0, byte* p1, int p2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool ASTERIXBlock_Decode(ASTERIXBlock* p0, ASTERIXVariant p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int ASTERIXBlock_DecodeLength(byte* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void ASTERIXBlock_DecodeCategory(ASTERIXBlock* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int ASTERIXBlock_GetCategory(ASTERIXBlock* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int ASTERIXBlock_GetLength(ASTERIXBlock* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int ASTERIXBlock_GetNbRecords(ASTERIXBlock* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXRecord* ASTERIXBlock_GetRecord(ASTERIXBlock* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXBlock_GetUAPCAT001(ASTERIXBlock* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXBlock_GetUAPCAT007(ASTERIXBlock* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern byte ASTERIXBlock_GetUAPCAT252(ASTERIXBlock* p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int ASTERIXRecord_GetLength(ASTERIXRecord* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXRecord010* ASTERIXRecord010_Construct(ASTERIXRecord010* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_010* ASTERIXRecord010_GetItem_I010_010(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_000* ASTERIXRecord010_GetItem_I010_000(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_020* ASTERIXRecord010_GetItem_I010_020(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_140* ASTERIXRecord010_GetItem_I010_140(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_041* ASTERIXRecord010_GetItem_I010_041(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_040* ASTERIXRecord010_GetItem_I010_040(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_042* ASTERIXRecord010_GetItem_I010_042(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_200* ASTERIXRecord010_GetItem_I010_200(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_202* ASTERIXRecord010_GetItem_I010_202(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_161* ASTERIXRecord010_GetItem_I010_161(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_170* ASTERIXRecord010_GetItem_I010_170(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_060* ASTERIXRecord010_GetItem_I010_060(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_220* ASTERIXRecord010_GetItem_I010_220(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_245* ASTERIXRecord010_GetItem_I010_245(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_250* ASTERIXRecord010_GetItem_I010_250(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_300* ASTERIXRecord010_GetItem_I010_300(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_090* ASTERIXRecord010_GetItem_I010_090(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_091* ASTERIXRecord010_GetItem_I010_091(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_270* ASTERIXRecord010_GetItem_I010_270(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_550* ASTERIXRecord010_GetItem_I010_550(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_310* ASTERIXRecord010_GetItem_I010_310(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_500* ASTERIXRecord010_GetItem_I010_500(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_280* ASTERIXRecord010_GetItem_I010_280(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_131* ASTERIXRecord010_GetItem_I010_131(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_210* ASTERIXRecord010_GetItem_I010_210(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_999* ASTERIXRecord010_GetItem_I010_999(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I010_998* ASTERIXRecord010_GetItem_I010_998(ASTERIXRecord010* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXRecord034* ASTERIXRecord034_Construct(ASTERIXRecord034* p0, byte* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_010* ASTERIXRecord034_GetItem_I034_010(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_000* ASTERIXRecord034_GetItem_I034_000(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_030* ASTERIXRecord034_GetItem_I034_030(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_020* ASTERIXRecord034_GetItem_I034_020(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_041* ASTERIXRecord034_GetItem_I034_041(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_050* ASTERIXRecord034_GetItem_I034_050(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_060* ASTERIXRecord034_GetItem_I034_060(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_070* ASTERIXRecord034_GetItem_I034_070(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_100* ASTERIXRecord034_GetItem_I034_100(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_110* ASTERIXRecord034_GetItem_I034_110(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ASTERIXItem_I034_120* ASTERIXRecord034_GetItem_I034_120(ASTERIXRecord034* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void bfq(std._Iterator_base12* p0, std._Iterator_base12* p1);
+}
+
+namespace bradezo.nw10
+{
+	internal struct ASTERIXBlock { }
+	internal struct ASTERIXCompoundSubItem010AISAEXT { }
+	internal struct ASTERIXCompoundSubItem010AISASTD { }
+	internal struct ASTERIXCompoundSubItem010AISAtoN { }
+	internal struct ASTERIXCompoundSubItem010AISBEXT { }
+	internal struct ASTERIXCompoundSubItem010AISBSTD { }
+	internal struct ASTERIXCompoundSubItem010AISSAR { }
+	internal struct ASTERIXCompoundSubItem010Ident { }
+	internal struct ASTERIXCompoundSubItem010Kine { }
+	internal struct ASTERIXCompoundSubItem010PlotExt { }
+	internal struct ASTERIXCompoundSubItem010TrackQ { }
+	internal struct ASTERIXCompoundSubItem034OSATT { }
+	internal struct ASTERIXCompoundSubItem034OSCOG { }
+	internal struct ASTERIXCompoundSubItem034OSPOS { }
+	internal struct ASTERIXCompoundSubItem034OSROT { }
+	internal struct ASTERIXCompoundSubItem034OSSOG { }
+	internal struct ASTERIXCompoundSubItem034OSTH { }
+	internal struct ASTERIXCompoundSubItemCOMSubfieldSCS { }
+	internal struct ASTERIXCompoundSubItemCOMSubfieldSPM { }
+	internal struct ASTERIXCompoundSubItemMDSSubfieldSCS { }
+	internal struct ASTERIXCompoundSubItemMDSSubfieldSPM { }
+	internal struct ASTERIXCompoundSubItemPSRSubfieldSCS { }
+	internal struct ASTERIXCompoundSubItemPSRSubfieldSPM { }
+	internal struct ASTERIXCompoundSubItemSSRSubfieldSCS { }
+	internal struct ASTERIXCompoundSubItemSSRSubfieldSPM { }
+	internal struct ASTERIXItem { }
+	internal struct ASTERIXItem_I010_000 { }
+	internal struct ASTERIXItem_I010_010 { }
+	internal struct ASTERIXItem_I010_020 { }
+	internal struct ASTERIXItem_I010_040 { }
+	internal struct ASTERIXItem_I010_041 { }
+	internal struct ASTERIXItem_I010_042 { }
+	internal struct ASTERIXItem_I010_060 { }
+	internal struct ASTERIXItem_I010_090 { }
+	internal struct ASTERIXItem_I010_091 { }
+	internal struct ASTERIXItem_I010_131 { }
+	internal struct ASTERIXItem_I010_140 { }
+	internal struct ASTERIXItem_I010_161 { }
+	internal struct ASTERIXItem_I010_170 { }
+	internal struct ASTERIXItem_I010_200 { }
+	internal struct ASTERIXItem_I010_202 { }
+	internal struct ASTERIXItem_I010_210 { }
+	internal struct ASTERIXItem_I010_220 { }
+	internal struct ASTERIXItem_I010_245 { }
+	internal struct ASTERIXItem_I010_250 { }
+	internal struct ASTERIXItem_I010_270 { }
+	internal struct ASTERIXItem_I010_280 { }
+	internal struct ASTERIXItem_I010_300 { }
+	internal struct ASTERIXItem_I010_310 { }
+	internal struct ASTERIXItem_I010_500 { }
+	internal struct ASTERIXItem_I010_550 { }
+	internal struct ASTERIXItem_I010_998 { }
+	internal struct ASTERIXItem_I010_999 { }
+	internal struct ASTERIXItem_I034_000 { }
+	internal struct ASTERIXItem_I034_010 { }
+	internal struct ASTERIXItem_I034_020 { }
+	internal struct ASTERIXItem_I034_030 { }
+	internal struct ASTERIXItem_I034_041 { }
+	internal struct ASTERIXItem_I034_050 { }
+	internal struct ASTERIXItem_I034_060 { }
+	internal struct ASTERIXItem_I034_070 { }
+	internal struct ASTERIXItem_I034_090 { }
+	internal struct ASTERIXItem_I034_100 { }
+	internal struct ASTERIXItem_I034_110 { }
+	internal struct ASTERIXItem_I034_120 { }
+	internal struct ASTERIXItem_I034_998 { }
+	internal struct ASTERIXItem_I034_999 { }
+	internal struct ASTERIXItem_I240_000 { }
+	internal struct ASTERIXItem_I240_010 { }
+	internal struct ASTERIXItem_I240_020 { }
+	internal struct ASTERIXItem_I240_030 { }
+	internal struct ASTERIXItem_I240_040 { }
+	internal struct ASTERIXItem_I240_041 { }
+	internal struct ASTERIXItem_I240_048 { }
+	internal struct ASTERIXItem_I240_049 { }
+	internal struct ASTERIXItem_I240_050 { }
+	internal struct ASTERIXItem_I240_051 { }
+	internal struct ASTERIXItem_I240_052 { }
+	internal struct ASTERIXItem_I240_140 { }
+	internal struct ASTERIXItem_I240_998 { }
+	internal struct ASTERIXItem_I240_999 { }
+	internal struct ASTERIXItem_I253_010 { }
+	internal struct ASTERIXItem_I253_015 { }
+	internal struct ASTERIXItem_I253_020 { }
+	internal struct ASTERIXItem_I253_025 { }
+	internal struct ASTERIXItem_I253_030 { }
+	internal struct ASTERIXItem_I253_035 { }
+	internal struct ASTERIXItem_I253_040 { }
+	internal struct ASTERIXItem_I253_050 { }
+	internal struct ASTERIXItem_I253_060 { }
+	internal struct ASTERIXItem_I253_070 { }
+	internal struct ASTERIXItem_I253_080 { }
+	internal struct ASTERIXItem_I253_090 { }
+	internal struct ASTERIXItem_I253_100 { }
+	internal struct ASTERIXItem_I253_110 { }
+	internal struct ASTERIXRecord { }
+	internal struct ASTERIXRecord010 { }
+	internal struct ASTERIXRecord034 { }
+	internal struct ASTERIXRecord240 { }
+	internal struct ASTERIXRecord253 { }
+	internal enum ASTERIXVariant { }
+}
+
+namespace std
+{
+	internal struct _Container_base0 { }
+	internal struct _Exception_ptr { }
+	internal struct _Iterator_base0 { }
+	internal struct _Iterator_base12 { }
+	internal struct _Lockit { }
+	internal struct _Scalar_ptr_iterator_tag { }
+	internal struct aw { }
+	internal struct ax { }
+	internal struct bh { }
+	internal struct cd { }
+	internal struct cf { }
+	internal struct ci { }
+	internal struct cl { }
+	internal struct exception { }
+	internal struct ez { }
+	internal struct fb { }
+	internal struct fd { }
+	internal struct fe { }
+	internal struct fh { }
+	internal struct fi
+	{
+		internal struct _Node { }
+	}
+	internal struct fj { }
+	internal struct fk { }
+	internal struct fw { }
+	internal struct fx { }
+	internal struct fy { }
+	internal struct fz { }
+	internal struct gb { }
+	internal struct ios_base
+	{
+		internal struct failure { }
+	}
+	internal unsafe struct locale
+	{
+		internal struct facet { }
+
+		internal facet* _Ptr;
+	}
+	internal struct runtime_error { }
+	internal struct system_error { }
+}
+
+namespace b
+{
+	/// <summary>How far a stage of the module's start-up has got.</summary>
+	internal class Progress
+	{
+		internal enum State { }
+	}
+}
+
+/// <summary>The thrown type's description that _CxxThrowException takes.</summary>
+internal struct _s__ThrowInfo { }
+
+/// <summary>The exception and context records handed to an exception filter.</summary>
+internal struct _EXCEPTION_POINTERS { }
