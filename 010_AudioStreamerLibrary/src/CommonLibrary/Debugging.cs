@@ -12,7 +12,7 @@ namespace CommonLibrary
     /// TRACE symbol.
     /// </summary>
     [ComVisibleAttribute(false)]
-    public class Debugging
+    public partial class Debugging
     {
         /// <summary>
         /// These aliases are constants so they can be used as case labels in TRACE_EVENT's switch.

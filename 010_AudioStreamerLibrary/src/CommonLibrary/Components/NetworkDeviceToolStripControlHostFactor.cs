@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CommonLibrary.Devices;
-using CommonLibrary.Platforms;
 using CommonLibrary.Properties; 
 
 namespace CommonLibrary.Components
@@ -405,6 +404,29 @@ namespace CommonLibrary.Components
       Debugging.TRACE_EVENT( TraceEventType.Verbose, 16, className + methodName );
 
       return (decimal)value;
+    }
+
+    /// <summary>
+    /// The device's current setting. Derived controls read it from their device; the base
+    /// reads the track bar.
+    /// </summary>
+    protected virtual int GetValue()
+    {
+      return this.asynchronousTrackBar.Value;
+    }
+
+    /// <summary>
+    /// Sends a new setting to the device. The base has no device command to send.
+    /// </summary>
+    protected virtual void SetValue( int value )
+    {
+    }
+
+    /// <summary>
+    /// Drops the device commands still queued. The base has no queue.
+    /// </summary>
+    protected virtual void ClearCommandQueue()
+    {
     }
 
     protected override void OnEnabledChanged(EventArgs e)

@@ -9,6 +9,7 @@ namespace CommonLibrary.Devices
         Cannot_Connect,
         Not_Connected,
         Connected,
-        Connecting
+        Connecting,
+        Unknown
     }
 }

@@ -331,32 +331,18 @@ namespace CommonLibrary.Devices {
             this.DeviceSocket.SendTimeout = this.SocketTimeOut;
             this.DeviceSocket.ReceiveTimeout = this.SocketTimeOut;
 
-            // When the address resolves to this machine or to loopback, the socket is bound on any
-            // local interface at RemotePort instead of connecting, and the remote end point is
-            // replaced with a new empty one.
-            if(this.isLocalIpAddress(this.RemoteIpAddress)) {
-                this.Loopback = true;
-                IPEndPoint point = new IPEndPoint(IPAddress.Any, this.RemotePort);
-                this.DeviceSocket.Bind(point);
-
-                // This assignment goes through setRemoteEndPoint while the state is Connecting, so
-                // NotConnected is false and that setter closes the socket and calls Connect again.
-                this.RemoteEndPoint = new NetworkDeviceEndPoint();
-
-            } else {
-                if(connectDone == null) {
-                    connectDone = new ManualResetEvent(false);
-                }
-                // The socket itself is passed as the async state so the static callback can call
-                // EndConnect on it without a reference to this device.
-                IAsyncResult result = this.DeviceSocket.BeginConnect(this.RemoteEndPoint, new AsyncCallback(connectCallback), this.DeviceSocket);
-
-                // halt until the connection is completed, then set reset = true
-                this.WaitForResetEvent(this.SocketTimeOut);
+            // A device on this machine is connected like any other: a socket only bound to its
+            // port could not reach a device listening there.
+            if(connectDone == null) {
+                connectDone = new ManualResetEvent(false);
             }
+            // The socket itself is passed as the async state so the static callback can call
+            // EndConnect on it without a reference to this device.
+            IAsyncResult result = this.DeviceSocket.BeginConnect(this.RemoteEndPoint, new AsyncCallback(connectCallback), this.DeviceSocket);
 
-            // A loopback device is never connected here, only bound, so it skips the timeout check
-            // and continues as connected.
+            // halt until the connection is completed, then set reset = true
+            this.WaitForResetEvent(this.SocketTimeOut);
+
             if(!this.DeviceSocket.Connected && !this.Loopback) {
                 // Converts the timeout to seconds for the message; the default 3000 ms is shown as
                 // "3.00".

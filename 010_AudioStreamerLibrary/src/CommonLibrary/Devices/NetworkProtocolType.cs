@@ -6,6 +6,6 @@ namespace CommonLibrary.Devices
         /// <summary>
         /// Transport a device connection uses.
         /// </summary>
-        TCP, UDP, RTP, unknown
+        TCP, UDP, RTP, unknown, Error, unusable
     }
 }

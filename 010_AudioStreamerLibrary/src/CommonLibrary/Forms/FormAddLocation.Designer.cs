@@ -143,7 +143,7 @@ namespace CommonLibrary.Forms
         public FormAddLocation()
         {
             string methodName = "::FormAddLocation";
-            CommonLibrary.Debugging.Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, CommonLibrary.Debugging.Debugging.TraceMsgID,
+            CommonLibrary.Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, CommonLibrary.Debugging.TraceMsgID,
                     className + methodName);
             InitializeComponent();
         }
@@ -152,7 +152,7 @@ namespace CommonLibrary.Forms
         private void buttonOk_Click(object sender, EventArgs e)
         {
             string methodName = "::buttonOk_Click";
-            CommonLibrary.Debugging.Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, CommonLibrary.Debugging.Debugging.TraceMsgID,
+            CommonLibrary.Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, CommonLibrary.Debugging.TraceMsgID,
                     className + methodName);
             userControlLocationProperties.SaveSettings();
             Close();

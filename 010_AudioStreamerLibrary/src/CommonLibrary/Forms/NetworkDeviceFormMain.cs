@@ -1425,6 +1425,10 @@ namespace CommonLibrary.Forms
 			{
 				(control as CommonLibrary.ToolStrips.NetworkDeviceToolStrip).NetworkDevice = device;
 			}
+			else if (control is CommonLibrary.MenuStrips.NetworkDeviceMenuStrip)
+			{
+				(control as CommonLibrary.MenuStrips.NetworkDeviceMenuStrip).NetworkDevice = device;
+			}
 			else
 			{
 				Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, (int)Debugging.TraceEventIds.Warning, className + nameSpace + ": unknown INetworkDeviceUserControl");

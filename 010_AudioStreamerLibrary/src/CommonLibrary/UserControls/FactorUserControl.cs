@@ -420,6 +420,29 @@ namespace CommonLibrary.UserControls
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
             return (Decimal)value;
         }
+
+        /// <summary>
+        /// The device's current setting. Derived controls read it from their device; the base
+        /// reads the track bar.
+        /// </summary>
+        protected virtual int GetValue()
+        {
+            return Value;
+        }
+
+        /// <summary>
+        /// Sends a new setting to the device. The base has no device command to send.
+        /// </summary>
+        protected virtual void SetValue(int value)
+        {
+        }
+
+        /// <summary>
+        /// Drops the device commands still queued. The base has no queue.
+        /// </summary>
+        protected virtual void ClearCommandQueue()
+        {
+        }
         #endregion
 
         #region Private

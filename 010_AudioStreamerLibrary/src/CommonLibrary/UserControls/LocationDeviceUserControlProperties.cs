@@ -7,8 +7,6 @@ namespace CommonLibrary.UserControls
     using System.Runtime.InteropServices;
 
     using CommonLibrary.Components;
-    using CommonLibrary.Messages;
-    using CommonLibrary.Services;
     using CommonLibrary.Devices;
 
     /// <summary>

@@ -10,7 +10,6 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 
 using CommonLibrary.Devices;
-using CommonLibrary.EventArguments;
 
 #endregion
 

@@ -8,9 +8,7 @@ namespace CommonLibrary.UserControls
 
     using CommonLibrary.Components;
     using CommonLibrary.Devices;
-    using CommonLibrary.Messages;
     using CommonLibrary.Protocol;
-    using CommonLibrary.Services;
 
     /// <summary>
     /// <para>

@@ -248,8 +248,8 @@ namespace CommonLibrary.UserControls.Options
         /// </summary>
         private void InitializeComponent()
         {
-            this.userControlDistanceUnits = new CommonLibrary.UserControls.Options.UserControlDistanceUnits();
-            this.userControlCoordinateFormat = new CommonLibrary.UserControls.Options.UserControlCoordinateFormat();
+            this.userControlDistanceUnits = new CommonLibrary.UserControls.UserControlDistanceUnits();
+            this.userControlCoordinateFormat = new CommonLibrary.UserControls.UserControlCoordinateFormat();
             this.PanelMain.SuspendLayout();
             this.SuspendLayout();
             // 
