@@ -210,14 +210,14 @@ public static class V850interface
 
 
 /// <summary>
-/// Opens COM2 at 115200 baud, queues the identity reads and starts the reader thread. Call this
-/// before any other command.
+/// Opens the panel port (COM2 unless the V850_PORT environment setting names another) at 115200
+/// baud, queues the identity reads and starts the reader thread. Call this before any other command.
 /// </summary>
 public static Int32 InitializeV850interface()
         {
             try
             {
-                port = new SerialPort("COM2", 115200);
+                port = new SerialPort(Environment.GetEnvironmentVariable("V850_PORT") ?? "COM2", 115200);
                 // The carriage return ends both sent commands and received replies, since the
                 // reader uses ReadLine.
                 port.NewLine = "\r";
@@ -412,7 +412,7 @@ public static Int32 InitializeV850interface()
         }
 
         // ディップスイッチステータス読み出し結果取得
-        public static Int32 GetDipSWStatus(out Int32 sw)
+        public static Int32 GetDipSWStatus(ref Int32 sw)
         {
             if (_SwStatus < 0)
             {

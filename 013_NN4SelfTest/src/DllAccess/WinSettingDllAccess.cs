@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Runtime.InteropServices;
-using Ralsabex.Wrapper;
 
 namespace DllAccess
 {
@@ -9,7 +8,7 @@ namespace DllAccess
     /// <summary>
     /// WinSettingDLLアクセスクラス(非マネージDLLアクセス)
     /// </summary>
-    internal class WinSettingDllAccess
+    public class WinSettingDllAccess
     {
         /// <summary>
         /// DLL名
@@ -98,7 +97,7 @@ namespace DllAccess
         /// </summary>
         /// <param name="enabled">[0:Disable. 1:Enable.]</param>
         [DllImport("WinSetting.dll")]
-        public static extern WS_ERR WSEnableEWF(int enabled);
+        public static extern WS_ERR WSEnableEWF(WS_EWF_CMD enabled);
         #endregion
 
         #region EWF取得
@@ -620,6 +619,17 @@ namespace DllAccess
         {
             EWF_DISABLE = 0,
             EWF_ENABLE = 1,
+        };
+        #endregion
+
+        #region WS_EWF_CMD定義
+        /// <summary>
+        /// EWF設定指示
+        /// </summary>
+        public enum WS_EWF_CMD
+        {
+            DISABLE = 0,
+            ENABLE = 1,
         };
         #endregion
 

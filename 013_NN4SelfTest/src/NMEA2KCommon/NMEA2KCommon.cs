@@ -1,5 +1,4 @@
 using System;
-using V850interface;
 using DllAccess;
 
 namespace NMEA2KCommon

@@ -400,7 +400,8 @@ namespace DllAccess
             /// <summary>
             /// 正常終了
             /// </summary>
-            Normal = 0
+            Normal = 0,
+            Success = Normal
         }
         #endregion
     }

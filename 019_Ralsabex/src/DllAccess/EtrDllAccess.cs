@@ -528,5 +528,58 @@ namespace DllAccess
             Rejection,
             Range
         }
+
+        /// <summary>ETR番号（etrNo引数）</summary>
+        public enum SensorNumber
+        {
+            NUM_ETR_A = EtrNumber.Etr0
+        }
+        /// <summary>ETR関数の戻り値</summary>
+        public enum EtrDllRetVal
+        {
+            Normal = ReturnValue.Normal
+        }
+        /// <summary>センサ種別</summary>
+        public enum EscSensorType
+        {
+            DFF1 = 1,
+            DFF2,
+            DFF3
+        }
+        /// <summary>TDIDの最大数</summary>
+        public enum EscMaxTDIDNum
+        {
+            TransducerMaxType = 3
+        }
+        /// <summary>基準分割</summary>
+        public enum EscREFDIV
+        {
+            Escrefdiv_Fix10 = 10
+        }
+        /// <summary>設定番号指定</summary>
+        public enum EscSetNum
+        {
+            Esc_Set_Without_Num
+        }
+        /// <summary>エリア番号指定</summary>
+        public enum EscSetAreaNum
+        {
+            Esc_Set_Without_AreaNum
+        }
+        /// <summary>タップ</summary>
+        public enum EscTap
+        {
+            Esc_TAP0
+        }
+        /// <summary>TVG種別</summary>
+        public enum EscTVGType
+        {
+            Esc_TVG_None
+        }
+        /// <summary>送信トランスデューサ</summary>
+        public enum Esc_TRANSDUCER_NTX
+        {
+            Esc_TRANSDUCER_NTX_None
+        }
     }
 }

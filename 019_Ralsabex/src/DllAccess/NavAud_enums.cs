@@ -177,6 +177,7 @@ namespace DllAccess
 		NAV_AU_CH_ATTR_UNSUBSCRIBED = (1<<1),
 		NAV_AU_CH_ATTR_LOCKED		= (1<<2),
 		NAV_AU_CH_ATTR_SKIPPED		= (1<<3),
+		NAV_AU_CH_ATTR_WX_PRIMARY	= (1<<4),	/* primary weather channel */
 		/// <summary>
 		/// High bit, kept apart from the attribute bits 0 to 3.
 		/// </summary>

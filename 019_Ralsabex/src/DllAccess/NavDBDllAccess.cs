@@ -58,5 +58,52 @@ namespace DllAccess
         [DllImport(NavDBDllAccess.DllName, CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         public static extern NavDBDllAccess.ReturnValue NavDbGetData(
             uint id, ref NavDBDllAccess.S_NAVDB_DATA_INFO info, byte[] data);
+
+        /// <summary>データ項目（NavDbGetDataのid）</summary>
+        public enum ITEM_INDEX : uint
+        {
+            NV_ITEM_POS,
+            NV_ITEM_COG_SOG,
+            NV_ITEM_STW,
+            NV_ITEM_SPEED_X_OVER_GROUND,
+            NV_ITEM_HEADING_T,
+            NV_ITEM_HEADING_M,
+            NV_ITEM_VAR,
+            NV_ITEM_RATE_OF_TURN,
+            NV_ITEM_ROLL_PITCH,
+            NV_ITEM_RUDDER,
+            NV_ITEM_DEPTH,
+            NV_ITEM_WATER_TEMP_C,
+            NV_ITEM_AIR_TEMP_C,
+            NV_ITEM_ABSOLUTE_PRESSURE,
+            NV_ITEM_WIND_TRUE_OR_GROUND,
+            NV_ITEM_WIND_GROUND_OR_RELATIVE,
+            NV_ITEM_CURRENT,
+            NV_ITEM_TIME_AND_DATE,
+            NV_ITEM_AIS_VDM,
+            NV_ITEM_AIS_VDO,
+            NV_ITEM_ENGINE,
+            NV_ITEM_ENGINE2,
+            NV_ITEM_ENGINE3,
+            NV_ITEM_PFI_INFO_INDEX_002,
+            NV_ITEM_PFI_INFO_INDEX_018,
+            NV_ITEM_PFI_INFO_INDEX_024,
+            NV_ITEM_PFI_INFO_INDEX_025,
+            NV_ITEM_PFI_INFO_INDEX_031,
+        }
+
+        /// <summary>速度の要求種別</summary>
+        public enum RequestType : uint
+        {
+            SOG_GROUND_SPEED = ITEM_INDEX.NV_ITEM_COG_SOG,
+            STW_WATER_SPEED = ITEM_INDEX.NV_ITEM_STW,
+        }
+
+        /// <summary>S_NAVDB_DATA_INFO.statusの値</summary>
+        public enum returnStatus
+        {
+            VALID,
+            INVALID,
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Common;
 
 namespace DllAccess
 {
@@ -116,7 +115,8 @@ namespace DllAccess
             PORT_10036,			/* Port 10036、RS485C、RS422C  */
             PORT_10037,			/* Port 10037、RS485D、RS422D  */
             PORT_10038,			/* Port 10038、RS485E、RS422E  */
-            PORT_10039
+            PORT_10039,
+            MAX
         };
         /// <summary>
         /// NMEAバージョン
@@ -1035,5 +1035,49 @@ namespace DllAccess
         #endregion
 
         #endregion
+
+        /// <summary>受信センテンス数</summary>
+        public enum RX_SNTNC_MAX
+        {
+            SNTNC_MAX = TX_Stnce_Num.TX_MAX_ID
+        }
+        /// <summary>送信センテンス数</summary>
+        public enum SNTNC_OUTPUT
+        {
+            SNTNC_MAX = TX_Stnce_Num.TX_MAX_ID
+        }
+        /// <summary>受信ポート優先度を持つデータ種別の数</summary>
+        public enum RX_SNTNC_PRM
+        {
+            PRM_MAX = DataKindTbl.Knd_Max
+        }
+        public enum SNTNC_ON_OFF
+        {
+            OFF,
+            ON
+        }
+        /// <summary>出力NMEA0183バージョン</summary>
+        public enum OUTPUT_183VER_TYPE
+        {
+            VER_183_15_EN = NMEA0183_VER.NMEA183_VER15
+        }
+        /// <summary>緯度経度の出力形式</summary>
+        public enum LL_FORMAT
+        {
+            LL_FORMAT_NNNN_XN_NNNN_XE__MINUTE
+        }
+        /// <summary>WPT IDの出力形式</summary>
+        public enum WPT_ID_FORMAT
+        {
+            WPT_ID_FORMAT_02 = 2
+        }
+        public enum PORT_MAX
+        {
+            MAX = N1_CH_MAX
+        }
+        public enum PORT_TYPE
+        {
+            SERIAL
+        }
     }
 }

@@ -29,6 +29,9 @@ namespace DllAccess
         [DllImport(Nmea2kDllAccess.DllName, EntryPoint = "FuncGetRingBuffUseRate")]
         public static extern int FuncGetRingBuffUseRate(int ch);
 
+        [DllImport(Nmea2kDllAccess.DllName, EntryPoint = "RalsabexN2kEndModule")]
+        public static extern int RalsabexN2kEndModule(int mode);
+
 
     }
 

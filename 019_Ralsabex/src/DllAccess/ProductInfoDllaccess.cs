@@ -7,6 +7,12 @@ namespace DllAccess
     {
         private const string DllName = "ProductInfo.dll";
 
+        /// <summary>Return code of the unit's library calls (0 on success).</summary>
+        public enum ERROR_CODE
+        {
+            RALSABEX_RETURN_SUCCEEDED = 0,
+        }
+
         /// <summary>
         /// These delegates are handed to native code as function pointers, so the caller must keep
         /// each registered instance referenced for as long as the library may call it. Otherwise
@@ -25,6 +31,7 @@ namespace DllAccess
         /// strings below are 16 hex digits.
         /// </summary>
         public const byte SIZEOF_UNIQUE_ID = 8;          // ユニークIDのサイズ
+        public const byte PI_UNIQUE_ID_LEN = SIZEOF_UNIQUE_ID;
         public const byte SIZEOF_NAME = 32;              // 品名のサイズ
         public const byte SIZEOF_SOFT_VER = 32;          // S/Wバージョンのサイズ
         public const byte SIZEOF_MODEL_VER = 32;         // M/Nバージョンのサイズ

@@ -896,6 +896,8 @@ namespace DllAccess
             Radar0,
             /// <summary>1：レーダ１</summary>
             Radar1,
+            NUM_RADAR_A = Radar0,
+            NUM_RADAR_B = Radar1,
             /// <summary>レーダ最大数</summary>
             MaxRadarNumber
         }
@@ -1075,7 +1077,8 @@ namespace DllAccess
             /// <summary>データ異常</summary>
             Abnormal,
             /// <summary>正常</summary>
-            Normal
+            Normal,
+            Success = Normal
         };
         /// <summary>ＳＥＡゲイン用インデックス</summary>
         public enum SeaID
@@ -3755,5 +3758,64 @@ namespace DllAccess
             ushort status,
             ushort memory);
         #endregion
+
+        /// <summary>レーダ番号（radarNo引数）</summary>
+        public enum SensorNo
+        {
+            radarA,
+            radarB
+        };
+        /// <summary>RMC関数の戻り値</summary>
+        public enum INF
+        {
+            RMC_NO_ERR = ReturnValue.Normal
+        };
+        /// <summary>NN3コマンドの対象レーダ</summary>
+        public static class RADARKIND
+        {
+            public const int RADAR1 = (int)SensorNo.radarA;
+        }
+        /// <summary>動作モード</summary>
+        public enum OperationMode
+        {
+            XBAND_PRESET,
+            XBAND_PRESET_15MILE,
+            BAND_MAGNETRON_FULL_TEST_MODE,
+            ARPA_TRACKING_MODE
+        };
+        /// <summary>レーダ位置の種別</summary>
+        public enum PositionType
+        {
+            main,
+            sub
+        };
+        /// <summary>センサ情報のバックアップ項目</summary>
+        public enum SensorType
+        {
+            NUM_VALUE = 1
+        };
+        /// <summary>コマンド設定のID</summary>
+        public enum SensorId
+        {
+            EchoHeading = RadarCommandID.Mode
+        };
+        /// <summary>ステータス信号コード</summary>
+        public enum StatusSignalCode
+        {
+            ST_STBY
+        };
+        /// <summary>送信/スタンバイ</summary>
+        public enum TxStby
+        {
+            TX_STBY_STANDBY,
+            TX_STBY_TRANSMIT,
+            TX_STBY_TUN_HOLD_OFF = 0,
+            TX_STBY_TUN_HOLD_ON = 1
+        };
+        /// <summary>接続状態</summary>
+        public enum ConnectionStatus
+        {
+            CONNECTION_STATUS_UNCONNECTED
+        };
     }
 }

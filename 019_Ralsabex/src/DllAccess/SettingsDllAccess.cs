@@ -31,6 +31,7 @@ namespace DllAccess
             NoData = -2,
             Abnormal = -1,
             Normal = 0,
+            Success = Normal,
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ namespace DllAccess
         public enum DemoMode
         {
             DemoOff,
+            NoDemo = DemoOff,
             DemoOnReadOnly,
             DemoOnTxOnly
         }

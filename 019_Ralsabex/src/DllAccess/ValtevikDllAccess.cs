@@ -71,6 +71,24 @@ namespace DllAccess
 
         #region 機能コード
         /// <summary>
+        /// NcInitialNavnetCommonで起動するタスク
+        /// </summary>
+        public enum SetNavnetTask
+        {
+            Network,
+            AlarmCommand,
+            Settings
+        }
+
+        /// <summary>
+        /// ETRエコーのスルー設定
+        /// </summary>
+        public enum ThroughEchoSetting
+        {
+            NON_THROUGH
+        }
+
+        /// <summary>
         /// 機能コード
         /// </summary>
         public enum FunctionCode : short

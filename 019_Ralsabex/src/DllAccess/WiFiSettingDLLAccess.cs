@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using ValtevikDllAccess;
+using static DllAccess.ValtevikDllAccess;
 using Ralsabex.Wrapper;
 
 namespace DllAccess

@@ -2,46 +2,6 @@ using System.Runtime.InteropServices;
 
 namespace NMEA2KCommon
 {
-        //129041
-        public struct TYPE_PGN_129041
-        {
-	        /// <summary>
-	        /// No StructLayout attribute is given, so the C# default applies: sequential layout for
-	        /// this struct. Default packing also applies, so the marshaled buffer gets padding
-	        /// before wider fields such as id.
-	        /// </summary>
-	        public byte			message_id;
-	        public byte			repeat_indicator;
-	        public uint		    id;
-	        public int			longitude;
-	        public int			latitude;
-	        public byte			position_accuracy;
-	        public byte			raim_flag;
-	        public byte			time_stamp;
-	        public ushort		aton_structure_length_diameter;
-	        public ushort		aton_structure_beam_diameter;
-	        public ushort		position_reference_point_from_starboard;
-	        public ushort		position_reference_point_from_true_north_facing;
-	        public byte			aid_to_navigation_type;
-	        public byte			off_position_indicator;
-	        public byte			virtual_aton_flag;
-	        public byte			assigned_mode_flag;
-	        public byte			spare;
-	        public byte			electronic_fixing_position_fixing_device_type;
-	        public byte			nmea2000_reserved;
-	        public byte			aton_status;
-	        public byte			ais_transceiver_information;
-	        public byte			nmea2000_reserved_2;
-	        /// <summary>
-	        /// ByValTStr with SizeConst 35 reserves a fixed in-line character buffer, and the last
-	        /// slot is taken by the terminating null. At most 34 characters survive marshaling, and
-	        /// longer names are truncated.
-	        /// </summary>
-	        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 35)]
-	        public string		aid_to_navigation_name;
-
-        };
-
         //129793
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
         public struct TYPE_PGN_129793 {
@@ -202,21 +162,4 @@ namespace NMEA2KCommon
             public byte spare;
         };
 
-        //129044
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
-        public struct TYPE_PGN_129044
-        {
-	        /// <summary>
-	        /// Both datum arrays need exactly four elements before the struct is marshaled to a
-	        /// buffer.
-	        /// </summary>
-	        [MarshalAs(UnmanagedType.ByValArray, SizeConst=4)]
-	        public byte[]			        local_datum;
-        	public int			            delta_latitude;
-	        public int			            delta_longitude;
-	        public int			            delta_altitude;
-	        [MarshalAs(UnmanagedType.ByValArray, SizeConst=4)]
-	        public byte[]			        reference_datum;
-
-        };
 }

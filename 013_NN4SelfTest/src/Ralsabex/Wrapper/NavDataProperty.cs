@@ -1,8 +1,6 @@
 using System;
 using Ralsabex.FarApi;
 using DllAccess;
-using ChangeUnit;
-using DisplayUnit;
 
 namespace Ralsabex.Wrapper
 {

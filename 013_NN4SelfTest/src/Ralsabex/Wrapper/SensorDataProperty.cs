@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using Ralsabex.FarApi;
 using DllAccess;
-using ChangeUnit;
-using DisplayUnit;
 
 namespace Ralsabex.Wrapper
 {
@@ -89,11 +87,11 @@ namespace Ralsabex.Wrapper
             // nm = 1 arc-minute). Example: 600000 gives 1 nm, which is 1/60 degree before the
             // radian conversion.
             distance = dist / 10000d / 60.0d; //nm
-            distance = ChangeUnit.ChangeUnit.changeToRadian(distance);
+            distance = ChangeUnit.changeToRadian(distance);
             
             // Bearing is stored in tenths of a degree, so 1234 gives 123.4 degrees.
             double bearDeg = bear / 10.0;
-            bearingT = ChangeUnit.ChangeUnit.changeToRadian(bearDeg);
+            bearingT = ChangeUnit.changeToRadian(bearDeg);
 
             double ddd;
             // HDG true_deg
@@ -116,7 +114,7 @@ namespace Ralsabex.Wrapper
             {
                 rel += 360;
             }
-            bearing = ChangeUnit.ChangeUnit.changeToRadian(rel);
+            bearing = ChangeUnit.changeToRadian(rel);
 
             // Heading in tenths of a degree, matching the units of r_course.
             Int16 rdhdg = (Int16)(ddd * 10);
@@ -127,7 +125,7 @@ namespace Ralsabex.Wrapper
 
             // TTの対地針路
             Int16 pCT = targetInfo.t_course;
-            courseTT = ChangeUnit.ChangeUnit.changeToRadian(pCT / 10d);
+            courseTT = ChangeUnit.changeToRadian(pCT / 10d);
 
             // 相対進針路
             Int16 RelativeT = (Int16)(targetInfo.r_course - rdhdg);
@@ -139,7 +137,7 @@ namespace Ralsabex.Wrapper
                 RelativeT = (Int16)(RelativeT + 3600); // 360 * 10
             }
             
-            course_r = ChangeUnit.ChangeUnit.changeToRadian(RelativeT / 10d);
+            course_r = ChangeUnit.changeToRadian(RelativeT / 10d);
 
 
             // 相対速度
@@ -147,7 +145,7 @@ namespace Ralsabex.Wrapper
 
             // CPA距離
             cpa = targetInfo.cpa / 10000d / 60.0d;
-            cpa = ChangeUnit.ChangeUnit.changeToRadian(cpa);
+            cpa = ChangeUnit.changeToRadian(cpa);
 
             // TCPA時刻
             int itcpa_mil = System.Math.Abs((int)(((targetInfo.tcpa % 1000d) / 1000d) * 10d));
@@ -156,7 +154,7 @@ namespace Ralsabex.Wrapper
 
             // BCR距離
             bcr = targetInfo.bcr / 10000d / 60.0d;
-            bcr = ChangeUnit.ChangeUnit.changeToRadian(bcr);
+            bcr = ChangeUnit.changeToRadian(bcr);
 
             // BCT所要時間
             int ibcr_mil = System.Math.Abs((int)(((targetInfo.bct % 1000d) / 1000d) * 10d));

@@ -1,6 +1,7 @@
+using DllAccess;
+
 namespace Ralsabex.FarApi
 {
-    using Ralsabex.DllAccess;
     using Ralsabex.Wrapper;
     using BradeZo.Framework;
     using System;
@@ -18,7 +19,6 @@ namespace Ralsabex.FarApi
     using System.Diagnostics;
     using System.Text;
 
-    using V850interface;
 
     /// <summary>
     /// Api クラス
@@ -1316,7 +1316,7 @@ namespace Ralsabex.FarApi
         private static string GetOwnSerialNo()
         {
             string strSerialNo = "";
-            V850interface.V850interface.GetSerialNo(ref strSerialNo);
+            V850interface.V850interface.GetSerialNo(out strSerialNo);
             return strSerialNo;
         }
         /// <summary>
@@ -3424,14 +3424,14 @@ namespace Ralsabex.FarApi
                 if ((_apiMode == RalsabexApiMode.NAVnet4TZT) || (_apiMode == RalsabexApiMode.NAVnet4SelfTest))
                 {
                     // The CAN ID is read once more after 500 ms. If both reads fail, 0 is used.
-                    if (V850interface.V850interface.GetCANID(ref canId) == 0)
+                    if (V850interface.V850interface.GetCANID(out canId) == 0)
                     {
                         uint.TryParse(canId, out canHostName);
                     }
                     else
                     {
                         Thread.Sleep(500);
-                        if (V850interface.V850interface.GetCANID(ref canId) == 0)
+                        if (V850interface.V850interface.GetCANID(out canId) == 0)
                         {
                             uint.TryParse(canId, out canHostName);
                         }
@@ -4047,7 +4047,7 @@ namespace Ralsabex.FarApi
                         NavControllerDllAccess.NvEndModule(0);
 
                         // TZT3 PGN59904のリクエスト対応
-                        RalsabexN2KDllAccess.RalsabexN2kEndModule(0);
+                        Nmea2kDllAccess.RalsabexN2kEndModule(0);
 
                     }
 
@@ -4787,7 +4787,7 @@ namespace Ralsabex.FarApi
 
                 // ModeがAdmin → 変更
                 int Res_V850 = 0;
-                V850interface.V850interface.GetJapaneseSpec(ref Res_V850);
+                V850interface.V850interface.GetJapaneseSpec(out Res_V850);
                 if (Res_V850 == 1)
                 {
                     // On Japanese-spec units, mode 2 is treated as 1, which adds no extra

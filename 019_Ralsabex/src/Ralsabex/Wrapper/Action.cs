@@ -170,7 +170,7 @@ namespace Ralsabex.Wrapper
             int index = -1;
             if (_InitActionTable)
             {
-                index = ActionTableID[id];
+                if (!ActionTableID.TryGetValue(id, out index)) index = -1;
             }
             return index;
         }

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using Ralsabex.Wrapper.Exceptions;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 
 using System.Management;
 using System.Net;
-using NAVExpert_R3;
-using NAVExpert;
-using VXCPU;
 using System.Net.Sockets;
 
 /// <summary>

@@ -18,6 +18,7 @@ namespace Ralsabex.Wrapper
             DRS = 1,
             FAR14X7 = 2,
             GD700 = 3,
+            Classic_IBD = 4,
         }
 
         public enum SensorType

@@ -540,7 +540,7 @@ namespace Ralsabex.Wrapper
                     if ((_radarConnectionStatus == RM_UNCONNECTION) && (_radType == RadarType.GD700))
                     {
                         DllAccess.RadarDllAccess.RmcSetTxStby((short)DllAccess.RadarDllAccess.RadarNumber.NUM_RADAR_A,
-                            (short)DllAccess.RadarDllAccess.StatusSignalCode.ST_STBY, 0, 0, 0);
+                            (ushort)DllAccess.RadarDllAccess.StatusSignalCode.ST_STBY, 0, 0, 0);
                     }
                 }
                 else

@@ -1115,7 +1115,7 @@ namespace Ralsabex.Wrapper
                 {
                     this._rangeValueA = csRange1;
                 }
-                if (this.SlaveModeA == SensorProperty.SlaveModeStatusString[(int)SlaveMode.SLAVE_MODE_OFF])
+                if (this.SlaveModeA == SensorProperty.SlaveModeStatusString[(int)Wrapper.SlaveMode.SLAVE_MODE_OFF])
                 {
                     csRange1 = SensorProperty._rangeGetTbl[csRange1];
                     return csRange1.ToString();
@@ -1148,7 +1148,7 @@ namespace Ralsabex.Wrapper
                     {
                         // An input outside the index range of _rangeSetTbl throws.
                         tmp = SensorProperty._rangeSetTbl[tmp];
-                        if (this.SlaveModeA == SensorProperty.SlaveModeStatusString[(short)SlaveMode.SLAVE_MODE_OFF])
+                        if (this.SlaveModeA == SensorProperty.SlaveModeStatusString[(short)Wrapper.SlaveMode.SLAVE_MODE_OFF])
                         {
                             DllAccess.RadarDllAccess.RmcSetRange((short)RadarNumIndex.RADAR_0, tmp, im_csDistanceUnit1);
                         }
@@ -1183,7 +1183,7 @@ namespace Ralsabex.Wrapper
                 {
                     this._rangeValueB = csRange2;
                 }
-                if (this.SlaveModeB == SensorProperty.SlaveModeStatusString[(int)SlaveMode.SLAVE_MODE_OFF])
+                if (this.SlaveModeB == SensorProperty.SlaveModeStatusString[(int)Wrapper.SlaveMode.SLAVE_MODE_OFF])
                 {
                     csRange2 = SensorProperty._rangeGetTbl[csRange2];
                     return csRange2.ToString();
@@ -1209,7 +1209,7 @@ namespace Ralsabex.Wrapper
                     if (result == true)
                     {
                         tmp = SensorProperty._rangeSetTbl[tmp];
-                        if (this.SlaveModeB == SensorProperty.SlaveModeStatusString[(short)SlaveMode.SLAVE_MODE_OFF])
+                        if (this.SlaveModeB == SensorProperty.SlaveModeStatusString[(short)Wrapper.SlaveMode.SLAVE_MODE_OFF])
                         {
                             DllAccess.RadarDllAccess.RmcSetRange((short)RadarNumIndex.RADAR_1, tmp, im_csDistanceUnit2);
                         }
@@ -1514,7 +1514,7 @@ namespace Ralsabex.Wrapper
                                 if (im_csTxStbyHoldNext == (short)DllAccess.RadarDllAccess.TxStby.TX_STBY_TUN_HOLD_ON)
                                 {
                                     DllAccess.RadarDllAccess.RmcSetTuneAdjust((short)RadarNumIndex.RADAR_0,
-                                        (short)DllAccess.RadarDllAccess.TxStby.TX_STBY_TUN_HOLD_OFF);
+                                        (ushort)DllAccess.RadarDllAccess.TxStby.TX_STBY_TUN_HOLD_OFF);
                                 }
                             }
                             DllAccess.RadarDllAccess.RmcSetTxStby((short)RadarNumIndex.RADAR_0, loop, pm_csTxStbyNext, tm_sec, tm_secNext);

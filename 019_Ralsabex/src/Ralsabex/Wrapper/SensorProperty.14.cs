@@ -1,4 +1,3 @@
-using DllAccess = V850interface;
 
 namespace Ralsabex.Wrapper
 {

@@ -14,35 +14,8 @@ namespace Ralsabex.Wrapper
     /// getter returns string.Empty when the native call does not report success. Every setter
     /// silently ignores input it cannot parse or match.
     /// </summary>
-    class SensorProperty
+    partial class SensorProperty
     {
-        /// <summary>
-        /// This is used only as the length, in bytes, of each version-number buffer passed to
-        /// RmcGetVersionNo.
-        /// </summary>
-        const int POWER_2KW = 20;
-        /// <summary>
-        /// Getters map a native index to a name by position in these tables, and setters map a name
-        /// back to its index. Reordering or inserting entries changes the codes exchanged with the
-        /// radar.
-        /// </summary>
-        public static string[] RadarSensorTypeString = { "MODE_AUTO", "MARPA", "DRS" };
-        public static string[] AcquireZoneGeometryStatusString = { "OFF", "ON" };
-        public static string[] AcquireZoneStabStatusString = { "STAB0", "STAB90", "GND0", "GND90" };
-        public static string[] QVDisplayStatusString = { "OFF", "APA", "VecX3", "NM3", "CPA,TCPA" };
-        public static string[] VideoAdjStatusString = { "OFF", "AUTO", "MANUAL", "AIS" };
-        public static string[] TestResultString = { "OK", "NG" };
-        public static string[] SARTStatusString = { "OFF", "Search and Rescue", "Homing" };
-
-        // Properties
-        public string RadarSensorTypeA { get { return RadarSensorTypeString[2]; } }
-        /// <summary>
-        /// Both host names are empty, so WarmupTimeB compares them as equal and always uses radar
-        /// 0.
-        /// </summary>
-        public string RadarHostNameA { get { return string.Empty; } }
-        public string RadarHostNameB { get { return string.Empty; } }
-
         //	Acquire Zone
         public string AcquireZone1Polygon
         {

@@ -2,15 +2,9 @@ using System;
 using System.Text;
 using System.Globalization;
 using System.Windows.Forms;
-using BridgeStructureLib;
 using BradeZo.Framework;
 using V850interface;
-using Ralsabex.V850IF;
-using Ralsabex.DllAccess;
-using Ralsabex.V850ctl;
-using Ralsabex.ObjectData;
-using Ralsabex.DllAccessPInvoke;
-using Ralsabex.NAVnetTest;
+using DllAccess;
 
 namespace Ralsabex.Wrapper
 {
@@ -131,7 +125,7 @@ namespace Ralsabex.Wrapper
 			short level;
 			// Only InitialError is treated as failure here. Any other return code still formats
 			// whatever the call left in level.
-			if (RadarDllAccess.RmcGetCustomPicture(radarNo, ref no, ref echoLevelDataNo, out level) == Ralsabex.DllAccess.RadarDllAccess.ReturnValue.InitialError)
+			if (RadarDllAccess.RmcGetCustomPicture(radarNo, ref no, ref echoLevelDataNo, out level) == DllAccess.RadarDllAccess.ReturnValue.InitialError)
 			{
 				ifGet = false;
 			}
@@ -612,7 +606,7 @@ namespace Ralsabex.Wrapper
 			{
 				// A failure is recorded, but the loop still goes on through all 26 slots. Any
 				// single failure makes the whole result empty.
-				if (RadarDllAccess.RmcGetCustomPicture(radarNo, ref no, ref dataNo, out data) == Ralsabex.DllAccess.RadarDllAccess.ReturnValue.InitialError)
+				if (RadarDllAccess.RmcGetCustomPicture(radarNo, ref no, ref dataNo, out data) == DllAccess.RadarDllAccess.ReturnValue.InitialError)
 				{
 					ifGet = false;
 				}
@@ -712,7 +706,7 @@ namespace Ralsabex.Wrapper
 						
 					// Slot reads that fail with InitialError are skipped, so they never count as a
 					// difference.
-					if(RadarDllAccess.RmcGetCustomPicture(myRadarNo, ref currentCustomNo, ref custom, out data) == Ralsabex.DllAccess.RadarDllAccess.ReturnValue.InitialError)
+					if(RadarDllAccess.RmcGetCustomPicture(myRadarNo, ref currentCustomNo, ref custom, out data) == DllAccess.RadarDllAccess.ReturnValue.InitialError)
 					{
 						continue;
 					}
@@ -828,7 +822,7 @@ namespace Ralsabex.Wrapper
 				for(int custom = 0; custom < 26; custom++)
 				{
 						
-					if(RadarDllAccess.RmcGetCustomPicture(myRadarNo, ref currentCustomNo, ref custom, out data) == Ralsabex.DllAccess.RadarDllAccess.ReturnValue.InitialError)
+					if(RadarDllAccess.RmcGetCustomPicture(myRadarNo, ref currentCustomNo, ref custom, out data) == DllAccess.RadarDllAccess.ReturnValue.InitialError)
 					{
 						continue;
 					}

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using BradeZo.Monitoring;
 using BradeZo.Framework;
-using BradeZo.EngineeringTest;
 using System.Net;
 using System.Globalization;
 

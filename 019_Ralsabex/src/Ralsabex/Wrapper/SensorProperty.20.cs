@@ -657,7 +657,7 @@ namespace Ralsabex.Wrapper
     /// <summary>
     /// Starts as setting 2, with the flag enabled.
     /// </summary>
-    public static uint captureServerSetting = 2;
+    public static int captureServerSetting = 2;
     public static bool blnCaptureServerSetting = true;
     #endregion
 
@@ -839,7 +839,7 @@ namespace Ralsabex.Wrapper
     /// partial class, the order of initialization between files is not defined by the language; a
     /// const is always safe.
     /// </summary>
-    public static int _wstop = _defaultWStop;
+    public static uint _wstop = _defaultWStop;
     #endregion
 
     #region Gain
@@ -902,11 +902,11 @@ namespace Ralsabex.Wrapper
     #endregion
     #region
 
-    public static int _sector0 = 0;
-    public static int _sector1 = 0;
+    public static ushort _sector0 = 0;
+    public static ushort _sector1 = 0;
 
-    public static int _dir0 = 0;
-    public static int _dir1 = 0;
+    public static ushort _dir0 = 0;
+    public static ushort _dir1 = 0;
     #endregion
     #region Alarm
     public static readonly string[] RadarAlarmStatusString =

@@ -649,13 +649,13 @@ namespace Ralsabex.Wrapper
                                 TransmitSentence.LogOutput(DllAccess.ValtevikDllAccess.LogType.Data, DllAccess.ValtevikDllAccess.DataLogFuncType.Alarm, 1, "Alarm: " + param[0]);
                             }
 
-                            DllAccess.RalsabexStringMarshaller.GetBytes("NAVnet4", &setdata.model_name.FixedElementField);
+                            DllAccess.RalsabexStringMarshaller.GetBytes("NAVnet4", setdata.model_name);
                             DllAccess.ProductInfoDllaccess.PI_GetMyProductInfo(ref productInfo);
                             // Builds 16 hex characters from the 8 unique-ID bytes. For example,
                             // bytes 01 AB 00 ... give "01AB00...".
                             for (int i = 0; i < 8; i++)
                                 uniqueid += (productInfo.uniqueID[i]).ToString("X2");
-                            DllAccess.RalsabexStringMarshaller.GetBytes(uniqueid, &setdata.target_name.FixedElementField);
+                            DllAccess.RalsabexStringMarshaller.GetBytes(uniqueid, setdata.target_name);
 
                             setdata.nnalr_id = index;
                             _alrStatus[index] = enable;
@@ -720,11 +720,11 @@ namespace Ralsabex.Wrapper
                 DllAccess.Nmea0183DllAccess.TX_NNALR setdata = new DllAccess.Nmea0183DllAccess.TX_NNALR();
                 DateTime nowtime = DateTime.UtcNow;
 
-                DllAccess.RalsabexStringMarshaller.GetBytes("NAVnet4", &setdata.model_name.FixedElementField);
+                DllAccess.RalsabexStringMarshaller.GetBytes("NAVnet4", setdata.model_name);
                 DllAccess.ProductInfoDllaccess.PI_GetMyProductInfo(ref productInfo);
                 for (int i = 0; i < 8; ++i)
                     uniqueid += (productInfo.uniqueID[i]).ToString("X2");
-                DllAccess.RalsabexStringMarshaller.GetBytes(uniqueid, &setdata.target_name.FixedElementField);
+                DllAccess.RalsabexStringMarshaller.GetBytes(uniqueid, setdata.target_name);
 
                 setdata.year = (short)nowtime.Year;
                 setdata.month = (short)nowtime.Month;
@@ -905,8 +905,8 @@ namespace Ralsabex.Wrapper
                 int isJapaneseSpec = -1;
                 int isChineseSpec = -1;
 
-                V850interface.V850interface.GetJapaneseSpec(ref isJapaneseSpec);
-                V850interface.V850interface.GetChineseSpec(ref isChineseSpec);
+                V850interface.V850interface.GetJapaneseSpec(out isJapaneseSpec);
+                V850interface.V850interface.GetChineseSpec(out isChineseSpec);
 
                 // Builds the region index as Japanese plus Chinese, with Chinese 1 counted as 2.
                 // This gives 0/0 → 0, 1/0 → 1, 0/1 → 2 and 1/1 → 3. If either flag read leaves -1,

@@ -2,9 +2,7 @@ using System;
 using System.Text;
 using System.Timers;
 using System.IO;
-using Dips;
 using System.Management;
-using StationCtrl;
 
 namespace Ralsabex.Wrapper
 {
@@ -324,7 +322,7 @@ namespace Ralsabex.Wrapper
                     // GetCANID fills id by reference. If it leaves id untouched, the display
                     // becomes empty.
                     string id = "";
-                    V850interface.V850interface.GetCANID(ref id);
+                    V850interface.V850interface.GetCANID(out id);
                     NN4_TZTSelfTestTable[itemNo].display = id;
 
                     NN4_TZTSelfTestTable[itemNo].requestCounter = 0;
@@ -792,7 +790,7 @@ namespace Ralsabex.Wrapper
 
                 // The setter is the only place in this code that stores a ROM result into
                 // _V850Rom. It fetches the result before overwriting the display text.
-                V850interface.V850interface.GetRomSelfTest(ref _V850Rom);
+                V850interface.V850interface.GetRomSelfTest(out _V850Rom);
                 NN4_TZTSelfTestTable[itemNo].display = value;
                 NN4_TZTSelfTestTable[itemNo].requestCounter = NN4_TZTSelfTestTable[itemNo].requestPeriod;
             }
@@ -853,7 +851,7 @@ namespace Ralsabex.Wrapper
 
                 // The setter is the only place in this code that stores a RAM result into
                 // _V850Ram. It fetches the result before overwriting the display text.
-                V850interface.V850interface.GetRamSelfTest(ref _V850Ram);
+                V850interface.V850interface.GetRamSelfTest(out _V850Ram);
                 NN4_TZTSelfTestTable[itemNo].display = value;
                 NN4_TZTSelfTestTable[itemNo].requestCounter = NN4_TZTSelfTestTable[itemNo].requestPeriod;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using Navi.DllAccess;
 
 
 

@@ -2,8 +2,6 @@ using System;
 using DllAccess;
 using System.Threading;
 using Microsoft.Win32;
-using pthrough;
-using Resources;
 
 namespace Ralsabex.Wrapper
 {
@@ -26,7 +24,7 @@ namespace Ralsabex.Wrapper
                 else
                 {
                     // Ž©ŒÈ”»’fî•ñƒŠƒNƒGƒXƒgiŽ©ŒÈ”»’f‚ð‚¨‚±‚È‚Á‚Ä‚¢‚é‚©j
-                    int ret = DllAccess.EtrDllAccess.EscGetTDIDStatus(1, out argItem);
+                    int ret = (int)DllAccess.EtrDllAccess.EscGetTDIDStatus(1, out argItem);
                     // A negative return leaves the previous display text in place, but the counter
                     // is still reset, so the next request waits a full period.
                     if(0 <= ret) 
@@ -921,7 +919,7 @@ namespace Ralsabex.Wrapper
 
                 // Host names come back in a 9-byte buffer, and padding NULs are trimmed.
                 byte[] getvalue = new byte[9];
-                int argReturn = DllAccess.EtrDllAccess.EsGetHost(getvalue);
+                int argReturn = (int)DllAccess.EtrDllAccess.EsGetHost(getvalue);
 
                 if (argReturn != 0)
                 {

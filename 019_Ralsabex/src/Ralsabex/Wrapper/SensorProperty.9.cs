@@ -1,5 +1,5 @@
 using System;
-using Ralsabex.DllAccess;
+using DllAccess;
 
 namespace Ralsabex.Wrapper
 {

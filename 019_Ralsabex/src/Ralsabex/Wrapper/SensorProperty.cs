@@ -79,26 +79,6 @@ namespace Ralsabex.Wrapper
         private const int RadarNmeaSelfTestNo = 9;
 
         // For Radar
-        public static string[] TargetTypeString;
-        static private string _NN4TYPE;
-        public static string[] OSTypeStatus;
-        private static string[] TalkerSentenceTable;
-        private static string[] TalkerSentenceTable5;
-        private static string[] TalkerSentenceTable6;
-        private static string[] SerialTestTable;
-        private static Int32 _serialTestIdOffset;
-        private static string[] SelfTestTitle;
-        private static SelfTestInfo[] SelfTestTable;
-        private static string[] SentenceMonitorTitle;
-        private static SelfTestInfo[] SentenceMonitor1Table;
-        private static SelfTestInfo[] SentenceMonitor2Table;
-        private static SelfTestInfo[] SentenceMonitor3Table;
-        private static SelfTestInfo[] SentenceMonitor4Table;
-        private static SelfTestInfo[] SentenceMonitor5Table;
-        private static SelfTestInfo[] SentenceMonitor6Table;
-        private static string[] FactoryTestTitle;
-        private static SelfTestInfo[] FactoryTestTable;
-        private static int[] _sendCount;
         private const int _requestReceivedImageNo = -1;
         private const int _detectionRange = 16;
 
@@ -121,64 +101,26 @@ namespace Ralsabex.Wrapper
         private const int _maxLcdBrillDown		= 48;	// 900cd/m2
 
         // For Save LCD Brillance Value 
-        private static string[] AlarmNameString;	        // for getting sensor value 
         private bool dst_initialized;
 
         // For SalesRegion
-        public static string[] SalesRegionString;
-        private static string _NN4REGION;
 
         // For Radar Version
-        private static UInt32 _adhocProtcol = 1;
         
         // for NMEA2000
-        private static string _RunningTime;
-        private static string _Fan1Speed;
-        private static string _Fan2Speed;
-        private static string _Fan3Speed;
-        private static string _LcdTemperature;
-        private static string _CpuTemperature;
-        private static string _InsideCaseTemperature;
-        private static string _BatteryLevel;
 
-        private static string _V850BoardModelName;
-        private static string _V850BoardHwVersion;
-        private static string _V850BoardSerialNo;
-        private static string _V850BoardBiosVersion;
-        private static string _NMEA2KResult;
-        private static string _UsbNmeaROM;
-        private static string _UsbNmeaRAM;
-        private static string _UsbNmeaVer;
-        private static string _TouchFarmVer;
 
         // For NN4 TZT/TZTL item in production test.
-        private static string[] NN4_TZTSelfTestTitle;
-        private static SelfTestInfo[] NN4_TZTSelfTestTable;
-        private static string _BIOSNUM;
-        private static string _BOARDSERINUM;
-        private static Int32 _V850Ram;
-        private static Int32 _V850Rom;
-        private static Int32 _V850SW;
 
         // For NN4 Radar item in production test.
-        private static string[] NN4_RadarSelfTestTitle;
-        private static SelfTestInfo[] NN4_RadarSelfTestTable;
 
         // For NN4 ETR item in production test.
-        private static SelfTestInfo[] NN4_EtrSelfTestTable;
-        private static string[] RadarMonitorTitle;
-        private static SelfTestInfo[] RadarMonitorTable;
 
         // For WaitForSetValidation in RIC
         // For China Model Sensor Setting---Sensitivity Evaluation Mode
-        static private string[] WaitForSetValidationString;
-        static private string _WaitForSetValidation;
         // For China RemoteControlPermission
-        static private string[] AllowRemoteControlString;
 
         // For CallinitialAppFastFromProg
-        static int captureServerSetting;
-        static bool blnCaptureServerSetting;
 
         // For EtrSource
         private string _EtrHostNameA;
@@ -187,243 +129,83 @@ namespace Ralsabex.Wrapper
         private Int32 EtrFreqB;
 
         // For auto range and auto gain ///////////////////////////////
-        private static short _autoRange = Radar.RangeCode.Range06NM.IntValue;
         private short _autoGain = Radar.AutoLevel.UpperLimit.IntValue;
-        /////////////////////////////////////////////////////////////
-        private static string _etrHeightUnitStatus;
 
         // _rangeSetTbl:[] = Set Table for SetRangeParameter and SetAutoRangeGainByManual 
         // _rangeGetTbl:[] = Set Table for GetRangeParameter,  GetAutoRangeGainByManual, GetAutoRangeGainBehavior
-        public static Int16[] _rangeSetTbl = new Int16[] {
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode0_125NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode0_25NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode0_5NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode0_75NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode1_5NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode3NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode6NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode12NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode24NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode48NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode96NM,
-            (Int16)DllAccess.RadarDllAccess.RangeCode.RangeCode96NM
-        };
-        /// <summary>
-        /// Parallel to _rangeSetTbl and _rangeValueTbl: all three are indexed the same way and must
-        /// keep the same length (12) and order.
-        /// </summary>
-        public static Int16[] _rangeGetTbl = new Int16[] {
-            (Int16)Radar.RangeCode.Range125NM.IntValue,
-            (Int16)Radar.RangeCode.Range06NM.IntValue,
-            (Int16)Radar.RangeCode.Range12NM.IntValue,
-            (Int16)Radar.RangeCode.Range18NM.IntValue,
-            (Int16)Radar.RangeCode.Range24NM.IntValue,
-            (Int16)Radar.RangeCode.Range36NM.IntValue,
-            (Int16)Radar.RangeCode.Range48NM.IntValue,
-            (Int16)Radar.RangeCode.Range72NM.IntValue,
-            (Int16)Radar.RangeCode.Range96NM.IntValue,
-            (Int16)Radar.RangeCode.Range48NM.IntValue,
-            (Int16)Radar.RangeCode.Range96NM.IntValue,
-            (Int16)Radar.RangeCode.Range96NM.IntValue
-        };
 
-        /// <summary>
-        /// Range in NM for each index of the set and get tables. The last two entries are both 96.
-        /// </summary>
-        private static double[] _rangeValueTbl = new double[] {
-            0.125,
-            0.25,
-            0.5,
-            0.75,
-            1.5,
-            3.0,
-            6.0,
-            12.0,
-            24.0,
-            48.0,
-            96.0,
-            96.0
-        };	
 
         // For Sensor Error
-        public static string[] RadarSensorTypeString;
-        public static string[] RadarConnectionStatusString;
         private string _RadarHostNameA;
         private string _RadarHostNameB;
 
         // For RemoteRangeSave
-        private static bool[,] _availableRangeCodeLists = {// short range, long range
-            {true,  true},	// valid range switch table for NO
-            {true,  false}	// valid range switch table for HF
-        };
-        public static string[] DistanceUnitString;
-        public static string[] TransmitStatusString;
-        public static string[] WatchmanStatusString;
 
         // For SoftwareWatchdog
-        private static UInt32 _wstop;
 
         // For Video
-        public static string[] GainStatusString;
-        public static string[] SeaStatusString;
-        public static string[] SeaAutoModeString;   // 2019 ARPA Tn Mod
-        public static string[] RainStatusString;
-        public static string[] TuneStatusString;
-        public static Int32[] TuneMaxValueTable;
-        public static string[] TuneInitStatusString;
-        public static string[] TuneIndicatorStatusString;
 
         // For ShieldingSectorValue
-        private static ushort _sector0;
-        private static ushort _sector1;
-        private static ushort _dir0;
-        private static ushort _dir1;
 
         // For RadarAlarmStatus
-        public static string[] RadarAlarmStatusString;
 
         // For Guardian Zone
-        public static string[] AcquireZoneStatusString;
-        public static string[] AcquireZoneGeometryStatusString;
-        public static string[] AcquireZoneStabStatusString;
 
         // For QVDisplay
-        public static string[] QVDisplayStatusString;
 
         // For VideoAdjStatus
-        public static string[] VideoAdjStatusString;
 
         // For SelfTestPerformance
-        public static string[] TestResultString;
 
         // For SART
-        public static string[] SARTStatusString;
-        public static string[] PerformanceMonitorString;
-        public static string[] SecondEchoRejectionString;
 
         // For Interference Rejection
-        public static string[] IntRejectStatusString;
 
         // For EchoStretch
-        public static string[] EchoStretchStatusString;
 
         // For EchoAverage
-        public static string[] EchoAverageStatusString;
 
         // For NoiseRejection
-        public static string[] NoiseRejectStatusString;
 
         // For WiperStatus
-        public static string[] WiperStatusString;
 
         // For VideoContrast
-        public static string[] VideoContrastStatusString;
 
         // For CustomFunction
-        public static bool[] CustomFunctionUsedFlag;
 
         // For About SlaveMode
-        public static string[] SlaveModeStatusString;
 
-        public static string[] AcqStatusString;
 
         // For ReferenceTargetVector
-        public static string[] ReferenceTargetVectorStatusString;
 
         // For monitor
-        static private Int32 _monitorSelect;
-        public static string[] MonitorSelectStatusString;
 
         // For GyroEav and TrueTrail
-        public static string[] EavWOGyroStatusString;
-        public static string[] TTWOGyroStatusString;
 
         // For HotStandby
-        public static string[] AntennaSwitchStatusString;
-        public static string[] StoppedTxString;
 
-        public static string[] ArpaMaxRangeStatusString;
-        public static string[] ArpaVectorStartTimeScanString;
 
         // For DemoEcho
-        public static string[] DemoEchoStatusString;
         private ushort _DemoEcho;
 
         // For Antenna Rotation Period
-        private static string _AntennaRotationPeriod;
 
         // For Lost Filter
-        public static string[] ArpaLostFilterRangeStatusString;
-        public static string[] ArpaLostFilterSpeedStatusString;
-        public static string[] ArpaLostFilterModeStatusString;
 
-        public static string[] ReferencePointStatusString;
 
         // For Startup Information
-        private static string _ROM1TestResult;
-        private static string _ROM2TestResult;
-        private static string _RAM1TestResult;
-        private static string _FPGA1TestResult;
-        private static string _MACAddress;
-        private static string _IPAddress;
-        private static string _StarterVersionNo;
-        private static string _BooterVersionNo;
-        private static string _Booter1VersionNo;
-        private static string _Booter2VersionNo;
-        private static string _Booter3VersionNo;
-        private static string _Application1VersionNo;
-        private static string _FPGA1VersionNo;
-        private static string _DipSwitchStatus;
-        private static string _LANChipID;
-        private static string _CANID;
-        private static string _GyroAngle;
-        private static string _GC100;
-        private static string _LOGSpeed;
 
         // for FactoryMode (for VP-015)
-        private static string _Serial1TestResult;
-        private static string _Serial2TestResult;
-        private static string _Serial3TestResult;	// SerialID = SerialC
-        private static string _Serial4TestResult;	// SerialID = SerialD
-        private static string _Serial5TestResult;
-        private static string _Serial6TestResult;
-        private static string _VideoLevelVoltage;
-        private static string _TuningControlVoltage;
-        private static string _TuningIndicatorVoltage;
-        private static string _MBSLevelVoltage;
-        private static string _TxHighVoltage;
-        private static string _MagnetronCurrentLevel;
-        private static string _LowNoiseAmplifierVoltage;
-        private static string _MachineTemperature;
-        private static string _TxTriggerPeriod;
 
         // for AtomicSystem
-        private static string[] rcuName = new string[] {"RcuAap", "RcuOut", "RcuHF"};
 
         // For Brillance and RDDraw
-        private static Int32[] _panelBrillTable = new Int32[] {
-            0*18, 1*18, 2*18, 3*18, 4*18, 5*18, 6*18, 7*18, 8*18, 9*18, 10*18, 11*18, 12*18, 13*18, 14*18, 15*18};
-        /// <summary>
-        /// Indexed by LCD brilliance 0 to 15. Only the top step, 15, uses the normal maximum of 50.
-        /// Steps 0 to 14 all use 48.
-        /// </summary>
-        private static Int32[] _lcdBrillTable = new Int32[] {
-            _maxLcdBrillDown, _maxLcdBrillDown, _maxLcdBrillDown, _maxLcdBrillDown, _maxLcdBrillDown,
-            _maxLcdBrillDown, _maxLcdBrillDown, _maxLcdBrillDown, _maxLcdBrillDown, _maxLcdBrillDown,
-            _maxLcdBrillDown, _maxLcdBrillDown, _maxLcdBrillDown, _maxLcdBrillDown, _maxLcdBrillDown,
-            _maxLcdBrillNormal};    //Standardized to _maxPanelBrilliance (15) < _lcdBrillTable.Length (16)
 
         private int _keyBeepVolume;
         private int _alarmBeepVolume;
-        private static Int32[] _result = new Int32[1184];
-        private static Int32 _ExtSpeedAlarm;
         #endregion	//PrivateMember
 
         #region Enumeration struct Const Declaration
-        /// <summary>
-        /// Sensor connection status
-        /// </summary>
-        public static string[] SiriusConnectionStatusString;
         #endregion
 
         #region DllImport

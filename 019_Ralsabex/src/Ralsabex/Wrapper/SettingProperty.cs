@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Text;
 using Ralsabex.FarApi;
-using Ralsabex.Wrapper.DllAccess;
+using DllAccess;
 using System.Diagnostics;
 
 namespace Ralsabex.Wrapper

@@ -1,0 +1,8 @@
+/* Stand-in for the unit's native Itron.dll (hardware/vendor library, not available here).
+   Holds only the functions that Ralsabex's jobs reach (Api.Initialize/End, the
+   Get/Set dispatch); each returns success (0) and leaves the
+   caller's outputs as it set them. */
+
+void InitialITRON(void)
+{
+}
