@@ -153,7 +153,7 @@ namespace GalmeLix
             // EWF is switched off and then on again before the reset, leaving protection enabled
             // for the next boot.
             WinSettingDllAccess.WSEnableEWF((int)(WinSettingDllAccess.WS_EWF.EWF_DISABLE));
-            WinSettingDllAccess.WSEnableEWF((int)(WinSettingDllAccess.WS_EWF.EWF_ENABLE));
+            WinSettingDllAccess.WSEnableEWF((WinSettingDllAccess.WS_EWF_CMD)(int)(WinSettingDllAccess.WS_EWF.EWF_ENABLE));
             CMP_WaitNoPendingInstallEvents(uint.MaxValue);
             if (cmd == RESET_CMD.RESET_SHUTDOWN)
             { shutdown(); }

@@ -184,7 +184,7 @@ namespace GalmeLix
         {
             // Both protection modes are turned on before the reset so the next boot starts with
             // them active.
-            WinSettingDllAccess.WSEnableEWF((int)(WinSettingDllAccess.WS_EWF.EWF_ENABLE));
+            WinSettingDllAccess.WSEnableEWF((WinSettingDllAccess.WS_EWF_CMD)(int)(WinSettingDllAccess.WS_EWF.EWF_ENABLE));
             WinSettingDllAccess.WSActivateHORM(((int)(WinSettingDllAccess.WS_HORM.HORM_ACTIVATE)));
             CMP_WaitNoPendingInstallEvents(uint.MaxValue);
             if (cmd == RESET_CMD.RESET_SHUTDOWN)

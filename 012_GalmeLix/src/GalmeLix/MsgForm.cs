@@ -1,0 +1,51 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GalmeLix
+{
+    /// <summary>
+    /// Progress window of the settings tool: one line of text, drawn by the window itself so that
+    /// Refresh shows it at once (the tool runs no message loop), on top in the screen's centre.
+    /// </summary>
+    class MsgForm : Form, IMsgForm
+    {
+        private static readonly Size margin = new Size(40, 40);
+        private string message = "";
+        private bool resizeAuto;
+
+        public MsgForm()
+        {
+            Font = new Font(FontFamily.GenericSansSerif, 14F);
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+            TopMost = true;
+            Text = "GalmeLix";
+        }
+
+        public void ShowNotification(string msg)
+        {
+            message = msg;
+            if (resizeAuto)
+            {
+                ClientSize = TextRenderer.MeasureText(msg, Font) + margin;
+            }
+            Show();
+            Refresh();
+        }
+
+        /// <summary>
+        /// From now on the window takes the size of each message.
+        /// </summary>
+        public void ResizeAuto()
+        {
+            resizeAuto = true;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            TextRenderer.DrawText(e.Graphics, message, Font, new Point(margin.Width / 2, margin.Height / 2), ForeColor);
+        }
+    }
+}
