@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.Timers;
 using CommonLibrary;
-using CommonLibrary.Args;
 using CommonLibrary.Devices;
 using CommonLibrary.Protocol;
 using AudioAmplifierLibrary.SamProtocol;

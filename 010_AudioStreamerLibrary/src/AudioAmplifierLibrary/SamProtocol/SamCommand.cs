@@ -19,6 +19,19 @@ namespace AudioAmplifierLibrary.SamProtocol
 
         protected const byte ESCAPE_CHARACTER = 0x1B;
 
+        // The command bytes, as the replies carry them.
+        public const byte GetId = 0xFE;
+        public const byte GetStatus = 0xFD;
+        public const byte SetMuteState = 0xFC;
+        public const byte SetAttenuation = 0xFB;
+        public const byte IncAttenuation = 0xFA;
+        public const byte DecAttenuation = 0xF9;
+        public const byte SetRegisterValueAmp0 = 0xE0;
+        public const byte SetRegisterValueAmp1 = 0xE1;
+        public const byte GetRegisterValueAmp0 = 0xE2;
+        public const byte GetRegisterValueAmp1 = 0xE3;
+        public const byte GetSensorCurrent = 0xE4;
+
         protected const int INDEX_OF_STX = 0;
         protected const int INDEX_OF_COMMAND = 1;
         protected const int INDEX_OF_COMMAND_DATA = 2;

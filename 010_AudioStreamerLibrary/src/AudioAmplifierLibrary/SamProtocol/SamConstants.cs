@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Diagnostics;
 //
-using AudioAmplifierLibrary.Networking;
 using CommonLibrary;
 namespace AudioAmplifierLibrary.SamProtocol
 {

@@ -3,12 +3,10 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CommonLibrary.Collections;
 using CommonLibrary.Devices;
 using CommonLibrary.UserControls;
 using CommonLibrary.Properties;
 
-using XmlLibrary;
 
 namespace AudioAmplifierLibrary.UserControls {
     public partial class AudioAmplifierUserControlStatus {

@@ -9,12 +9,9 @@ using CommonLibrary;
 using CommonLibrary.Devices;
 using CommonLibrary.UserControls;
 
-using AudioAmplifierLibrary.Collections;
 using AudioAmplifierLibrary.Devices;
-using AudioAmplifierLibrary.Networks;
 using AudioAmplifierLibrary.Properties;
 
-using XmlLibrary;
 
 namespace AudioAmplifierLibrary.UserControls {
     /// <summary>

@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using AudioAmplifierLibrary.Devices;
-using AudioAmplifierLibrary.Networks;
 using AudioAmplifierLibrary.Properties;
 
 using CommonLibrary;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommonLibrary.TypeExtension;
 using CommonLibrary.Devices;
 
 namespace AudioAmplifierLibrary.UserControls

@@ -2555,7 +2555,7 @@ namespace PanTiltLibrary.Devices
         FtpUpLoader ul = null;
         try
         {
-            ul = new FtpUpLoader(this.RemoteIpAddress, remoteDirectory
+            ul = new FtpUpLoader(this.RemoteIpAddress + ":" + this.FtpPort, remoteDirectory
                 , this.MoxaLoginUsername, this.MoxaLoginPassword);
 
             try

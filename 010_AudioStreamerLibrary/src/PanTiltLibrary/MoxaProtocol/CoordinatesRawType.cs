@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using CommonLibrary;
 using CommonLibrary.BaseTypes;
 using PanTiltLibrary.MoxaProtocol;
-using PanTiltLibrary.PtzProtocol;
 
 namespace PanTiltLibrary.MoxaProtocol
 {

@@ -1,8 +1,6 @@
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using CommonLibrary;
-using PanTiltLibrary.Common;
-using PanTiltLibrary.PtzProtocol;
 
 namespace PanTiltLibrary.MoxaProtocol
 {

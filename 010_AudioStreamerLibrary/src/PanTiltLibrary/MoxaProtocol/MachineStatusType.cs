@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using CommonLibrary;
-using PanTiltLibrary.Common;
-using PanTiltLibrary.PtzProtocol;
 
 namespace PanTiltLibrary.MoxaProtocol
 {

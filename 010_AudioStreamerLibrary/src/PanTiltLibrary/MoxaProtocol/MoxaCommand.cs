@@ -15,6 +15,49 @@ namespace PanTiltLibrary.MoxaProtocol
     {
         private const string className = "MoxaCommand";
 
+        #region Command codes
+
+        // The command codes, as the replies carry them.
+        public const byte CLEAR_ALL_SETPOINTS_COMMAND_CODE = ClearAllSetpointsCommand.COMMAND;
+        public const byte CLEAR_ALL_SOFT_LIMITS_COMMAND_CODE = ClearAllSoftLimitsCommand.COMMAND;
+        public const byte CLEAR_OFFSET_CENTER_COMMAND_CODE = ClearOffsetCenterCommand.COMMAND;
+        public const byte GET_ALL_SETPOINTS_COMMAND_CODE = GetAllSetpointsCommand.COMMAND;
+        public const byte GET_ALL_SOFT_LIMITS_COMMAND_CODE = GetAllSoftLimitsCommand.COMMAND;
+        public const byte GET_DRIVE_DETAIL_STATUS_COMMAND_CODE = GetDriveDetailStatusCommand.COMMAND;
+        public const byte GET_MACHINE_SERIAL_NUMBER_AND_FIRMWARE_REVISION_COMMAND_CODE = GetMachineSerialNumberAndFirmwareRevisionCommand.COMMAND;
+        public const byte GET_MACHINE_STATUS_COMMAND_CODE = GetMachineStatusCommand.COMMAND;
+        public const byte GET_POSITION_AND_MOVE_STATUS_COMMAND_CODE = GetPositionAndMoveStatusCommand.COMMAND;
+        public const byte GET_STATUS_COMMAND_CODE = GetStatusCommand.COMMAND;
+        public const byte IMMEDIATE_STOP_COMMAND_CODE = ImmediateStopCommand.COMMAND;
+        public const byte JOG_COMMAND_CODE = JogCommand.COMMAND;
+        public const byte MOVE_INCREMENTALLY_BY_ANGLES_COMMAND_CODE = MoveIncrementallyByAnglesCommand.COMMAND;
+        public const byte MOVE_TO_COORDINATES_COMMAND_CODE = MoveToCoordinatesCommand.COMMAND;
+        public const byte MOVE_TO_MACHINE_CENTER_COMMAND_CODE = MoveToMachineCenterCommand.COMMAND;
+        public const byte MOVE_TO_SETPOINT_COMMAND_CODE = MoveToSetpointCommand.COMMAND;
+        public const byte MOVE_TO_SETPOINT_HOME_COMMAND_CODE = MoveToSetpointHomeCommand.COMMAND;
+        public const byte OFFSET_ORIGIN_OF_USER_COORDINATES_INCREMENTALLY_BY_ENTERED_ANGLES_COMMAND_CODE = OffsetOriginOfUserCoordinatesIncrementallyByEnteredAnglesCommand.COMMAND;
+        public const byte PERFORM_RESET_AND_SELF_TEST_COMMAND_CODE = PerformResetAndSelfTestCommand.COMMAND;
+        public const byte READ_INVERTED_STATUS_COMMAND_CODE = ReadInvertedStatusCommand.COMMAND;
+        public const byte READ_MACHINE_ACCELERATION_LIMITS_COMMAND_CODE = ReadMachineAccelerationLimitsCommand.COMMAND;
+        public const byte READ_MACHINE_DECELERATION_LIMITS_COMMAND_CODE = ReadMachineDecelerationLimitsCommand.COMMAND;
+        public const byte READ_MACHINE_NAME_COMMAND_CODE = ReadMachineNameCommand.COMMAND;
+        public const byte READ_MACHINE_SPEED_LIMITS_COMMAND_CODE = ReadMachineSpeedLimitsCommand.COMMAND;
+        public const byte READ_OFFSET_ANGLE_COMMAND_CODE = ReadOffsetAngleCommand.COMMAND;
+        public const byte READ_SETPOINT_COORDINATES_COMMAND_CODE = ReadSetpointCoordinatesCommand.COMMAND;
+        public const byte READ_SOFT_LIMIT_COMMAND_CODE = ReadSoftLimitCommand.COMMAND;
+        public const byte SAVE_COORDINATES_TO_SETPOINT_COMMAND_CODE = SaveCoordinatesToSetpointCommand.COMMAND;
+        public const byte SAVE_ENTERED_VALUE_AS_SOFT_LIMIT_COMMAND_CODE = SaveEnteredValueToSoftLimitCommand.COMMAND;
+        public const byte SAVE_PRESENT_POSITION_AS_OFFSET_CENTER_COMMAND_CODE = SavePresentPositionAsOffsetCenterCommand.COMMAND;
+        public const byte SAVE_PRESENT_POSITION_AS_SOFT_LIMIT_COMMAND_CODE = SavePresentPositionAsSoftLimitCommand.COMMAND;
+        public const byte SAVE_PRESENT_POSITION_TO_SETPOINT_COMMAND_CODE = SavePresentPositionToSetpointCommand.COMMAND;
+        public const byte SET_MACHINE_ACCELERATION_LIMITS_COMMAND_CODE = SetMachineAccelerationLimitsCommand.COMMAND;
+        public const byte SET_MACHINE_DECELERATION_LIMITS_COMMAND_CODE = SetMachineDecelerationLimitsCommand.COMMAND;
+        public const byte SET_MACHINE_SERIAL_NUMBER_COMMAND_CODE = SetMachineSerialNumberCommand.COMMAND;
+        public const byte SET_MACHINE_SPEED_LIMITS_COMMAND_CODE = SetMachineSpeedLimitsCommand.COMMAND;
+        public const byte SET_PAN_AND_TILT_AXIS_INVERSION_COMMAND_CODE = SetPanAndTiltAxisInversionCommand.COMMAND;
+
+        #endregion
+
         #region Fields
 
         int indexOfEndOfMessage;

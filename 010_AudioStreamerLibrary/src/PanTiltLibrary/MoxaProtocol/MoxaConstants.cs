@@ -1,4 +1,3 @@
-using CommonLibrary.Utilities;
 using System.IO.Ports;
 
 namespace PanTiltLibrary.MoxaProtocol
@@ -22,5 +21,10 @@ namespace PanTiltLibrary.MoxaProtocol
         /// </summary>
         public const byte START_OF_MESSAGE = 0x02;
         public const byte END_OF_MESSAGE = 0x03;
+
+        /// <summary>
+        /// The trace event id of the pan/tilt user controls' detail traces.
+        /// </summary>
+        public const int TRACE_MOXA_PING_CONTROL_DETAILS = 16;
     }
 }

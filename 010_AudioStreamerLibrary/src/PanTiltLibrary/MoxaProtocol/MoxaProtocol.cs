@@ -687,10 +687,10 @@ namespace PanTiltLibrary.MoxaProtocol
             // float form. Example: 4500 becomes 45.0.
             float convertAngle = (int)angle / 100f;
 
-            // Only Clockwise and Pan_Right are treated as pan limits; every other direction is
+            // Clockwise and Counterclockwise are the pan limits; every other direction is
             // handled as tilt.
             if (softLimitAxisAndDirection == AxisDirectionType.Clockwise
-                || softLimitAxisAndDirection == AxisDirectionType.Pan_Right)
+                || softLimitAxisAndDirection == AxisDirectionType.Counterclockwise)
             {
                 ConstrainedAngle = new PanAngleCoordinateFloatType(convertAngle);
                 RawConstrainedAngle = new PanAngleCoordinateRawType((int)angle);

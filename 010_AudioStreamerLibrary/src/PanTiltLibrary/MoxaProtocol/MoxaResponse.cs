@@ -11,6 +11,7 @@ namespace PanTiltLibrary.MoxaProtocol
     internal class MoxaResponse : CommonLibrary.Protocol.NetworkDeviceMessage
     {
         private const string className = "MoxaResponse"; /// name of this class for debugging
+        protected const string CLASS_METHOD_SEPARATOR = "::";
 
         // Please refer to Appendix A and B of the User's Manual				
         // Byte 0: Please refer to TABLE E in the MOXA ASCII protocol specification 						//

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using CommonLibrary;
-using PanTiltLibrary.Common;
 
 namespace PanTiltLibrary.MoxaProtocol
 {
@@ -135,9 +134,9 @@ namespace PanTiltLibrary.MoxaProtocol
             Int32 softLimitMaximum;
             Int32 softLimitMinimum;
 
-            // Clockwise and Pan select the pan axis; every other direction is treated as tilt.
+            // Clockwise and Counterclockwise select the pan axis; every other direction is tilt.
             if ( ( softLimitAxisAndDirection == AxisDirectionType.Clockwise ) ||
-                 ( softLimitAxisAndDirection == AxisDirectionType.Pan ) )
+                 ( softLimitAxisAndDirection == AxisDirectionType.Counterclockwise ) )
             {
                 // The bounds move opposite to the zero offset. For example, a pan offset of 500
                 // gives -21500 to 20500.
@@ -184,7 +183,7 @@ namespace PanTiltLibrary.MoxaProtocol
 
                 // In the fallback, the int form is truncated from the float degrees.
                 if ( ( softLimitAxisAndDirection == AxisDirectionType.Clockwise ) ||
-                     ( softLimitAxisAndDirection == AxisDirectionType.Pan ) )
+                     ( softLimitAxisAndDirection == AxisDirectionType.Counterclockwise ) )
                 {
                     this.AngleRaw = new PanAngleCoordinateRawType( rawAngle );
                     float newAngle = MoxaResponse.ConvertRawAngleToFloat( rawAngle );

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CommonLibrary;
 using CommonLibrary.Components;
 using CommonLibrary.Devices;
-using CommonLibrary.MyPingLibrary;
 
 using PanTiltLibrary.MoxaProtocol;
 using PanTiltLibrary.Devices;

@@ -4,7 +4,6 @@ using CommonLibrary;
 using System.ComponentModel;
 using System.Drawing;
 using System.Diagnostics;
-using PanTiltLibrary.DLLInterFace;
 
 namespace PanTiltLibrary.UserControls
 {

@@ -12,7 +12,6 @@ using PanTiltLibrary.Devices;
 using CommonLibrary;
 using CommonLibrary.Devices;
 using CommonLibrary.UserControls;
-using CommonLibrary.Utilities;
 
 
 namespace PanTiltLibrary.UserControls

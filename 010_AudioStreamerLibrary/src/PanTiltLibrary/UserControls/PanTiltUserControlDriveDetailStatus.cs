@@ -9,7 +9,7 @@ using System.Net.NetworkInformation;
 using CommonLibrary;
 using CommonLibrary.Devices;
 using CommonLibrary.UserControls;
-using CommonLibrary.MyPingLibrary;
+using PanTiltLibrary.MoxaProtocol;
 using PanTiltLibrary.Devices;
 //
 //  CLASS:        PanTiltUserControlDriveDetailStatus

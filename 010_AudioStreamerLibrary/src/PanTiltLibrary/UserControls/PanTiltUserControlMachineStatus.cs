@@ -14,7 +14,6 @@ using PanTiltLibrary.Devices;
 using CommonLibrary;
 using CommonLibrary.Devices;
 using CommonLibrary.UserControls;
-using CommonLibrary.Utilities;
 using PanTiltLibrary.MoxaProtocol;
 
 namespace PanTiltLibrary.UserControls

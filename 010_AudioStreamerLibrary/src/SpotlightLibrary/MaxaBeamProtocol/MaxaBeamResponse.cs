@@ -218,7 +218,7 @@ namespace SpotlightLibrary.MaxaBeamProtocol
 		/// Gets the beam level.
 		/// </summary>
 		/// <value>The beam level.</value>
-		public SpotlightLibrary.SpotlightStateType BeamLevel { get; private set; }
+		public SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType BeamLevel { get; private set; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="WriteFeedbackBeamLevelResponse"/> class.
 		/// </summary>
@@ -235,25 +235,25 @@ namespace SpotlightLibrary.MaxaBeamProtocol
 			{
 				BeamLevel = SpotlightStateType.Off;
 			}
-			else if (Message.Equals(SpotlightLibrary.SpotlightStateType.OffLowVoltage.ToString() + TERMINATION_SEQUENCE))
+			else if (Message.Equals(SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType.OffLowVoltage.ToString() + TERMINATION_SEQUENCE))
 			{
 				BeamLevel = SpotlightStateType.OffLowVoltage;
 			}
-			else if (Message.Equals(SpotlightLibrary.SpotlightStateType.Low.ToString() + TERMINATION_SEQUENCE))
+			else if (Message.Equals(SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType.Low.ToString() + TERMINATION_SEQUENCE))
 			{
-				BeamLevel = SpotlightLibrary.SpotlightStateType.Low;
+				BeamLevel = SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType.Low;
 			}
-			else if (Message.Equals(SpotlightLibrary.SpotlightStateType.Normal.ToString() + TERMINATION_SEQUENCE))
+			else if (Message.Equals(SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType.Normal.ToString() + TERMINATION_SEQUENCE))
 			{
-				BeamLevel = SpotlightLibrary.SpotlightStateType.Normal;
+				BeamLevel = SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType.Normal;
 			}
-			else if (Message.Equals(SpotlightLibrary.SpotlightStateType.High.ToString() + TERMINATION_SEQUENCE))
+			else if (Message.Equals(SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType.High.ToString() + TERMINATION_SEQUENCE))
 			{
-				BeamLevel = SpotlightLibrary.SpotlightStateType.High;
+				BeamLevel = SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType.High;
 			}
-			else if (Message.Equals(SpotlightLibrary.SpotlightStateType.Strobe.ToString() + TERMINATION_SEQUENCE))
+			else if (Message.Equals(SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType.Strobe.ToString() + TERMINATION_SEQUENCE))
 			{
-				BeamLevel = SpotlightLibrary.SpotlightStateType.Strobe;
+				BeamLevel = SpotlightLibrary.MaxaBeamProtocol.SpotlightStateType.Strobe;
 			}
 			else
 			{

@@ -1,0 +1,148 @@
+namespace AudioAmplifierLibrary.Properties {
+
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
+    [global::System.Runtime.InteropServices.ComVisible(false)]
+    public sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Audio Amplifier")]
+        public string SettingDefaultDeviceDescription {
+            get {
+                return ((string)(this["SettingDefaultDeviceDescription"]));
+            }
+            set {
+                this["SettingDefaultDeviceDescription"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string SettingDefaultDeviceName {
+            get {
+                return ((string)(this["SettingDefaultDeviceName"]));
+            }
+            set {
+                this["SettingDefaultDeviceName"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("85")]
+        public int SettingDefaultMaximumVolumePercentage {
+            get {
+                return ((int)(this["SettingDefaultMaximumVolumePercentage"]));
+            }
+            set {
+                this["SettingDefaultMaximumVolumePercentage"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool SettingDefaultMuteOnClose {
+            get {
+                return ((bool)(this["SettingDefaultMuteOnClose"]));
+            }
+            set {
+                this["SettingDefaultMuteOnClose"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("10001")]
+        public int SettingDefaultPort {
+            get {
+                return ((int)(this["SettingDefaultPort"]));
+            }
+            set {
+                this["SettingDefaultPort"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1000")]
+        public int SettingDefaultResponseTimeout {
+            get {
+                return ((int)(this["SettingDefaultResponseTimeout"]));
+            }
+            set {
+                this["SettingDefaultResponseTimeout"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public int SettingDefaultRetryAttempts {
+            get {
+                return ((int)(this["SettingDefaultRetryAttempts"]));
+            }
+            set {
+                this["SettingDefaultRetryAttempts"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1024")]
+        public int SettingDefaultSendBufferSize {
+            get {
+                return ((int)(this["SettingDefaultSendBufferSize"]));
+            }
+            set {
+                this["SettingDefaultSendBufferSize"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("3000")]
+        public int SettingDefaultSocketTimeout {
+            get {
+                return ((int)(this["SettingDefaultSocketTimeout"]));
+            }
+            set {
+                this["SettingDefaultSocketTimeout"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("9000")]
+        public int SettingDefaultStatusTimerInterval {
+            get {
+                return ((int)(this["SettingDefaultStatusTimerInterval"]));
+            }
+            set {
+                this["SettingDefaultStatusTimerInterval"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("8063")]
+        public int SettingDefaultWebPagePort {
+            get {
+                return ((int)(this["SettingDefaultWebPagePort"]));
+            }
+            set {
+                this["SettingDefaultWebPagePort"] = value;
+            }
+        }
+    }
+}
