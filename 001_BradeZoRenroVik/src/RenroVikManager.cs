@@ -141,7 +141,7 @@ namespace BradeZo.RenroVik
                     clientProxy = (T)ClientProxiesMap[interfaceType];
                     // A cached proxy is reused unless it is Faulted; a Faulted one is rebuilt here
                     // and replaces the map entry.
-                    createNewProxyInstance = (clientProxy as ICommunicationObject).State == CommunicationState.Faulted;
+                    createNewProxyInstance = ClientFactory.GetState(clientProxy) == CommunicationState.Faulted;
                 }
                 if (createNewProxyInstance)
                 {
@@ -189,7 +189,7 @@ namespace BradeZo.RenroVik
                 ServiceConfiguration serviceConfiguration = ServicesConfigurationManager.GetServiceConfiguration(kvp.Key);
                 // Status is reported per proxy: anything not Faulted counts as Available,
                 // including Created or Closed.
-                CommunicationState serviceState = (kvp.Value as ICommunicationObject).State;
+                CommunicationState serviceState = ClientFactory.GetState(kvp.Value);
 
                 if (serviceConfiguration != null)
                     servicesInfo.Add( new ServiceInformation(serviceConfiguration.ServiceName,
@@ -233,7 +233,7 @@ namespace BradeZo.RenroVik
                 // The count runs under a lock so two proxies faulting together do not both see a
                 // count of one; only the first fault drops the status, and later ones find it
                 // already Unavailable.
-                faultedCount = ClientProxiesMap.Count(kvp => (kvp.Value as ICommunicationObject).State == CommunicationState.Faulted);
+                faultedCount = ClientProxiesMap.Count(kvp => ClientFactory.GetState(kvp.Value) == CommunicationState.Faulted);
 
                 if (faultedCount == 1)
                     ServiceStatus = ServiceStatus.Unavailable;
@@ -271,7 +271,7 @@ namespace BradeZo.RenroVik
                     if (currentClient != null)
                         SafeRemoveClientProxy(serviceInterfaceType);
 
-                    if (ClientProxiesMap.TryAdd(serviceInterfaceType, client))
+                    if (ClientProxiesMap.TryAdd(serviceInterfaceType, client) && ClientFactory.HasChannel(client))
                         (client as ICommunicationObject).Faulted += new EventHandler(Channel_Faulted);
                 }
                 else if (serviceConf.ServiceClientType == ServiceClientType.DuplexClient)
@@ -279,14 +279,16 @@ namespace BradeZo.RenroVik
                     bool added = false;
                     if (currentClient != null)
                     {
-                        (currentClient as ICommunicationObject).Faulted -= new EventHandler(Channel_Faulted);
+                        if (ClientFactory.HasChannel(currentClient))
+                            (currentClient as ICommunicationObject).Faulted -= new EventHandler(Channel_Faulted);
 
                         // Unsubscribing from a broken channel can block until the timeout, so it
                         // runs in the background while the new proxy takes the slot straight away.
                         Task.Factory.StartNew(delegate()
                         {
                             ServicesHelper.SafeUnsubscribeDuplexChannelClient<T>(currentClient, serviceConf);
-                            (currentClient as ICommunicationObject).Abort();
+                            if (ClientFactory.HasChannel(currentClient))
+                                (currentClient as ICommunicationObject).Abort();
                         });
                         // Indexer assignment overwrites the existing entry; TryAdd would fail
                         // because the key is already present.
@@ -298,7 +300,9 @@ namespace BradeZo.RenroVik
                         added = ClientProxiesMap.TryAdd(serviceInterfaceType, client);
                     }
 
-                    if (added)
+                    // A Mono proxy that got no channel is left untouched: touching it would connect a
+                    // channel that is never opened, which holds up the server's accept loop.
+                    if (added && ClientFactory.HasChannel(client))
                     {
                         
                         (client as ICommunicationObject).Faulted += new EventHandler(Channel_Faulted);
@@ -418,16 +422,25 @@ namespace BradeZo.RenroVik
                     foreach (var element in ClientProxiesMap)
                     {
                         ICommunicationObject comObj = element.Value as ICommunicationObject;
-                        if (comObj != null && comObj.State != CommunicationState.Faulted)
+                        if (comObj != null && ClientFactory.GetState(comObj) != CommunicationState.Faulted)
                         {
                             try
                             {
                                 // Services without a public or non-public Heartbeat method are
-                                // skipped; a failed call is ignored and the fault, if any, is left
-                                // to the Faulted event and the recovery loop.
+                                // skipped; a fault reply is ignored, and a proxy whose call fails is
+                                // left to the recovery loop.
                                 MethodInfo heartBeatMethodInfo = element.Value.GetType().GetMethod("Heartbeat", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                                 if (heartBeatMethodInfo != null)
-                                    heartBeatMethodInfo.Invoke(element.Value, null);
+                                    lock (element.Value) // see ServicesHelper.GenericInvokeUnsafeDuplexChannelClient
+                                        heartBeatMethodInfo.Invoke(element.Value, null);
+                            }
+                            // A heartbeat left unanswered marks the proxy Faulted and to be subscribed
+                            // again, as Channel_Faulted does: .NET faults a session channel that fails
+                            // so, Mono leaves it Opened and raises no Faulted event.
+                            catch (TargetInvocationException ex) when (!(ex.InnerException is FaultException))
+                            {
+                                ClientFactory.SetFaulted(element.Value);
+                                ServicesConfigurationManager.GetServiceConfiguration(element.Key).Subscribed = false;
                             }
                             catch { }
                         }
@@ -457,14 +470,14 @@ namespace BradeZo.RenroVik
                     // loop; a type with no configuration would throw here and end the loop.
                     faultedDuplexClientTypeList = ClientProxiesMap.Where(kvp => kvp.Key != null &&
                                                  ServicesConfigurationManager.GetServiceConfiguration(kvp.Key).ServiceClientType == ServiceClientType.DuplexClient &&
-                                                 (kvp.Value as ICommunicationObject).State == CommunicationState.Faulted).ToList().Select(kvp => kvp.Key).ToList();
+                                                 ClientFactory.GetState(kvp.Value) == CommunicationState.Faulted).ToList().Select(kvp => kvp.Key).ToList();
 
                     foreach (var clientVType in faultedDuplexClientTypeList)
                     {
                         serviceConfiguration = ServicesConfigurationManager.GetServiceConfiguration(clientVType);
                         // Checked again because the Faulted handler or GetClient may have rebuilt
                         // the proxy since the list was taken.
-                        clientIsReady = (ClientProxiesMap[clientVType] as ICommunicationObject).State != CommunicationState.Faulted;
+                        clientIsReady = ClientFactory.GetState(ClientProxiesMap[clientVType]) != CommunicationState.Faulted;
 
                         if (!clientIsReady)
                             clientIsReady = SafeBuildGenericClientProxy(clientVType);
@@ -477,7 +490,7 @@ namespace BradeZo.RenroVik
                     }
 
                     // Update service status
-                    int availableClientCount = ClientProxiesMap.Count(kvp => (kvp.Value as ICommunicationObject).State != CommunicationState.Faulted);
+                    int availableClientCount = ClientProxiesMap.Count(kvp => ClientFactory.GetState(kvp.Value) != CommunicationState.Faulted);
                     // Available only when every proxy is non-Faulted; with an empty map 0 equals 0
                     // and the status becomes Available.
                     if (availableClientCount == ClientProxiesMap.Count) // All Services is available => Raises "Available status"
@@ -502,7 +515,7 @@ namespace BradeZo.RenroVik
                 if (comObj != null)
                 {
                     // A Faulted channel cannot carry the unsubscribe call, so it is only aborted.
-                    if (comObj.State != CommunicationState.Faulted)
+                    if (ClientFactory.GetState(comObj) != CommunicationState.Faulted)
                     {
                         ServiceConfiguration serviceConfiguration = ServicesConfigurationManager.GetServiceConfiguration(kvp.Key);
                         if (serviceConfiguration != null && 
@@ -510,7 +523,8 @@ namespace BradeZo.RenroVik
                             serviceConfiguration.Subscribed)
                             ServicesHelper.SafeUnsubscribeDuplexChannelClient(kvp.Key, kvp.Value, serviceConfiguration);
                     }
-                    comObj.Abort();
+                    if (ClientFactory.HasChannel(comObj))
+                        comObj.Abort();
                 }
             }
 

@@ -247,7 +247,8 @@ namespace BradeZo.RenroVik
                         break;
 
                     case BindingType.NetTcp:
-                        endPointAddressString = string.Format("net.tcp://localhost:8700/{0}", serviceName);
+                        // Port 8700 unless the environment variable RENROVIK_TCP_PORT names another.
+                        endPointAddressString = string.Format("net.tcp://localhost:{1}/{0}", serviceName, Environment.GetEnvironmentVariable("RENROVIK_TCP_PORT") ?? "8700");
                         break;
                 }
 

@@ -130,9 +130,12 @@ namespace BradeZo.RenroVik
 						// A faulted channel is never invoked. A client that is not an
 						// ICommunicationObject fails the cast, and the catch below converts that
 						// too.
-						if (((ICommunicationObject)client).State!=CommunicationState.Faulted)
+						if (ClientFactory.GetState(client)!=CommunicationState.Faulted)
 						{
-							method.Invoke(client, null);
+							// Under the proxy's lock, as the heartbeat is: Mono's duplex client pairs replies
+							// with requests by their order, so one proxy must not carry two calls at once.
+							lock (client)
+								method.Invoke(client, null);
 						}
 						else
 							throw new InvalidOperationException();

@@ -310,36 +310,11 @@ namespace BradeZo.RenroVik.CameraControl {
         void OnCameraStatusUpdate(BradeZo.RenroVik.CameraControl.CameraStatusChangedEventArgs info);
         
         /// <summary>
-        /// Async form of the one-way status callback. WCF pairs it with OnCameraStatusUpdate by the
-        /// shared Action.
-        /// </summary>
-        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, IsOneWay=true, Action="http://tempuri.org/ICameraControlService/OnCameraStatusUpdate")]
-        global::System.IAsyncResult BeginOnCameraStatusUpdate(BradeZo.RenroVik.CameraControl.CameraStatusChangedEventArgs info, global::System.AsyncCallback callback, object asyncState);
-        
-        /// <summary>
-        /// Completes BeginOnCameraStatusUpdate. It returns nothing because the operation is
-        /// one-way.
-        /// </summary>
-        void EndOnCameraStatusUpdate(global::System.IAsyncResult result);
-        
-        /// <summary>
         /// One-way like OnCameraStatusUpdate. Settings changes arrive here only while the client is
         /// subscribed.
         /// </summary>
         [global::System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://tempuri.org/ICameraControlService/OnCameraSettingsChanged")]
         void OnCameraSettingsChanged(BradeZo.RenroVik.CameraControl.CameraSettingsChangedEventArgs info);
-        
-        /// <summary>
-        /// Async form of OnCameraSettingsChanged, sharing its Action.
-        /// </summary>
-        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, IsOneWay=true, Action="http://tempuri.org/ICameraControlService/OnCameraSettingsChanged")]
-        global::System.IAsyncResult BeginOnCameraSettingsChanged(BradeZo.RenroVik.CameraControl.CameraSettingsChangedEventArgs info, global::System.AsyncCallback callback, object asyncState);
-        
-        /// <summary>
-        /// Completes BeginOnCameraSettingsChanged. It returns nothing because the operation is
-        /// one-way.
-        /// </summary>
-        void EndOnCameraSettingsChanged(global::System.IAsyncResult result);
     }
     
     /// <summary>

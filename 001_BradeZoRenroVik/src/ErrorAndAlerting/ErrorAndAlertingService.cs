@@ -189,14 +189,5 @@ namespace BradeZo.RenroVik.ErrorAndAlerting
         /// </summary>
         [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://tempuri.org/IErrorAndAlertingService/OnAlert")]
         void OnAlert(BradeZo.RenroVik.ErrorAndAlerting.ErrorAndAlertingEventArgs info);
-        
-        /// <summary>
-        /// Async form of the same callback. Both forms share an Action, so the client must dispatch
-        /// only one of them for each message.
-        /// </summary>
-        [System.ServiceModel.OperationContractAttribute(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IErrorAndAlertingService/OnAlert")]
-        System.IAsyncResult BeginOnAlert(BradeZo.RenroVik.ErrorAndAlerting.ErrorAndAlertingEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnAlert(System.IAsyncResult result);
     }
 }

@@ -264,18 +264,8 @@ namespace BradeZo.RenroVik.FiringStatus
         [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://tempuri.org/IFiringStatusService/OnGunPlugged")]
         void OnGunPlugged(FiringStatus.GunPluggedEventArgs info);
         
-        [System.ServiceModel.OperationContractAttribute(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IFiringStatusService/OnGunPlugged")]
-        System.IAsyncResult BeginOnGunPlugged(FiringStatus.GunPluggedEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnGunPlugged(System.IAsyncResult result);
-        
         [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://tempuri.org/IFiringStatusService/OnGunUnplugged")]
         void OnGunUnplugged(FiringStatus.GunUnpluggedEventArgs info);
-        
-        [System.ServiceModel.OperationContractAttribute(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IFiringStatusService/OnGunUnplugged")]
-        System.IAsyncResult BeginOnGunUnplugged(FiringStatus.GunUnpluggedEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnGunUnplugged(System.IAsyncResult result);
         
         /// <summary>
         /// Sent on a gun status change. Handlers should keep the latest value rather than assume
@@ -284,21 +274,11 @@ namespace BradeZo.RenroVik.FiringStatus
         [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://tempuri.org/IFiringStatusService/OnGunStatusUpdate")]
         void OnGunStatusUpdate(FiringStatus.GunStatusChangedEventArgs info);
         
-        [System.ServiceModel.OperationContractAttribute(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IFiringStatusService/OnGunStatusUpdate")]
-        System.IAsyncResult BeginOnGunStatusUpdate(FiringStatus.GunStatusChangedEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnGunStatusUpdate(System.IAsyncResult result);
-        
         /// <summary>
         /// Pushed form of GetFireAuthorization.
         /// </summary>
         [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://tempuri.org/IFiringStatusService/OnFireAuthorizationUpdate")]
         void OnFireAuthorizationUpdate(FiringStatus.FireAuthorizationChangedEventArgs info);
-        
-        [System.ServiceModel.OperationContractAttribute(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IFiringStatusService/OnFireAuthorizationUpdate")]
-        System.IAsyncResult BeginOnFireAuthorizationUpdate(FiringStatus.FireAuthorizationChangedEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnFireAuthorizationUpdate(System.IAsyncResult result);
     }
     
     /// <summary>

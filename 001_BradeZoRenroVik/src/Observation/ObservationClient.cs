@@ -11,59 +11,24 @@ namespace BradeZo.RenroVik.Observation
 
         [OperationContract(IsOneWay=true, Action="http://tempuri.org/IObservationService/OnCameraPlugged")]
         void OnCameraPlugged(CameraPluggedEventArgs info);
-
-        [OperationContract(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IObservationService/OnCameraPlugged")]
-        System.IAsyncResult BeginOnCameraPlugged(CameraPluggedEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnCameraPlugged(System.IAsyncResult result);
         
         [OperationContract(IsOneWay=true, Action="http://tempuri.org/IObservationService/OnCameraUnplugged")]
         void OnCameraUnplugged(CameraUnpluggedEventArgs info);
-
-        [OperationContract(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IObservationService/OnCameraUnplugged")]
-        System.IAsyncResult BeginOnCameraUnplugged(CameraUnpluggedEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnCameraUnplugged(System.IAsyncResult result);
         
         [OperationContract(IsOneWay=true, Action="http://tempuri.org/IObservationService/OnRecordingStatusUpdate")]
         void OnRecordingStatusUpdate(RecordingStatusUpdateEventArgs info);
-
-        [OperationContract(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IObservationService/OnRecordingStatusUpdate")]
-        System.IAsyncResult BeginOnRecordingStatusUpdate(RecordingStatusUpdateEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnRecordingStatusUpdate(System.IAsyncResult result);
         
         [OperationContract(IsOneWay=true, Action="http://tempuri.org/IObservationService/OnRecordingCompleted")]
         void OnRecordingCompleted(RecordingCompletedEventArgs info);
-
-        [OperationContract(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IObservationService/OnRecordingCompleted")]
-        System.IAsyncResult BeginOnRecordingCompleted(RecordingCompletedEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnRecordingCompleted(System.IAsyncResult result);
         
         [OperationContract(IsOneWay=true, Action="http://tempuri.org/IObservationService/OnJoystickModeChanged")]
         void OnJoystickModeChanged(JoystickModeChangedEventArgs info);
-
-        [OperationContract(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IObservationService/OnJoystickModeChanged")]
-        System.IAsyncResult BeginOnJoystickModeChanged(JoystickModeChangedEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnJoystickModeChanged(System.IAsyncResult result);
         
         [OperationContract(IsOneWay=true, Action="http://tempuri.org/IObservationService/OnJoystickDeflectionUpdate")]
         void OnJoystickDeflectionUpdate(JoystickDeflectionUpdateEventArgs info);
-
-        [OperationContract(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IObservationService/OnJoystickDeflectionUpdate")]
-        System.IAsyncResult BeginOnJoystickDeflectionUpdate(JoystickDeflectionUpdateEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnJoystickDeflectionUpdate(System.IAsyncResult result);
         
         [OperationContract(IsOneWay=true, Action="http://tempuri.org/IObservationService/OnJoystickButtonUpdate")]
         void OnJoystickButtonUpdate(JoystickButtonUpdateEventArgs info);
-
-        [OperationContract(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IObservationService/OnJoystickButtonUpdate")]
-        System.IAsyncResult BeginOnJoystickButtonUpdate(JoystickButtonUpdateEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnJoystickButtonUpdate(System.IAsyncResult result);
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

@@ -56,11 +56,6 @@ namespace BradeZo.RenroVik.PanAndTilt {
         
         [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://tempuri.org/IPanAndTiltService/OnStabilizationModeChanged")]
         void OnStabilizationModeChanged(PanAndTilt.StabilizationModeChangedEventArgs info);
-        
-        [System.ServiceModel.OperationContractAttribute(IsOneWay=true, AsyncPattern=true, Action="http://tempuri.org/IPanAndTiltService/OnStabilizationModeChanged")]
-        System.IAsyncResult BeginOnStabilizationModeChanged(PanAndTilt.StabilizationModeChangedEventArgs info, System.AsyncCallback callback, object asyncState);
-        
-        void EndOnStabilizationModeChanged(System.IAsyncResult result);
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

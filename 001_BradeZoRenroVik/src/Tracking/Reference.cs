@@ -3,6 +3,8 @@ namespace BradeZo.RenroVik.Tracking {
     using System;
     
     
+    // Left out of the build: ITrackingService.cs, ITrackingServiceCallback.cs, TrackerState.cs and ServoState.cs hold the built contract.
+#if RENROVIK_REFERENCE_TRACKING_CONTRACT
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="TrackerState", Namespace="http://schemas.datacontract.org/2004/07/")]
     [System.SerializableAttribute()]
@@ -74,6 +76,7 @@ namespace BradeZo.RenroVik.Tracking {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Error_BadConfigFile = -10,
     }
+#endif
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -385,6 +388,8 @@ namespace BradeZo.RenroVik.Tracking {
         }
     }
     
+    // Left out of the build: ITrackingService.cs, ITrackingServiceCallback.cs, TrackerState.cs and ServoState.cs hold the built contract.
+#if RENROVIK_REFERENCE_TRACKING_CONTRACT
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ServoState", Namespace="http://schemas.datacontract.org/2004/07/")]
@@ -642,11 +647,14 @@ namespace BradeZo.RenroVik.Tracking {
         
         void EndSlaveToPosition(System.IAsyncResult result);
     }
+#endif
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface ITrackingServiceChannel : Tracking.ITrackingService, System.ServiceModel.IClientChannel {
     }
     
+    // Left out of the build: ITrackingService.cs, ITrackingServiceCallback.cs, TrackerState.cs and ServoState.cs hold the built contract.
+#if RENROVIK_REFERENCE_TRACKING_CONTRACT
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.norvevo-sys.com/maritime/max")]
     public interface ITrackingServiceCallback {
@@ -663,6 +671,7 @@ namespace BradeZo.RenroVik.Tracking {
         [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://www.norvevo-sys.com/maritime/max/TrackingService/ObsDataChanged")]
         void ObsDataChanged(Tracking.TargetData obs);
     }
+#endif
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
