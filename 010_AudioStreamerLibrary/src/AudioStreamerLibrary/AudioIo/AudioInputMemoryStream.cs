@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using NAudio.Wave;
 using AudioStreamerLibrary.mp3info;
+using CommonLibrary;
 
 
 namespace AudioStreamerLibrary.AudioIo
@@ -25,7 +26,7 @@ namespace AudioStreamerLibrary.AudioIo
       public Mp3Reader Mp3FileInfo { get; private set; }
       private int AudioStartIndex { get; set; }
       private int channelCount { get; set; }
-      public double TotalSeconds { get; private set; }
+      public double TotalSeconds { get; protected set; }
 
       #region Constructors
 
@@ -46,6 +47,18 @@ namespace AudioStreamerLibrary.AudioIo
       /// <param name="payloadType"></param>
       /// <param name="audioStartIndex"></param>
       public AudioInputMemoryStream(Stream stream, RtpPayloadType payloadType, int audioStartIndex)
+      {
+         if (Load(stream, payloadType, audioStartIndex))
+         {
+            // Prepare buffers
+            Open();
+         }
+      }
+
+      /// <summary>
+      /// Takes the stream and its format; returns false for MPEG, whose frames set the format.
+      /// </summary>
+      protected bool Load(Stream stream, RtpPayloadType payloadType, int audioStartIndex)
       {
          // Arrange
          string methodName = "::AudioInputMemoryStream(Stream, RtpPayloadType, int)";
@@ -128,7 +141,7 @@ namespace AudioStreamerLibrary.AudioIo
                // Returns without calling UpdateTimeStamp() or Open(), so the MPEG path leaves the
                // stream unprepared and the timestamp untouched. Anything that relies on Open()
                // having run must call it separately.
-               return;
+               return false;
             }
             // Anything else
             default:
@@ -154,9 +167,7 @@ namespace AudioStreamerLibrary.AudioIo
          // itself is then forced back to zero for the first packet.
          UpdateTimeStamp();
          RtpTimeStamp = 0;
-
-         // Prepare buffers
-         Open();
+         return true;
       }
 
       #endregion

@@ -80,7 +80,7 @@ namespace AudioStreamerLibrary.AudioIo
 
         private WaveIn waveIn;
         private EventHandler<WaveInEventArgs> waveInDataAvailableEventHandler;
-        private EventHandler waveInRecordingStoppedEventHandler;
+        private EventHandler<StoppedEventArgs> waveInRecordingStoppedEventHandler;
         private EventHandler microphoneManagerPropertyChangedEventHandler;
 
         #endregion NAudio WaveIn fields
@@ -642,7 +642,7 @@ namespace AudioStreamerLibrary.AudioIo
             // Handler delegates are kept in fields so that the same instances can later be removed
             // with -=.
             waveInDataAvailableEventHandler = new EventHandler<WaveInEventArgs>(waveIn_DataAvailable);
-            waveInRecordingStoppedEventHandler = new EventHandler(waveIn_RecordingStopped);
+            waveInRecordingStoppedEventHandler = new EventHandler<StoppedEventArgs>(waveIn_RecordingStopped);
             microphoneManagerPropertyChangedEventHandler =
                 new EventHandler(microphoneManager_PropertyChanged);
 
@@ -953,7 +953,7 @@ namespace AudioStreamerLibrary.AudioIo
             else {
                 bufferMilliseconds /= waveIn.WaveFormat.AverageBytesPerSecond;
             }
-            waveIn.BufferMilliseconds = bufferMilliseconds;
+            waveIn.BufferMilliseconds = (int)bufferMilliseconds;
         }
         private void waveInDispose()
         {

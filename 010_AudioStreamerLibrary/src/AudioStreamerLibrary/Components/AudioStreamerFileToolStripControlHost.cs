@@ -563,9 +563,9 @@ namespace AudioStreamerLibrary.Components
                         AudioStreamer.Pause ();
                     }
                     break;
-                case AudioStateType.Playing_Input:
+                case AudioStateType.Playing_Alert:
                     break;
-                case AudioStateType.Playing_Microphone:
+                case AudioStateType.Mic_On:
                     break;
                 // The file is checked again at click time because it may have been removed since
                 // the buttons were last enabled.

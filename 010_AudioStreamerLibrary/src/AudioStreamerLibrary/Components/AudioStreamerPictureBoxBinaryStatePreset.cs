@@ -16,7 +16,6 @@ namespace AudioStreamerLibrary.Components
     using AudioStreamerLibrary.AudioIo;
     using AudioStreamerLibrary.Devices;
     using AudioStreamerLibrary.UserControls;
-    using PADACLibrary;
 
     /// <summary>
     /// Play/stop button for one audio preset. The false state offers "Play" and the true state

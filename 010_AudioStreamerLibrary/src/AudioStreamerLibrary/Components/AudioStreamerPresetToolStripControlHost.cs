@@ -10,7 +10,7 @@ namespace AudioStreamerLibrary.Components
     using CommonLibrary.Components;
     using AudioStreamerLibrary.AudioIo;
     using AudioStreamerLibrary.Properties;
-    using CommonLibrary.Windows;
+    using AudioStreamerLibrary.Devices;
     using AudioStreamerLibrary.UserControls;
 
     /// <summary>
@@ -382,7 +382,7 @@ namespace AudioStreamerLibrary.Components
 
             // Six values per preset; for example three loaded presets need eighteen stored strings
             // to compare equal.
-            int audioPresetPropertyCount = AudioPresetList.Count * AudioPresetType.PROPERTY_COUNT;
+            int audioPresetPropertyCount = AudioPresetList.Count * AudioPresetType.TO_STRING_ARRAY_SIZE;
 
             if (audioPresetPropertyCount != audioPresets.Count)
             {
@@ -401,14 +401,14 @@ namespace AudioStreamerLibrary.Components
             for (int i = 0; i < AudioPresetList.Count; i++)
             {
                 int iPP = 0;
-                int iSRC = (i * AudioPresetType.PROPERTY_COUNT);
-                int iLimit = iSRC + AudioPresetType.PROPERTY_COUNT;
+                int iSRC = (i * AudioPresetType.TO_STRING_ARRAY_SIZE);
+                int iLimit = iSRC + AudioPresetType.TO_STRING_ARRAY_SIZE;
 
                 // Compared as strings, so the preset's ToStringArray must use the same format as
                 // the stored settings.
                 string[] preset = AudioPresetList[i].ToStringArray();
 
-                while (iPP < AudioPresetType.PROPERTY_COUNT &&
+                while (iPP < AudioPresetType.TO_STRING_ARRAY_SIZE &&
                     iSRC < iLimit)
                 {
                     if (preset[iPP++] != audioPresets[iSRC++])

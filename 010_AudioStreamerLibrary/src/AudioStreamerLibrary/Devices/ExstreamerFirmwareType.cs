@@ -26,6 +26,8 @@ namespace AudioStreamerLibrary.Devices
         /// <summary>
         /// TELVOTEC Streaming Client Firmware.
         /// </summary>
-        TELVOTEC_Streaming_Client_Firmware = 2
+        TELVOTEC_Streaming_Client_Firmware = 2,
+
+        Unsupported = 3
     }
 }

@@ -1219,7 +1219,7 @@ namespace AudioStreamerLibrary.Devices
             QueryBuffer();
             QueryDeviceInfo();
             // The configuration query is only sent over TCP.
-            if (NetworkProtocol == CommunicationsProtocol.TCP) {
+            if (NetworkProtocol == NetworkProtocolType.TCP) {
                 QueryConfig();
             }
         }
@@ -1614,9 +1614,9 @@ namespace AudioStreamerLibrary.Devices
             if (!String.IsNullOrEmpty(discovery.FirmwareVersion)) {
                 DeviceVersion = discovery.FirmwareVersion;
             }
-            // The web page port is only set when discovery reports an address different from the
-            // one being used. Otherwise it is set to 0.
-            if (Discovery != null && !String.IsNullOrEmpty(Discovery.IpAddress) && Discovery.IpAddress != RemoteIpAddress) {
+            // The web page port is only set when discovery reports the address being used, so the
+            // unit's web server is reachable there. Otherwise it is set to 0.
+            if (Discovery != null && !String.IsNullOrEmpty(Discovery.IpAddress) && Discovery.IpAddress == RemoteIpAddress) {
                 WebPagePort = Properties.Settings.Default.SettingDefaultWebPagePort;
             }
             else {

@@ -116,9 +116,10 @@ namespace AudioStreamerLibrary.Devices
             if (port != IxleniaDiscoveryPort)
                 return;
 
-            // Build the general broadcast endpoint based on local endpoint port
+            // Build the general broadcast endpoint based on local endpoint port; the address is a
+            // setting (the broadcast address by default)
             IPEndPoint remoteEndPoint
-                = new IPEndPoint(IPAddress.Broadcast, port);
+                = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SettingIxleniaDiscoveryAddress), port);
 
             string dataString = string.Empty;
 

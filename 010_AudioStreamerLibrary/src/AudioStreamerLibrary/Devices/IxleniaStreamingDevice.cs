@@ -35,7 +35,7 @@ namespace AudioStreamerLibrary.Devices
   /// throwing.
   /// </summary>
   [ComVisible(false)]
-  public class IxleniaStreamingDevice : NetworkStreamDevice, IAudioStreamerDevice, IAudioStreamProcess, IMicrophoneInputStream, IIxleniaStreamingClientController, IAudioControllerDevice
+  public class IxleniaStreamingDevice : NetworkStreamDevice, IAudioStreamerDevice, IAudioStreamProcess, IMicrophoneInputStream, IIxleniaStreamingClientController, IAudioControllerDevice, IConfigurableNetworkDevice
   {
     // class name for debugging purposes
     private const String className = "IxleniaStreamingDevice";
@@ -1900,7 +1900,7 @@ namespace AudioStreamerLibrary.Devices
       // Device-side pause is only sent to advanced firmware whose version string is not exactly
       // "08.20". MP3 streams are paused on the device, while other formats are stopped there. The
       // local stream process is paused in every case.
-      if(this.ixleniaController != null && this.ExstreamerFirmware == ExstreamerFirmwareType.Advanced && this.DeviceVersion != ORIGINAL_IXLENIA_STANDARD_FIRMWARE)
+      if(this.ixleniaController != null && this.ExstreamerFirmware == ExstreamerFirmwareType.Standard_Firmware && this.DeviceVersion != ORIGINAL_IXLENIA_STANDARD_FIRMWARE)
       {
         if(this.audioStreamProcess.MP3)
         {
@@ -1952,7 +1952,7 @@ namespace AudioStreamerLibrary.Devices
 
       // The device is stopped after the local process, so no further packets follow the stop
       // command. The same firmware condition as Pause applies.
-      if(this.ixleniaController != null && this.ExstreamerFirmware == ExstreamerFirmwareType.Advanced && this.DeviceVersion != ORIGINAL_IXLENIA_STANDARD_FIRMWARE)
+      if(this.ixleniaController != null && this.ExstreamerFirmware == ExstreamerFirmwareType.Standard_Firmware && this.DeviceVersion != ORIGINAL_IXLENIA_STANDARD_FIRMWARE)
       {
         this.ixleniaController.Stop();
       }
@@ -3264,7 +3264,7 @@ namespace AudioStreamerLibrary.Devices
       {
         // Companding is only ever switched on here. Nothing in this class turns it back off for
         // other firmware.
-        if(ixleniaController.ExstreamerFirmware == ExstreamerFirmwareType.Advanced)
+        if(ixleniaController.ExstreamerFirmware == ExstreamerFirmwareType.Standard_Firmware)
         {
           // enable companding for the advanced exstreamer
           audioStreamProcess.MicrophoneCompandingEnabled = true;
@@ -3452,7 +3452,7 @@ namespace AudioStreamerLibrary.Devices
       // The device-side play command goes only to advanced firmware whose version is not exactly
       // "08.20", the same rule as Pause and Stop. Otherwise the stream plays without an explicit
       // command.
-      if(this.ixleniaController != null && this.ExstreamerFirmware == ExstreamerFirmwareType.Advanced && this.DeviceVersion != ORIGINAL_IXLENIA_STANDARD_FIRMWARE)
+      if(this.ixleniaController != null && this.ExstreamerFirmware == ExstreamerFirmwareType.Standard_Firmware && this.DeviceVersion != ORIGINAL_IXLENIA_STANDARD_FIRMWARE)
       {
         this.ixleniaController.Play();
       }

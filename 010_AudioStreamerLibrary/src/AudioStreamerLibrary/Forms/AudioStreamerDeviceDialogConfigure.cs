@@ -7,6 +7,7 @@ using CommonLibrary;
 using CommonLibrary.Devices;
 using CommonLibrary.Forms;
 using CommonLibrary.Properties;
+using AudioStreamerLibrary.AudioIo;
 using AudioStreamerLibrary.Devices;
 using AudioStreamerLibrary.Properties;
 using AudioStreamerLibrary.UserControls.Network;
@@ -154,7 +155,7 @@ namespace AudioStreamerLibrary.Forms
                 // Remembered so OnClosing reconnects with the original settings when no changes
                 // were applied.
                 wasConnected = true;
-                if (ixleniaStreamingDevice.AudioStreamState != AudioStreamStateType.Stopped)
+                if (ixleniaStreamingDevice.AudioStreamState != AudioStateType.Stopped)
                 {
                     string yesNoMessage = "The current audio stream must be stopped before the " + ixleniaStreamingDevice.DeviceDescription + " can be configured. Do wish to continue?";
                     DialogResult dialogResult = ShowWarningDialog(yesNoMessage);

@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using CommonLibrary;
 using AudioStreamerLibrary.Devices;
 using AudioStreamerLibrary.AudioIo;
-using AudioStreamerLibrary.ScanServices;
 
 #pragma warning disable 1591
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using CommonLibrary;
-using TelvotecSetupToolLibrary;
 using AudioStreamerLibrary.AudioIo;
 using CommonLibrary.Components;
 
@@ -112,7 +111,7 @@ namespace AudioStreamerLibrary.UserControls
             updateRtpControls();
 
             // Check the audio stream status.
-            if (AudioStreamer.AudioStreamState != AudioStreamStateType.STREAM_STATE_STOPPED)
+            if (AudioStreamer.AudioStreamState != AudioStateType.Stopped)
             {
                 // Update the vertical progress bar.
                 float fLevel = AudioStreamer.AggregateMaxSample;
@@ -306,7 +305,7 @@ namespace AudioStreamerLibrary.UserControls
 
             // One button toggles the stream: any state other than stopped stops it, and stopped
             // starts streaming from the microphone.
-            if (AudioStreamer.AudioStreamState != AudioStreamStateType.STREAM_STATE_STOPPED)
+            if (AudioStreamer.AudioStreamState != AudioStateType.Stopped)
                 AudioStreamer.Stop();
             else
                 AudioStreamer.PlayMicrophone();

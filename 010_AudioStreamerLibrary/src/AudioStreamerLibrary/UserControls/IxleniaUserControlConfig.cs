@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
+using CommonLibrary;
 using CommonLibrary.Devices;
 using CommonLibrary.UserControls;
 using AudioStreamerLibrary.Devices;

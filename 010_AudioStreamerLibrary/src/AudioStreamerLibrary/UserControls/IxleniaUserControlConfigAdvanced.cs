@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using CommonLibrary;
 using CommonLibrary.UserControls;
 using AudioStreamerLibrary.Devices;
 using AudioStreamerLibrary.IxleniaProtocol;

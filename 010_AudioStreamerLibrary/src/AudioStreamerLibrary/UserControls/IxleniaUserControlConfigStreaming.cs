@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using CommonLibrary;
-using AudioStreamerLibrary.ScanServices;
 using AudioStreamerLibrary.Devices;
 using AudioStreamerLibrary.IxleniaProtocol;
 

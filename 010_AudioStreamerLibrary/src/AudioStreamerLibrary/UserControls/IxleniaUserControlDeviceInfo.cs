@@ -8,15 +8,11 @@ namespace AudioStreamerLibrary.UserControls
     using System.Drawing;
     using System.Windows.Forms;
     using CommonLibrary;
-    using CommonLibrary.Controls;
     using CommonLibrary.Devices;
     using CommonLibrary.UserControls;
-    using CommonLibrary.UserControls.Detail;
-    using CommonUserControlLibrary.UserControls.Detail;
     using AudioStreamerLibrary;
     using AudioStreamerLibrary.Devices;
     using AudioStreamerLibrary.UserControls;
-    using PADACLibrary;
     using AudioStreamerLibrary.IxleniaProtocol;
 
     /// <summary>

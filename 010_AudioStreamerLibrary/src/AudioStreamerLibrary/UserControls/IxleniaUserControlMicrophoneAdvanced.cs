@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Drawing;
-using CommonUserInterface;
 using CommonLibrary;
 using AudioStreamerLibrary;
 using AudioStreamerLibrary.AudioIo;
@@ -396,7 +395,7 @@ namespace AudioStreamerLibrary.UserControls
 
             bool bEnabled = true;
             // Every state other than Stopped locks the settings.
-            if (AudioStreamer.AudioStreamState != AudioStreamerStreamState.Stopped)
+            if (AudioStreamer.AudioStreamState != AudioStateType.Stopped)
             {
                 bEnabled = false;
             }

@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using AudioStreamerLibrary.AudioIo;
-using AudioStreamerLibrary.DirectAudio;
 using AudioStreamerLibrary.mp3info;
 using CommonLibrary;
 
@@ -184,6 +183,12 @@ namespace AudioStreamerLibrary.UserControls {
       if ( !this.Enabled ) {
         this.Enabled = true;
       }
+
+      // A new file is read once; the grid then shows its current frame.
+      if ( AudioFileInfo == null || AudioFileInfo.AudioFileName != AudioStreamer.AudioFilePath ) {
+        AudioFileInfo = new mp3info.mp3info( AudioStreamer.AudioFilePath );
+        FrameHeader = AudioFileInfo.Mpeg.FrameHeader;
+      }
     }
 
     /// <summary>
@@ -196,6 +201,7 @@ namespace AudioStreamerLibrary.UserControls {
 
       if ( AudioFileInfo != null ) {
         AudioFileInfo.Mpeg.HeaderIndex = (int)numericUpDownMpegHeader.Value - 1;
+        FrameHeader = AudioFileInfo.Mpeg.FrameHeader;
       }
     }
 

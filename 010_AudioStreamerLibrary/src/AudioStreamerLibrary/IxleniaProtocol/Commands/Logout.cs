@@ -2,7 +2,6 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
 {
     using CommonLibrary;
     using AudioStreamerLibrary;
-    using PADACLibrary;
 
     /// <summary>
     /// Closes the device session while leaving the server running; the command text is fixed, so

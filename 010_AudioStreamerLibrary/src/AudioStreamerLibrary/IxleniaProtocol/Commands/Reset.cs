@@ -2,7 +2,6 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
 {
     using CommonLibrary;
     using AudioStreamerLibrary;
-    using PADACLibrary;
 
     /// <summary>
     /// Closes the session and restarts the server, which also ends any long-running playback mode;

@@ -17,6 +17,11 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
         /// <summary>
         /// Device is slave.
         /// </summary>
-        Slave = 1
+        Slave = 1,
+
+        /// <summary>
+        /// Device syncs by time tags.
+        /// </summary>
+        TimeTags = 2
     }
 }

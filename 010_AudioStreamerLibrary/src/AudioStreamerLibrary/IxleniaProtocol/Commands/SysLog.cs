@@ -2,7 +2,6 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
 {
     using CommonLibrary;
     using AudioStreamerLibrary;
-    using PADACLibrary;
 
     /// <summary>
     /// Switches syslog messaging in the general client on or off. The flag is turned into a single

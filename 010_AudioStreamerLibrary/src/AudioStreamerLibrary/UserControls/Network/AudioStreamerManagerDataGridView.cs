@@ -400,7 +400,7 @@ namespace AudioStreamerLibrary.UserControls.Network
             return;
          }
 
-         if ((SelectedNetworkDevice as IxleniaStreamingDevice).ExstreamerFirmware == ExstreamerFirmwareVersions.AUDIO_STREAMER_FIRMWARE_VERSION_1_0_36)
+         if ((SelectedNetworkDevice as IxleniaStreamingDevice).ExstreamerFirmware == ExstreamerFirmwareType.Unsupported)
          {
             ShowErrorDialog("Multicast groups are not supported by this type of Ixlenia firmware.");
             return;

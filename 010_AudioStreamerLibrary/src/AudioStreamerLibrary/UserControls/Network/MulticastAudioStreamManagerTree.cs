@@ -10,7 +10,6 @@ using CommonLibrary;
 using CommonLibrary.BaseTypes;
 using CommonLibrary.Devices;
 using CommonLibrary.UserControls;
-using DebuggingLibrary;
 
 namespace AudioStreamerLibrary.UserControls.Network
 {

@@ -13,7 +13,6 @@ using CommonLibrary.BaseTypes;
 using CommonLibrary.Devices;
 using CommonLibrary.UserControls;
 
-using DebuggingLibrary;
 
 namespace AudioStreamerLibrary.UserControls.Network
 {

@@ -5,7 +5,6 @@ namespace AudioStreamerLibrary.UserControls.Options
     using System.Drawing;
     using System.Windows.Forms;
 
-    using PADACLibrary;
     using AudioStreamerLibrary;
     using CommonLibrary;
     using CommonLibrary.UserControls.Options;

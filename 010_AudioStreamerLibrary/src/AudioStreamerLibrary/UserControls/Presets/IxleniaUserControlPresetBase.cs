@@ -10,10 +10,8 @@ namespace AudioStreamerLibrary.UserControls.Presets
     using CommonLibrary;
     using CommonLibrary.UserControls;
     using CommonLibrary.Forms;
-    using PADACLibrary;
     using AudioStreamerLibrary;
     using AudioStreamerLibrary.AudioIo;
-    using CommonLibrary.Controls;
     using CommonLibrary.Devices;
     using ConnectionStateType = CommonLibrary.Devices.ConnectionStateType;
     using AudioStreamerLibrary.Devices;

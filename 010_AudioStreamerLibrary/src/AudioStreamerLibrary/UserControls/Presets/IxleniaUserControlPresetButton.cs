@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using AudioStreamerLibrary.AudioIo;
-using AudioStreamerLibrary.DirectAudio;
 using CommonLibrary;
 using CommonLibrary.Forms;
 
