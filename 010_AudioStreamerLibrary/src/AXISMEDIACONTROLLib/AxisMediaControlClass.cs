@@ -167,5 +167,23 @@ namespace AXISMEDIACONTROLLib {
         [DispId(162)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void SetPositions32([In] int theCurrentPositionLow, [In] int theCurrentPositionHigh, [In] int theStartPositionLow, [In] int theStartPositionHigh, [In] int theStopPositionLow, [In] int theStopPositionHigh);
+
+        // The events of _IAxisMediaControlEvents_Event; the runtime joins them to the event provider.
+        public virtual extern event _IAxisMediaControlEvents_OnErrorEventHandler OnError;
+        public virtual extern event _IAxisMediaControlEvents_OnNewImageEventHandler OnNewImage;
+        public virtual extern event _IAxisMediaControlEvents_OnClickEventHandler OnClick;
+        public virtual extern event _IAxisMediaControlEvents_OnDoubleClickEventHandler OnDoubleClick;
+        public virtual extern event _IAxisMediaControlEvents_OnMouseDownEventHandler OnMouseDown;
+        public virtual extern event _IAxisMediaControlEvents_OnMouseUpEventHandler OnMouseUp;
+        public virtual extern event _IAxisMediaControlEvents_OnMouseMoveEventHandler OnMouseMove;
+        public virtual extern event _IAxisMediaControlEvents_OnStatusChangeEventHandler OnStatusChange;
+        public virtual extern event _IAxisMediaControlEvents_OnJoyDownEventHandler OnJoyDown;
+        public virtual extern event _IAxisMediaControlEvents_OnJoyUpEventHandler OnJoyUp;
+        public virtual extern event _IAxisMediaControlEvents_OnMouseWheelEventHandler OnMouseWheel;
+        public virtual extern event _IAxisMediaControlEvents_OnUserWindowChangedEventHandler OnUserWindowChanged;
+        public virtual extern event _IAxisMediaControlEvents_OnUserObjectChangedEventHandler OnUserObjectChanged;
+        public virtual extern event _IAxisMediaControlEvents_OnKeyDownEventHandler OnKeyDown;
+        public virtual extern event _IAxisMediaControlEvents_OnKeyUpEventHandler OnKeyUp;
+        public virtual extern event _IAxisMediaControlEvents_OnNewVideoSizeEventHandler OnNewVideoSize;
     }
 }

@@ -283,7 +283,7 @@ namespace CameraControllerLibrary.Devices
          String mName = "::Close";
          Debugging.TRACE_EVENT(TraceEventType.Verbose,Debugging.TraceEvents.General,className + mName);
 
-         bool isConnected = ConnectionState;
+         bool isConnected = ConnectionState == ConnectionStateType.Connected;
 
          base.Close(reason);
       }

@@ -19,9 +19,6 @@ using CameraControllerLibrary.Components;
 using CameraControllerLibrary.Properties;
 using CameraControllerLibrary.UserControls;
 
-// Windows Visual Style API Library.
-using viastyle;
-
 namespace CameraControllerLibrary.ToolStrips
 {
     [ComVisible(false)]

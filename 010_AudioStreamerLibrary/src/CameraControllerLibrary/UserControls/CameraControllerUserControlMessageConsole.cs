@@ -61,7 +61,7 @@ namespace CameraControllerLibrary.UserControls {
 		public CameraControllerUserControlMessageConsole() {
 			const string MethodName = "::CameraControllerUserControlMessageConsole";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// Creates the components container that Dispose later releases.
 			InitializeComponent();

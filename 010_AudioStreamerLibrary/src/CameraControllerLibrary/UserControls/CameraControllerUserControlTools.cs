@@ -9,9 +9,6 @@ using CommonLibrary;
 using CommonLibrary.UserControls;
 using CommonLibrary.Devices;
 
-// Windows Visual Style API Library.
-using viastyle;
-
 namespace CameraControllerLibrary.UserControls
 {
     [ComVisible(false)]

@@ -133,7 +133,7 @@ namespace CameraControllerLibrary.UserControls {
 		public ViscaCameraUserControlAdvanced() {
 			const string MethodName = "::ViscaCameraUserControlAdvanced";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			InitializeComponent();
 		}
@@ -151,7 +151,7 @@ namespace CameraControllerLibrary.UserControls {
 		protected override void OnNetworkDevicePropertyChanged() {
 			const string MethodName = "::OnNetworkDevicePropertyChanged";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// Without a connected controller the panel is disabled and the check boxes keep their
 			// last values; nothing is read from or written to the camera.
@@ -185,7 +185,7 @@ namespace CameraControllerLibrary.UserControls {
 		private void checkBoxAutoInfrared_CheckedChanged(object sender, System.EventArgs e) {
 			const string MethodName = "::checkBoxAutoInfrared_CheckedChanged";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// A toggle made with no device attached changes only the check box; the value is not
 			// queued or sent later.
@@ -209,7 +209,7 @@ namespace CameraControllerLibrary.UserControls {
 		private void checkBoxAutoStable_CheckedChanged(object sender, System.EventArgs e) {
 			const string MethodName = "::checkBoxAutoStable_CheckedChanged";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// A change with no device only updates the check box and is never sent.
 			if(CameraController == null) {
@@ -230,7 +230,7 @@ namespace CameraControllerLibrary.UserControls {
 		private void checkBoxFlipHorizontal_CheckedChanged(object sender, System.EventArgs e) {
 			const string MethodName = "::checkBoxFlipHorizontal_CheckedChanged";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// A change with no device only updates the check box and is never sent.
 			if(CameraController == null) {
@@ -251,7 +251,7 @@ namespace CameraControllerLibrary.UserControls {
 		private void checkBoxFlipVertical_CheckedChanged(object sender, System.EventArgs e) {
 			const string MethodName = "::checkBoxFlipVertical_CheckedChanged";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// A change with no device only updates the check box and is never sent.
 			if(CameraController == null) {
@@ -272,7 +272,7 @@ namespace CameraControllerLibrary.UserControls {
 		private void checkBoxFreezePicture_CheckedChanged(object sender, System.EventArgs e) {
 			const string MethodName = "::checkBoxFreezePicture_CheckedChanged";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// A change with no device only updates the check box and is never sent.
 			if(CameraController == null) {
@@ -293,7 +293,7 @@ namespace CameraControllerLibrary.UserControls {
 		private void checkBoxInfrared_CheckedChanged(object sender, System.EventArgs e) {
 			const string MethodName = "::checkBoxInfrared_CheckedChanged";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// A change with no device only updates the check box and is never sent.
 			if(CameraController == null) {
@@ -314,7 +314,7 @@ namespace CameraControllerLibrary.UserControls {
 		private void checkBoxPowerState_CheckedChanged(object sender, System.EventArgs e) {
 			const string MethodName = "::checkBoxPowerState_CheckedChanged";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// A change with no device only updates the check box and is never sent.
 			if(CameraController == null) {

@@ -88,5 +88,28 @@ namespace CameraControllerLibrary.ViscaProtocol
             On = 0x02,
             Off = 0x03
         }
+
+        /// <summary>
+        /// The terminator byte under the name the messages use.
+        /// </summary>
+        public const byte Terminater = PACKET_TERMINATOR;
+
+        public const int VISCA_MAXIMUM_TRANSMIT_PACKET_LENGTH = PACKET_MAX_LENGTH;
+
+        public enum HeaderType
+        {
+            SendCommand = TX_PACKET_HEADER
+        }
+
+        public enum PacketType
+        {
+            Message = PACKET_TYPE_COMMAND,
+            Inquiry = PACKET_TYPE_INQUIRY
+        }
+
+        public enum CategoryCode
+        {
+            Command = CATEGORY_CAMERA_1
+        }
     }
 }

@@ -35,7 +35,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		public ViscaDZoomCSModeInquiry() : base(CAM_DZoomCSModeInq) {
 			const string MethodName = "::ViscaDZoomCSModeInquiry";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 		}
 		#endregion
 
@@ -44,7 +44,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		protected override void CreateMessage() {
 			const string MethodName = "::CreateMessage";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			this.Message += "ViscaDZoomCSModeInquiry: ";
 			base.CreateMessage();
@@ -68,7 +68,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 			int dataLength) {
 			const string MethodName = "::CreateResponse";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// The base call already builds a ViscaModeInquiryResponse; this override replaces it
 			// with the center-shift response type.
@@ -84,7 +84,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 					this.ViscaResponsePacket).Mode;
 
 				// Logged at Information level only after a complete reply has arrived.
-				Debugging.TRACE_EVENT(TraceEventType.Information, className + MethodName +
+				Debugging.TRACE_EVENT(TraceEventType.Information, 8, className + MethodName +
 					": Mode: " + this.ModeString);
 			}
 

@@ -43,7 +43,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		public ViscaDZoomPosInquiry() : base(CAM_DZoomPosInq) {
 			const string MethodName = "::ViscaDZoomPosInquiry";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// Writes the same code the base constructor already placed at index 3.
 			this.InquiryCode = CAM_DZoomPosInq;
@@ -67,7 +67,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 			int dataLength) {
 			const string MethodName = "::CreateResponse";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// The position is only read once the base parse reports the reply complete.
 			int index = base.CreateResponse(dataBuffer, startIndex, dataLength);
@@ -90,7 +90,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		protected override void CreateMessage() {
 			const string MethodName = "::CreateMessage";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// The label is appended before base.CreateMessage runs, so it leads the console text.
 			this.Message += "ViscaDZoomPosInquiry: ";

@@ -35,7 +35,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		public ViscaFocusModeInquiry() : base(CAM_FocusModeInq) {
 			const string MethodName = "::ViscaFocusModeInquiry";
 			
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 		}
 
 		#endregion
@@ -45,7 +45,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		protected override void CreateMessage() {
 			const string MethodName = "::CreateMessage";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// The label is appended before base.CreateMessage runs, so it leads the console text.
 			this.Message += "ViscaFocusModeInquiry: ";

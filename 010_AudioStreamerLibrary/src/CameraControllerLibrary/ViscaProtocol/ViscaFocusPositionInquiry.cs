@@ -59,7 +59,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		public ViscaFocusPositionInquiry() : base(CAM_FocusPosInq) {
 			const string MethodName = "::ViscaFocusPositionInquiry";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// Writes the same code the base constructor already placed at index 3.
 			this.InquiryCode = CAM_FocusPosInq;
@@ -83,7 +83,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 			int dataLength) {
 			const string MethodName = "::CreateResponse";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			int index = base.CreateResponse(dataBuffer, startIndex, dataLength);
 			
@@ -104,7 +104,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 						// A value that is not in the table rounds up to the next larger entry, and
 						// a trace message is logged.
 						if(FocusConstants.RAW_FOCUS[i] > this.FocusRaw) {
-							Debugging.TRACE_EVENT(TraceEventType.Information,
+							Debugging.TRACE_EVENT(TraceEventType.Information, 8,
 								className + MethodName + ": FocusRaw (0x" +
 								this.FocusRaw.ToString("X08") + ") not found in " +
 								"FocusConstants.RAW_FOCUS list.");
@@ -135,7 +135,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		protected override void CreateMessage() {
 			const string MethodName = "::CreateMessage";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			this.Message += "ViscaFocusPositionInquiry: ";
 			base.CreateMessage();

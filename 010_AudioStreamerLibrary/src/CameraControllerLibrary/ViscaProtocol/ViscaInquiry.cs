@@ -25,6 +25,20 @@ namespace CameraControllerLibrary.ViscaProtocol {
 
 		#endregion
 
+		#region Inquiry Codes
+
+		/// <summary>Category codes of inquiries that are not camera (0x04) inquiries.</summary>
+		internal static class CategoryCodeType {
+			public const byte VERSION = ViscaConstants.CATEGORY_VERSION_INQUIRY;
+		}
+
+		/// <summary>Inquiry codes of those categories.</summary>
+		internal static class InquiryCodeType {
+			public const byte VERSIONINQ = 0x02;
+		}
+
+		#endregion
+
 		#region Private Properties
 		
 		/// ------------------------------------------------------------------------------
@@ -54,7 +68,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		public ViscaInquiry(byte inquiryCode) : base(LENGTH_OF_INQUIRY) {
 			const string MethodName = "::ViscaInquiry";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 			
 			// PacketType and CategoryCode are set before InquiryCode, and all three are set before
 			// CreateMessage, so the built message carries all header bytes.

@@ -36,7 +36,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		public ViscaLeftRightReverseModeInquiry() : base(CAM_LR_REVERSE_MODE_INQ) {
 			const string MethodName = "::ViscaLeftRightReverseModeInquiry";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 		}
 
 		#endregion
@@ -46,7 +46,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		protected override void CreateMessage() {
 			const string MethodName = "::CreateMessage";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// The label is appended before base.CreateMessage runs, so it leads the console text.
 			this.Message += "ViscaLeftRightReverseModeInquiry: ";

@@ -48,7 +48,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		public ViscaModeInquiry(byte inquiryCode) : base(inquiryCode) {
 			const string MethodName = "::ViscaModeInquiry";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 		}
 
 		#endregion
@@ -69,7 +69,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 			int dataLength) {
 			const string MethodName = "::CreateResponse";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// The base call parses the packet and updates WaitingForResponse; the mode is read
 			// only once it reports the reply is complete.

@@ -35,7 +35,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		public ViscaPowerInquiry() : base(CAM_PowerInq) {
 			const string MethodName = "::ViscaPowerInquiry";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 		}
 
 		#endregion
@@ -45,7 +45,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		protected override void CreateMessage() {
 			const string MethodName = "::CreateMessage";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// The label is appended before base.CreateMessage runs, which puts it at the front of
 			// the text the base adds.

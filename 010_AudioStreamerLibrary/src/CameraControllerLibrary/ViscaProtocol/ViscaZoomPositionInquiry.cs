@@ -44,7 +44,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		public ViscaZoomPositionInquiry() : base(CAM_ZoomPosInq) {
 			const string MethodName = "::ViscaZoomPositionInquiry";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// Sets the same code the base constructor already wrote; repeating it has no effect on
 			// the message bytes.
@@ -68,7 +68,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 			int dataLength) {
 			const string MethodName = "::CreateResponse";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// The base call parses the packet; the position is read only after WaitingForResponse
 			// turns false.
@@ -91,7 +91,7 @@ namespace CameraControllerLibrary.ViscaProtocol {
 		protected override void CreateMessage() {
 			const string MethodName = "::CreateMessage";
 
-			Debugging.TRACE_EVENT(TraceEventType.Verbose, className + MethodName);
+			Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + MethodName);
 
 			// The class label is appended before the base content, so console text begins with the
 			// inquiry name.

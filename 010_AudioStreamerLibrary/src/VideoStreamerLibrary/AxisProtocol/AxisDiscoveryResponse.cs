@@ -147,7 +147,7 @@ namespace VideoStreamerLibrary.AxisProtocol
             }
         }
 
-        protected internal override void InitializeProperties()
+        protected override void InitializeProperties()
         {
             const string methodName = "::InitializeProperties";
 

@@ -91,6 +91,12 @@ namespace VideoStreamerLibrary.Devices
         /// </summary>
         public Int32 AxisDiscoveryPort { get; set; }
         #endregion
+        #region AxisDiscoveryAddress
+        /// <summary>
+        /// Where the query is sent: the broadcast address, or one device's address.
+        /// </summary>
+        public String AxisDiscoveryAddress { get; set; }
+        #endregion
         //--------------------------------------------------------------------
         #endregion
 
@@ -114,6 +120,7 @@ namespace VideoStreamerLibrary.Devices
             //----------------------------------------------------------------
 
             AxisDiscoveryPort = MULTICAST_DNS_UDP_PORT;
+            AxisDiscoveryAddress = IPAddress.Broadcast.ToString();
         }
         #endregion
         //--------------------------------------------------------------------
@@ -147,6 +154,7 @@ namespace VideoStreamerLibrary.Devices
                 // all.
                 AxisDiscoveryEnabled = Properties.Settings.Default.SettingDefaultAxisDiscoveryEnabled;
                 AxisDiscoveryPort = Properties.Settings.Default.SettingDefaultAxisDiscoveryPort;
+                AxisDiscoveryAddress = Properties.Settings.Default.SettingDefaultAxisDiscoveryAddress;
             }
             catch (Exception ex)
             {
@@ -201,8 +209,8 @@ namespace VideoStreamerLibrary.Devices
             //- trace execution
             //----------------------------------------------------------------
             String objectName = "::" + nameof(SendDiscoveryCommand);
-            // The query is sent only from a socket bound to 5353, because replies are taken only
-            // on that port.
+            // The query is sent only from the socket bound to the discovery port, because replies
+            // are taken only on that port.
             Debugging.TRACE_EVENT(TraceEventType.Verbose,
                 Debugging.EventLogging.VerboseMessage,
                 className + objectName);
@@ -211,7 +219,7 @@ namespace VideoStreamerLibrary.Devices
             Int32 localPort = ((IPEndPoint)(discoverySocket.LocalEndPoint)).Port;
             // Sockets for other discovery ports belong to other protocols and are skipped without
             // sending anything.
-            if (localPort != MULTICAST_DNS_UDP_PORT)
+            if (localPort != AxisDiscoveryPort)
             {
                 return;
             }
@@ -224,9 +232,9 @@ namespace VideoStreamerLibrary.Devices
                 discoveryCommandData = discoveryCommandData + DISCOVERY_COMMAND_DATA[index].ToString("X02");
             }
 
-            // The limited broadcast address is used with the local port, so the query goes to port
-            // 5353 on every host in the local subnet.
-            IPEndPoint remoteEndPoint = new IPEndPoint(IPAddress.Broadcast, localPort);
+            // With the default address (the limited broadcast address) the query goes to the mDNS
+            // port 5353 on every host in the local subnet.
+            IPEndPoint remoteEndPoint = new IPEndPoint(IPAddress.Parse(AxisDiscoveryAddress), MULTICAST_DNS_UDP_PORT);
 
             //- trace execution
             //----------------------------------------------------------------
@@ -262,14 +270,14 @@ namespace VideoStreamerLibrary.Devices
             //- trace execution
             //----------------------------------------------------------------
             String objectName = "::" + nameof(ProcessDiscoveryResponse);
-            // Replies are processed only when they arrive on the 5353 socket, which matches the
-            // check in SendDiscoveryCommand.
+            // Replies are processed only when they arrive on the discovery port's socket, which
+            // matches the check in SendDiscoveryCommand.
             Debugging.TRACE_EVENT(TraceEventType.Verbose,
                 Debugging.EventLogging.VerboseMessage,
                 className + objectName);
             //----------------------------------------------------------------
 
-            if (localEndPoint.Port != MULTICAST_DNS_UDP_PORT)
+            if (localEndPoint.Port != AxisDiscoveryPort)
             {
                 // Replies on other ports are ignored here, so no response object is created for
                 // them.

@@ -11,7 +11,6 @@ using CommonLibrary;
 using CommonLibrary.Forms;
 using CommonLibrary.UserControls;
 using VideoStreamerLibrary.Components;
-using VideoStreamerLibrary.Interfaces;
 using VideoStreamerLibrary.AxisProtocol;
 
 namespace VideoStreamerLibrary.UserControls

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using CommonLibrary;
-using CommonInterfaces.Controllers.UserControls;
 using VideoStreamerLibrary.AxisProtocol;
 using VideoStreamerLibrary.Devices;
 
