@@ -7,6 +7,7 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using System.Runtime.InteropServices;
 using V850interface;
+using Rcu = DllAccess.RcuDllAccess;
 
 namespace RcuTestTool
 {
@@ -488,7 +489,7 @@ namespace RcuTestTool
 		}
 		public void setKeySound(int type, int snd)
 		{
-			beepType bt = new beepType();
+			Rcu.beepType bt = new Rcu.beepType();
 			bt.interval = new int[6];				//  個々の効果音は、最大6音までの周波数と鳴動時間までを定義可能
 			bt.soundType = 2;
 			bt.pitch = 0;

@@ -22,3 +22,13 @@ int BkSetValue(char *did, char *parameter)
 {
     return 0;
 }
+
+int BkRestartAllObject(void)
+{
+    return 0;
+}
+
+int BkDeleteAllFiles(void)
+{
+    return 0;
+}

@@ -157,3 +157,8 @@ int EsGetSensorHostCount(short *cnt)
     return 0;
 }
 
+
+int EscSetClearBackupData(int etrNo, short status)
+{
+    return 0;
+}

@@ -1,11 +1,22 @@
 /* Stand-in for the unit's native radar.dll (the radar sensor's interface, not available here).
    Holds only the functions that Ralsabex's jobs reach (Api.Initialize/End, the Get/Set dispatch):
    it keeps each radar's gain record and reports a gain change to the registered command callback,
-   as the radar reports its changed settings; the other functions return success (0) and leave
+   as the radar reports its changed settings, and reports each command of the actions (ARPA,
+   tune, standby, memory) the same way; the other functions return success (0) and leave
    the caller's outputs as it set them. */
 
 #define RADAR_MAX 2                 /* RadarDllAccess.RadarNumber.MaxRadarNumber */
 #define RADAR_COMMAND_GAIN 3        /* RadarDllAccess.RadarCommandID.Gain */
+/* RadarDllAccess.RadarCommandID of the commands that Ralsabex's actions send. */
+#define RADAR_COMMAND_TXSTBY 9
+#define RADAR_COMMAND_ACQ_TARGET 11
+#define RADAR_COMMAND_LOST_ACK 18
+#define RADAR_COMMAND_ARPA_TARGET_ALL_CLEAR 25
+#define RADAR_COMMAND_TUNE_ADJUST 26
+#define RADAR_COMMAND_CANCEL_TARGET_ID 27
+#define RADAR_COMMAND_START_ARPA_TEST 55
+#define RADAR_COMMAND_CUSTOM_MEMORY 115
+#define RADAR_COMMAND_SET_MEMORY 150
 
 /* The gain record of each radar, and the callback told of each changed command. */
 static unsigned short gain[RADAR_MAX][3];
@@ -93,3 +104,63 @@ int RmGetSensorHostCount(short *cnt)
     return 0;
 }
 
+
+/* The radar carried out command id: it reports it as it reports its changed settings. */
+static int carriedOut(int id, int radarNo)
+{
+    if (radarNo < 0 || radarNo >= RADAR_MAX)
+        return -4;      /* ParamError */
+    if (commandCallback != 0)
+        commandCallback(id, radarNo);
+    return 0;
+}
+
+int RmcSetArpaAcquireTarget(int radarNo, int x, int y, int mode)
+{
+    return carriedOut(RADAR_COMMAND_ACQ_TARGET, radarNo);
+}
+
+int RmcSetArpaAcquireTargetDisplayId(int radarNo, int x, int y, int targetNo)
+{
+    return carriedOut(RADAR_COMMAND_ACQ_TARGET, radarNo);
+}
+
+int RmcSetArpaCancelTargetId(int radarNo, int targetNo)
+{
+    return carriedOut(RADAR_COMMAND_CANCEL_TARGET_ID, radarNo);
+}
+
+int RmcSetLostAck(int radarNo)
+{
+    return carriedOut(RADAR_COMMAND_LOST_ACK, radarNo);
+}
+
+int RmcSetArpaTargetAllClear(int radarNo)
+{
+    return carriedOut(RADAR_COMMAND_ARPA_TARGET_ALL_CLEAR, radarNo);
+}
+
+int RmcSetTuneAdjust(int radarNo, unsigned short status)
+{
+    return carriedOut(RADAR_COMMAND_TUNE_ADJUST, radarNo);
+}
+
+int RmcSetTxStby(int radarNo, unsigned short status, unsigned short wman, unsigned int wsend, unsigned int wstop)
+{
+    return carriedOut(RADAR_COMMAND_TXSTBY, radarNo);
+}
+
+int RmcSetArpaTest(int radarNo)
+{
+    return carriedOut(RADAR_COMMAND_START_ARPA_TEST, radarNo);
+}
+
+int RmcSetMemory(int radarNo, unsigned short status, unsigned short memory)
+{
+    return carriedOut(RADAR_COMMAND_SET_MEMORY, radarNo);
+}
+
+int RmcSetCustomMemory(int radarNo, unsigned short action)
+{
+    return carriedOut(RADAR_COMMAND_CUSTOM_MEMORY, radarNo);
+}

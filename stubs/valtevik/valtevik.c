@@ -212,3 +212,8 @@ int NcNmea0183SetUnicastAddress(unsigned int address)
     return 0;
 }
 
+
+int NcSetSleepMode(int mode)
+{
+    return 0;
+}

@@ -86,8 +86,41 @@ namespace Ralsabex.Tests
         public void ExecuteActionRunsKnownActionAndRefusesUnknown()
         {
             Api.ExecuteAction("AlarmBeep", "500");
+            // The watchdog thread's kick: an id of the table that once had no property.
+            Api.ExecuteAction("WatchDogRALSABEX", "");
 
             Assert.Throws<RalsabexException>(() => Api.ExecuteAction("NoSuchAction", ""));
+        }
+
+        [Fact]
+        public void RadarActionIsReportedBackToSubscriber()
+        {
+            // The radar reports the command it carried out (ArpaTargetAllClear); the report names the
+            // action to the subscriber once its check (ArpaCanceledTargetListA) has run.
+            Api.ExecuteAction("ClearAllTarget", "");
+
+            lock (session.SensorIds) Assert.Contains("ClearAllTarget", session.SensorIds);
+        }
+
+        [Fact]
+        public void ImportSettingCopiesFolderIntoBackup()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ralsabex_import_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "_Sensor.txt"), "sensor");
+                File.WriteAllText(Path.Combine(dir, "_Settings.txt"), "settings");
+
+                Api.ExecuteAction("ImportSettingRadar", dir + "/;" + dir + "/bk");
+
+                Assert.Equal("sensor", File.ReadAllText(Path.Combine(dir, "bk_Sensor.txt")));
+                Assert.Equal("settings", File.ReadAllText(Path.Combine(dir, "bk_Settings.txt")));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]

@@ -49,6 +49,7 @@ namespace Ralsabex.Tests
             string boardLog = panel.StandardOutput.ReadToEnd();
             Assert.Contains("< $RDS", boardLog);
             Assert.Contains("LCD brilliance 30", boardLog);
+            Assert.Contains("< $SBZ,0,0,2,0,50,0,0,0,0,0", boardLog);
         }
 
         /// <summary>The jobs, run by BoardAnswersThroughV850interface in its child; elsewhere it does nothing.</summary>
@@ -74,6 +75,10 @@ namespace Ralsabex.Tests
                 int brill;
                 V850interface.V850interface.GetLcdBrilliance(out brill);
                 Assert.Equal(30, brill);
+
+                // The self-test's key click, through the action table.
+                Ralsabex.Wrapper.Action.ActionInitialization();
+                Assert.Equal(0, Ralsabex.Wrapper.Action.ExecuteAction("KeyBeep", "KEYCLICK"));
             }
             finally
             {

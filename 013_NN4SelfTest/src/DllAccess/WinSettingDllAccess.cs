@@ -97,6 +97,8 @@ namespace DllAccess
         /// </summary>
         /// <param name="enabled">[0:Disable. 1:Enable.]</param>
         [DllImport("WinSetting.dll")]
+        public static extern WS_ERR WSEnableEWF(int enabled);
+        [DllImport("WinSetting.dll")]
         public static extern WS_ERR WSEnableEWF(WS_EWF_CMD enabled);
         #endregion
 

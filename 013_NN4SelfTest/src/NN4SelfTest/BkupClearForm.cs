@@ -126,6 +126,8 @@ namespace NN4SelfTest
         {
             try
             {
+                // The folder is written with Windows separators; other hosts take their own.
+                bkdir = bkdir.Replace('\\', Path.DirectorySeparatorChar);
                 // GetFiles is not recursive, so only top-level files are removed. A missing folder
                 // throws, and the exception is swallowed.
                 string[] files = System.IO.Directory.GetFiles(bkdir, bkfile);

@@ -20,7 +20,6 @@ namespace NN4SelfTest
 	using Microsoft.Win32;
 	using System.Threading;
 
-	using V850interface;
 	using System.Security.Cryptography;
 
 	public partial class SelfTest : System.Windows.Forms.Form

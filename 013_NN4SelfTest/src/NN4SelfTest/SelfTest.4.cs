@@ -11,11 +11,8 @@ namespace NN4SelfTest {
     using System.Drawing.Imaging;
     using System.Security.Permissions;
     using System.Security.Principal;
-    using Ralsabex.FarMultiFuncDisplay;
     using Ralsabex.FarApi;
     using Microsoft.Win32;
-    using V850interface;
-    using DllAccess;
 
     public partial class SelfTest : System.Windows.Forms.Form {
 

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Net.NetworkInformation;
 using System.Data.SqlClient;
 using V850interface;
-using SIDGenerator;		// SelfTestに組み込み
 
 namespace NN4SelfTest
 {

@@ -12,26 +12,11 @@ using System.IO.Ports;
 using Microsoft.Win32;
 using DllAccess;
 using Nmea2kPortMonitor;
-using NN4PersistencyDataTest;
-using NN4SelfTest.Sd;
-using NN4SelfTest.Drm;
-using NN4SelfTest.ReBirth;
 using NN4SelfTest;
-using NN4SelfTest.Firmware;
-using NN4SelfTest.Firmware.Crc16;
 
-using FVM;
-using SIDGenerator;
-using BradeZo.Serial;
-using NN4SelfTest.Sd.Esd;
-using BradeZo.V850.Player;
 using BradeZo.Framework;
 using Ralsabex.Wrapper;
-using Ralsabex.Common;
-using Ralsabex.Common.Extensions;
 using Ralsabex.FarApi;
-using Ralsabex.FarApi.Etr;
-using NN4SelfTest.Setting;
 
 namespace NN4SelfTest
 {
@@ -187,12 +172,12 @@ namespace NN4SelfTest
         internal const string _BLACKBOX    = @"C:\Program Files\Lorsatro\NAVnet4\BradeZo.Navnet4.exe";
         internal const string _FECDLLPATH  = @"C:\Program Files\Lorsatro\NAVnet4\RalsabexDll\";
 
-        // LAN
-        internal const string WiFi_IP = "192.168.123.10";
-        internal const string LAN1_IP = "172.31.253.1";
-        internal const string LAN2_IP = "172.31.253.2";
-        internal const string LAN3_IP = "172.31.253.3";
-        internal const string LAN4_IP = "172.31.253.4";
+        // LAN (the unit's addresses; NN4SelfTest.exe.config can point them elsewhere)
+        internal static readonly string WiFi_IP = Properties.Settings.Default.WiFi_IP;
+        internal static readonly string LAN1_IP = Properties.Settings.Default.LAN1_IP;
+        internal static readonly string LAN2_IP = Properties.Settings.Default.LAN2_IP;
+        internal static readonly string LAN3_IP = Properties.Settings.Default.LAN3_IP;
+        internal static readonly string LAN4_IP = Properties.Settings.Default.LAN4_IP;
  
         // LCD brightness
         private const int PNL_BRILL_DFT = 29;
@@ -679,7 +664,7 @@ namespace NN4SelfTest
 
                 byte type = 0;
                 // Type stays 0 for any target type other than TZT9 and TZT14.
-                switch (SensorProperty.NN4TargetType)
+                switch (Api.GetSensor("NN4TargetType"))
                 {
                     case "TZT9":
                         type = 1;
@@ -792,7 +777,7 @@ namespace NN4SelfTest
            
             // The name is replaced by the target type after the ignore check, so the check above
             // uses the default product name.
-            info.name = Ralsabex.Wrapper.SensorProperty.NN4TargetType;
+            info.name = Api.GetSensor("NN4TargetType");
             // The structure is copied into unmanaged memory that is passed by pointer in the init
             // parameters and not freed here.
             IntPtr tmp = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(info));

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using NMEA2KCommon;
 using DllAccess;
-using RecordDataManage;
 
 namespace Nmea2kPortMonitor
 {
@@ -534,7 +533,7 @@ namespace Nmea2kPortMonitor
             this._PgnList[13, 3] = Pgn127250[0] + p_data.sid;
 
             // 針路センサ読み値
-            this._PgnList[13, 4] = Pgn127250[1] + (p_data.heading_sensor_reading / Math.Pow(10, 4));
+            this._PgnList[13, 4] = Pgn127250[1] + (p_data.heading / Math.Pow(10, 4));
 
             // Heading Deviation (Resolution 0.0001 rad)
             // 逸れ
@@ -545,7 +544,7 @@ namespace Nmea2kPortMonitor
             this._PgnList[13, 6] = Pgn127250[3] + (p_data.variation / Math.Pow(10, 4));
 
             // 針路センサ基準
-            this._PgnList[13, 7] = Pgn127250[4] + p_data.heading_sensor_reference;
+            this._PgnList[13, 7] = Pgn127250[4] + p_data.reference;
                 
             // Reserved
             this._PgnList[13, 8] = Pgn127250[5] + p_data.reserved_bits;
@@ -572,10 +571,10 @@ namespace Nmea2kPortMonitor
 
             // 回頭率：
             // シーケンスID
-            this._PgnList[14, 3] = Pgn127251[0] + p_data.sequence_id;
+            this._PgnList[14, 3] = Pgn127251[0] + p_data.sid;
 
             // 回頭率
-            this._PgnList[14, 4] = Pgn127251[1] + (p_data.rate_of_turn / Math.Pow(10, 6) / 32d);
+            this._PgnList[14, 4] = Pgn127251[1] + (p_data.rate / Math.Pow(10, 6) / 32d);
 
             // Reserved
             this._PgnList[14, 5] = Pgn127251[2] + p_data.reserved_bits;

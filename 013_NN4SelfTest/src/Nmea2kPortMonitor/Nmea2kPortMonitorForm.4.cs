@@ -5,7 +5,6 @@ using V850interface;
 using System.Threading;
 using System.Resources;
 using System.Management;
-using SIDGenerator;
 
 namespace Nmea2kPortMonitor
 {

@@ -2,15 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Text;
 
-using IEC61162monitor.Logic;
-using IEC61162monitor.Common;
-using IEC61162monitor.Infrastructure.PortConnect;
-using IEC61162monitor.ReceiveNotifier;
 
-using v850interface;
-using IEC61162InterfaceManager;
-using NmeaIdentifier;
-using NMEA2KLib;
 using NMEA2KCommon;
 using DllAccess;
 

@@ -3,8 +3,6 @@ using System.Management;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using V850interface;
-using Define = V850interface.CommonDefines;
-using Port = GetComPortInfo.GetPortsInformation;
 
 namespace Nmea2kPortMonitor
 {
@@ -59,6 +57,7 @@ namespace Nmea2kPortMonitor
 		/// </summary>
 		const int MAX_CHAR  = 3300;			// MAX_MONILINE * 100バイトまで表示可能
 
+		const int N2K_NUM_OF_PORT = 2;			// N2Kポート数
 		const int MAX_PGN = 127;				// PGNリストの一次元の最大サイズ
 		const int IDX_UNIQUE_NUM = 30;			// ユニークナンバー取得位置
 
@@ -72,22 +71,10 @@ namespace Nmea2kPortMonitor
 		string[] GlbBoatEngRevItem = new string[2] { "2000", "2000" };
 		string[] GlbBoatMaxPressureItem = new string[2] { "8", "8" };
 		string[] GlbBoatNumOfEngineItem = new string[2] { "IS DRIVE", "IS DRIVE" };
-		string[] Own2KOutPGNs = new string[]
-			 { Define.MSG0193 , Define.MSG0196 , Define.MSG0197 , Define.MSG0198
-			 ,Define.MSG0199 ,Define.MSG0200                    //Bottom
-			 ,Define.MSG0209, Define.MSG0210, Define.MSG0211
-			 ,Define.MSG0212, Define.MSG0213, Define.MSG0214, Define.MSG0215};//Chart
 		string[] Own183BaudrateItem = new string[2] { "0", "0" };
 		string[] Own183LLItem = new string[2] { "E", "W" };
 		string[] Own183FmtVerItem = new string[2] { "3", "3" };
 
-		// センテンスの文字数/Secリスト
-		Nmea2kPortMonitorForm.OWN183_SENTENCELIST	Own0183OutputSentenceCpsOffset	= OWN183_SENTENCELIST.SEN_MAX;
-		/// <summary>
-		/// Two-element arrays here and in the neighbouring settings hold one value per side; both
-		/// start equal.
-		/// </summary>
-		Nmea2kPortMonitorForm.OWN183_SENTENCELIST[]	Own0183OutputSentenceCharPerSec	= { OWN183_SENTENCELIST.SEN_MAX, OWN183_SENTENCELIST.SEN_MAX };
 		
 		/// <summary>
 		/// Array length is fixed by the constant, so the initializer must list exactly
@@ -115,8 +102,6 @@ namespace Nmea2kPortMonitor
 		string[] SndBbds1ManPowerItem = new string[2] {	"ONE MAN MODE",
 														"TWO MAN MODE"};
 
-		short[] MoSensDelayMs = new short[2] { AnalyzeN2k.MOTION_SENS_MAX, AnalyzeN2k.MOTION_SENS_MAX };
-		string[] SounderMotionSensorItem = new string[2] { Define.MSG0812, Define.MSG0812 };
 
 		string[] RdrRangeListItems = new string[2]{"1,12,24", "1,12,24"};
 
@@ -223,8 +208,8 @@ namespace Nmea2kPortMonitor
 		/// <summary>
 		/// Per-port transmit and receive counters, one slot per N2K port.
 		/// </summary>
-		uint[] TxItems = new uint[Define.N2K_NUM_OF_PORT];
-		uint[] RxItems = new uint[Define.N2K_NUM_OF_PORT];
+		uint[] TxItems = new uint[N2K_NUM_OF_PORT];
+		uint[] RxItems = new uint[N2K_NUM_OF_PORT];
 
 		/// <summary>
 		/// Per-data-source counters, one slot for each of the DATASOURCE_NUM (9) sources.
@@ -258,5 +243,11 @@ namespace Nmea2kPortMonitor
 		/// </summary>
 		bool TransmitPGNsOnOff = false;			// 送信制御対象データの送信許可フラグ
 		int TimeCnt = 0;						// 全イベント通知用タイマー
+
+		public Nmea2kPortMonitorForm()
+		{
+			InitializeComponent();
+			MakeAllComponent();
+		}
 	}
 }

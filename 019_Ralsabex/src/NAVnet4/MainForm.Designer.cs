@@ -42,6 +42,8 @@ namespace NAVnet4
 			this.button4 = new System.Windows.Forms.Button();
 			this.btnExistNavData = new System.Windows.Forms.Button();
 			this.btnAutoPilot = new System.Windows.Forms.Button();
+			this.btnRemoteControl = new System.Windows.Forms.Button();
+			this.btnValtevikGmm = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// textBox1
@@ -159,10 +161,26 @@ namespace NAVnet4
 			this.btnAutoPilot.UseVisualStyleBackColor = true;
 			this.btnAutoPilot.Click += new System.EventHandler(this.btnAutoPilot_Click);
 			// 
+			// btnRemoteControl
+			// 
+			resources.ApplyResources(this.btnRemoteControl, "btnRemoteControl");
+			this.btnRemoteControl.Name = "btnRemoteControl";
+			this.btnRemoteControl.UseVisualStyleBackColor = true;
+			this.btnRemoteControl.Click += new System.EventHandler(this.button5_Click);
+			// 
+			// btnValtevikGmm
+			// 
+			resources.ApplyResources(this.btnValtevikGmm, "btnValtevikGmm");
+			this.btnValtevikGmm.Name = "btnValtevikGmm";
+			this.btnValtevikGmm.UseVisualStyleBackColor = true;
+			this.btnValtevikGmm.Click += new System.EventHandler(this.btnValtevikGmm_Click);
+			// 
 			// MainForm
 			// 
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.btnValtevikGmm);
+			this.Controls.Add(this.btnRemoteControl);
 			this.Controls.Add(this.btnAutoPilot);
 			this.Controls.Add(this.btnExistNavData);
 			this.Controls.Add(this.button4);
@@ -205,5 +223,7 @@ namespace NAVnet4
 		private System.Windows.Forms.Button button4;
 		private System.Windows.Forms.Button btnExistNavData;
 		private System.Windows.Forms.Button btnAutoPilot;
+		private System.Windows.Forms.Button btnRemoteControl;
+		private System.Windows.Forms.Button btnValtevikGmm;
 	}
 }

@@ -259,7 +259,8 @@ namespace Ralsabex.Wrapper
     public static readonly int[] _LcID = { 1033, 1041, 2052 };
 
     public readonly string RadarUnconnection = "Unconnection";
-    public readonly string[] EtrSensorTypeStatus = { "UNKNOWN", "DFF1", "DFF2", "DFF3", "PANEL" };
+    /// <summary>GetEtrSensorType's indexes: 4 amp status 3 (dual frequency), 5 status 103 (wide spread), 6 status 11 (low frequency sounder).</summary>
+    public readonly string[] EtrSensorTypeStatus = { "UNKNOWN", "DFF1", "DFF2", "DFF3", "PANEL", "WIDE SPREAD", "LOW FREQUENCY" };
     public readonly string[] EtrDemoModeStatus = { "OFF", "ON" };
     public readonly string[] EtrDepthUnitStatus = { "Meter", "Feet", "Fathom", "Hiro", "Passi/Braza" };
     public readonly string[] EtrHeightUnitStatus = { "Meter", "Feet" };
@@ -296,7 +297,7 @@ namespace Ralsabex.Wrapper
     private static string _adhocPassword = string.Empty;
     private static string _MouseSpeedValue = string.Empty;
     private static string _ControlRudderSync = ControlRudderSyncString[0];
-    private static short[,] EtrNumberOfEchoColorsInfo = new short[2, 2];
+    private static short[,] EtrNumberOfEchoColorsInfo = new short[7, 2];
     #endregion
 
     #region ControlHead

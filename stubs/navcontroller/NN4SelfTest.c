@@ -1,0 +1,65 @@
+/* Stand-in for the NMEA 2000 port-monitor calls of the unit's navcontroller.dll, as the NN4
+ * self-test's Nmea2kPortMonitorForm (013) uses them. NMEA2KPMCallBackEntryPortMonitor<PGN>
+ * registers (or, with NULL, removes) the callback that the driver calls for each received PGN
+ * of that number; NMEA2KPMSetNameField sets the NAME field the monitor filters on. There is no
+ * CAN bus here, so no PGN is received and no callback is called; the entries are kept as set. */
+#include <string.h>
+
+static void *portMonitorCallbacks[64];
+static unsigned char nameField[14];  /* UniqueNumber, ManufactureCode and eight one-byte fields */
+
+#define PORT_MONITOR_ENTRY(n, suffix) \
+    void NMEA2KPMCallBackEntryPortMonitor##suffix(void *callback) { portMonitorCallbacks[n] = callback; }
+
+PORT_MONITOR_ENTRY(0, 059392)
+PORT_MONITOR_ENTRY(1, 059904)
+PORT_MONITOR_ENTRY(2, 060928)
+PORT_MONITOR_ENTRY(3, 126992)
+PORT_MONITOR_ENTRY(4, 126996)
+PORT_MONITOR_ENTRY(5, 127237)
+PORT_MONITOR_ENTRY(6, 127245)
+PORT_MONITOR_ENTRY(7, 127250)
+PORT_MONITOR_ENTRY(8, 127251)
+PORT_MONITOR_ENTRY(9, 127257)
+PORT_MONITOR_ENTRY(10, 127258)
+PORT_MONITOR_ENTRY(11, 127488)
+PORT_MONITOR_ENTRY(12, 127489)
+PORT_MONITOR_ENTRY(13, 127505)
+PORT_MONITOR_ENTRY(14, 128259)
+PORT_MONITOR_ENTRY(15, 128267)
+PORT_MONITOR_ENTRY(16, 129025)
+PORT_MONITOR_ENTRY(17, 129026)
+PORT_MONITOR_ENTRY(18, 129029__1)
+PORT_MONITOR_ENTRY(19, 129029__2)
+PORT_MONITOR_ENTRY(20, 129033)
+PORT_MONITOR_ENTRY(21, 129038)
+PORT_MONITOR_ENTRY(22, 129039)
+PORT_MONITOR_ENTRY(23, 129040)
+PORT_MONITOR_ENTRY(24, 129041)
+PORT_MONITOR_ENTRY(25, 129291)
+PORT_MONITOR_ENTRY(26, 129538)
+PORT_MONITOR_ENTRY(27, 129540__1)
+PORT_MONITOR_ENTRY(28, 129540__2)
+PORT_MONITOR_ENTRY(29, 129793)
+PORT_MONITOR_ENTRY(30, 129794)
+PORT_MONITOR_ENTRY(31, 129798)
+PORT_MONITOR_ENTRY(32, 129808)
+PORT_MONITOR_ENTRY(33, 129809)
+PORT_MONITOR_ENTRY(34, 129810)
+PORT_MONITOR_ENTRY(35, 130306)
+PORT_MONITOR_ENTRY(36, 130310)
+PORT_MONITOR_ENTRY(37, 130311)
+PORT_MONITOR_ENTRY(38, 130312)
+PORT_MONITOR_ENTRY(39, 130313)
+PORT_MONITOR_ENTRY(40, 130314)
+PORT_MONITOR_ENTRY(41, 130577)
+PORT_MONITOR_ENTRY(42, 130578)
+PORT_MONITOR_ENTRY(43, 130828)
+PORT_MONITOR_ENTRY(44, List)
+PORT_MONITOR_ENTRY(45, Other)
+
+/* The caller's NAME_FIELD (ProductInfoDllaccess.NAME_FIELD, 14 bytes) is kept as given. */
+void NMEA2KPMSetNameField(const void *p_nf)
+{
+    memcpy(nameField, p_nf, sizeof nameField);
+}
