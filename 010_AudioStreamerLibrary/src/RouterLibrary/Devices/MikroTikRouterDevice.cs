@@ -16,7 +16,7 @@ using RouterLibrary.MikroTikProtocol;
 namespace RouterLibrary.Devices
 {
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class MikroTikRouterDevice : NetworkControlDevice, IRouterDevice
+    public class MikroTikRouterDevice : NetworkControlDevice, IRouterDevice, IConfigurableNetworkDevice
     {
         private const string className = "MikroTikRouterDevice";
 
@@ -612,6 +612,7 @@ namespace RouterLibrary.Devices
             // that is still pending.
             this.backgroundWorkerFactoryDefaultsRestore.RunWorkerAsync(parentForm);
             this.progressForm = new FormProgress("Restoring Router Factory Defaults", false, 50);
+            this.progressForm.TimerProgressStart();
             Form parentActiveForm = parentForm.FindForm();
             progressForm.StartPosition = FormStartPosition.CenterParent;
             this.progressForm.ShowDialog(parentActiveForm);
@@ -1132,7 +1133,7 @@ namespace RouterLibrary.Devices
                 // that the backup uses and reset handling begins.
                 if (argCommand.Name == this.FactoryDefaultsFileName)
                 {
-                    this.RemoteIpAddress = MIKROTIK_BACKUP_IP_ADDRESS;
+                    this.RemoteIpAddress = RouterLibrary.Properties.Settings.Default.SettingDefaultMikroTikBackupIpAddress;
                     this.RemotePort = MikroTikRouterDevice.MIKROTIK_API_PORT;
 
                     this.DeviceResetInProgress = true;
@@ -1990,7 +1991,7 @@ namespace RouterLibrary.Devices
 
             try
             {
-                FtpWebRequest webRequest = (FtpWebRequest)WebRequest.Create("ftp://" + this.RemoteIpAddress + "/" + this.FactoryDefaultsFileName);
+                FtpWebRequest webRequest = (FtpWebRequest)WebRequest.Create("ftp://" + this.RemoteIpAddress + ":" + this.FtpPort + "/" + this.FactoryDefaultsFileName);
                 webRequest.KeepAlive = true;
                 webRequest.UseBinary = true;
                 webRequest.Method = WebRequestMethods.Ftp.UploadFile;

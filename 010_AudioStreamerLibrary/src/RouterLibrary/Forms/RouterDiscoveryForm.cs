@@ -4,14 +4,8 @@ using System.Diagnostics;
 using System.Drawing;
 
 using CommonLibrary;
-using CommonLibrary.Debugging;
 using CommonLibrary.Forms;
-using CommonLibrary.Hardware;
-using CommonLibrary.Network;
-using CommonLibrary.Network.DiscoveryClient;
 using CommonLibrary.Protocol;
-using CommonLibrary.Utility;
-using CommonLibrary.Xml;
 
 using RouterLibrary.Devices;
 using RouterLibrary.MikroTikProtocol;

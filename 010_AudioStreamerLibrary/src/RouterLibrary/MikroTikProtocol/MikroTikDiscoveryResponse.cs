@@ -72,7 +72,7 @@ namespace RouterLibrary.MikroTikProtocol
             }
         }
 
-        protected internal override void InitializeProperties()
+        protected override void InitializeProperties()
         {
             const string methodName = "::InitializeProperties";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);

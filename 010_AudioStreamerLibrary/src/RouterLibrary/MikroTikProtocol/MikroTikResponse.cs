@@ -4,9 +4,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using CommonLibrary;
-using CommonLibrary.Debugging;
-using CommonLibrary.Hardware;
-using CommonLibrary.Network.DiscoveryClient;
 using CommonLibrary.Protocol;
 
 using RouterLibrary.Devices;

@@ -11,7 +11,6 @@ namespace RouterLibrary.UserControls
     using CommonLibrary;
     using CommonLibrary.UserControls;
     using CommonLibrary.Devices;
-    using CommonLibrary.Types;
     using RouterLibrary.Devices;
     using RouterLibrary.MikroTikProtocol;
 

@@ -107,9 +107,9 @@ namespace SerialPortServerLibrary.Devices
             if (port != this.LantronixDiscoveryPort)
                 return;
 
-            //use broadcast address and port
+            //use the discovery address setting (broadcast by default) and port
             //send 0x00 0x00 0x00 0xF6
-            IPEndPoint remoteEndPoint = new IPEndPoint(IPAddress.Broadcast, port);
+            IPEndPoint remoteEndPoint = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SettingDefaultLantronixDiscoveryAddress), port);
 
             //create a string of the bytes being sent for display purposes
             string dataHexString = string.Empty;

@@ -44,6 +44,8 @@ namespace SerialPortServerLibrary.LantronixProtocol
             if (data == null || data.Length <= 0)
                 throw new ArgumentNullException("Invalid data");
 
+            this.IpAddress = ipAddress.ToString();
+
             //exit if not a valid lantronix discovery response
             int b = 0;
             int count = DISCOVERY_RESPONSE_DATA_HEADER.Length;
@@ -139,7 +141,7 @@ namespace SerialPortServerLibrary.LantronixProtocol
         /// This will initialize any new added properties and their related internal members
         /// as the devired class is responsible for updating this method.
         /// </summary>
-        protected internal override void InitializeProperties()
+        protected override void InitializeProperties()
         {
             string method = "::InitializeProperties";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, TraceMask.DEBUG_FUNCTION_TRACE, className + method);

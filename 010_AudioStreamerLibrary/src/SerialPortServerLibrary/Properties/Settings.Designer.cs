@@ -38,5 +38,17 @@ namespace SerialPortServerLibrary.Properties {
                 this["SettingDefaultLantronixDiscoveryPort"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string SettingDefaultLantronixDiscoveryAddress {
+            get {
+                return ((string)(this["SettingDefaultLantronixDiscoveryAddress"]));
+            }
+            set {
+                this["SettingDefaultLantronixDiscoveryAddress"] = value;
+            }
+        }
     }
 }
