@@ -427,6 +427,12 @@ namespace CommonLibrary
         public const string SCOPE_CLASS_SEPARATOR = "::";
     }
 
+    public static class TraceEvents
+    {
+        public const int General = 16;
+        public const int Methods = 16;
+    }
+
     public enum debugMSG
     {
         AUDIO_STREAM_VERBOSE = 16

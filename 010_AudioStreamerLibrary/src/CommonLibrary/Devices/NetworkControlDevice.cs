@@ -1099,6 +1099,9 @@ namespace CommonLibrary.Devices
 
                 AsyncReceiveBuffer asyncReceiveBuffer = (AsyncReceiveBuffer)ar.AsyncState;
 
+                // The socket this receive was posted on; handling the data may move the device to
+                // another socket.
+                Socket workSocket = asyncReceiveBuffer.WorkSocket;
 
 
                 if (asyncReceiveBuffer.Buffer.Length <= 0)
@@ -1176,6 +1179,13 @@ namespace CommonLibrary.Devices
                 {
                     Debugging.TRACE_EVENT(TraceEventType.Warning, CommonLibrary.Debugging.WARNING_TRACE, subject +
                         ": Exception caught - " + ex.Message);
+                }
+
+                // A device that reconnected while handling the data already receives on its new
+                // socket.
+                if (DeviceSocket != workSocket)
+                {
+                    return;
                 }
 
                 // the receive is complete, so toggle buffer semaphore and restart receive
@@ -1369,6 +1379,10 @@ namespace CommonLibrary.Devices
             // retry count and restarts the status timer.
             ResetTimers();
 
+            // A reply whose handling reconnects the device (ProcessReceivedMessage changing its
+            // address) leaves the cleared buffer and the new queue to the new connection.
+            Socket socket = DeviceSocket;
+
             // Loops while unconsumed bytes remain between StartIndex and StopIndex. Each pass
             // first offers the bytes as an unsolicited message and then offers them to the command
             // at the head of the queue. The loop stops as soon as a pass consumes nothing, so a
@@ -1423,7 +1437,7 @@ namespace CommonLibrary.Devices
                             // The command is dequeued and the next one sent only once its reply is
                             // complete. This also runs after an exception if CreateResponse had
                             // already cleared WaitingForResponse.
-                            if (command == null || !command.WaitingForResponse)
+                            if ((command == null || !command.WaitingForResponse) && DeviceSocket == socket)
                             {
                                 removeMessageFromTransmitQueue(command);
 
@@ -1433,7 +1447,7 @@ namespace CommonLibrary.Devices
                     }
                 }
 
-                if (bytesUsed == 0)
+                if (bytesUsed == 0 || DeviceSocket != socket)
                 {
                     break;
                 }

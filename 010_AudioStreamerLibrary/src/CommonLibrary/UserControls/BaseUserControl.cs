@@ -89,6 +89,12 @@ namespace CommonLibrary.UserControls
                 control.Enabled = state;
         }
 
+        protected void SetControlEnableState(ToolStripItem toolStripItem, bool state)
+        {
+            if (toolStripItem != null && toolStripItem.Enabled != state)
+                toolStripItem.Enabled = state;
+        }
+
         protected void SetControlText(Control control, string text)
         {
             if (control != null && control.Text != text)

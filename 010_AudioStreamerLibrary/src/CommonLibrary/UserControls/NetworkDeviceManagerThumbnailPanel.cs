@@ -463,6 +463,26 @@ namespace CommonLibrary.UserControls
             this.ContextMenuStrip = this.ContextMenuStripHitTestNone;
         }
 
+        /// <summary>
+        /// <para>
+        /// <b>AutoScrollBottom</b> <see cref="void"/>
+        /// </para>
+        /// <para>
+        /// Scrolls the panel to its end, where the last thumbnail added lies.
+        /// </para>
+        /// </summary>
+        protected void AutoScrollBottom()
+        {
+            string strProcedure = "::AutoScrollBottom";
+            Debugging.TRACE_EVENT(
+                TraceEventType.Verbose,
+                (int)TraceEventType.Verbose,
+                className + strProcedure);
+
+            // A position past the end is clamped to the furthest the panel can scroll.
+            this.PanelMain.AutoScrollPosition = new System.Drawing.Point(0, this.PanelMain.DisplayRectangle.Height);
+        }
+
         #endregion Protected Methods
 
         #region Private Methods

@@ -37,5 +37,26 @@ namespace PanTiltLibrary.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
+
+        public static global::System.Drawing.Bitmap stop {
+            get {
+                object obj = ResourceManager.GetObject("stop", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap stow {
+            get {
+                object obj = ResourceManager.GetObject("stow", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap zero_pan_tilt {
+            get {
+                object obj = ResourceManager.GetObject("zero_pan_tilt", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -162,8 +162,7 @@ namespace Ralsabex.Wrapper
         private static Dictionary<string, int> ActionTableID = new Dictionary<string, int>();
         private static bool _InitActionTable = false;
         /// <summary>
-        /// Returns -1 before ActionInitialization; after it, an unknown id throws
-        /// KeyNotFoundException instead of returning -1.
+        /// Returns -1 before ActionInitialization and for an id not in the table.
         /// </summary>
         public static int GetActionIDIndex(string id)
         {

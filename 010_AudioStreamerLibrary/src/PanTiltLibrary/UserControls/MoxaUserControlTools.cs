@@ -8,12 +8,12 @@ using System.Diagnostics;
 namespace PanTiltLibrary.UserControls
 {
     [ComVisible(false)]
-    public class MoxaUserControlTab : PanTiltUserControl
+    public class MoxaUserControlTools : PanTiltUserControl
     {
         /// <summary>
         /// Hides the base class name so that trace output names this panel.
         /// </summary>
-        private new const string className = "MoxaUserControlTab";
+        private new const string className = "MoxaUserControlTools";
 
         private IContainer components = null;
 
@@ -34,9 +34,9 @@ namespace PanTiltLibrary.UserControls
         /// <summary>
         /// Constructor
         /// </summary>
-        public MoxaUserControlTab()
+        public MoxaUserControlTools()
         {
-            string methodName = "::" + "MoxaUserControlTab";
+            string methodName = "::" + "MoxaUserControlTools";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             InitializeComponent();
@@ -264,11 +264,11 @@ namespace PanTiltLibrary.UserControls
             this.moxaUserControlVersion1.Size = new System.Drawing.Size(247, 110);
             this.moxaUserControlVersion1.TabIndex = 0;
             // 
-            // MoxaUserControlTab
+            // MoxaUserControlTools
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = "MoxaUserControlTab";
+            this.Name = "MoxaUserControlTools";
             this.Size = new System.Drawing.Size(480, 387);
             this.PanelMain.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
