@@ -304,6 +304,10 @@ namespace ObneVex.Components
 
             base.OnLayout(e);
 
+            // Mono lays the item out from the base constructor, before the panel is hosted.
+            if (this.Controls == null)
+                return;
+
             foreach (Control control in this.Controls)
             {
                 // Every hosted control fills the height left after the host padding and its own

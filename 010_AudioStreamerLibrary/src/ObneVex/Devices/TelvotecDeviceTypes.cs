@@ -8,6 +8,6 @@ namespace ObneVex.Devices
     [System.Runtime.InteropServices.ComVisible(false)]
     public enum TelvotecDeviceTypes
     {
-        TELVOTEC,Ixlenia,Axis,Custom
+        TELVOTEC,Ixlenia,Axis,Custom,TelvotecAlp
     }
 }

@@ -9,7 +9,7 @@ namespace ObneVex.Forms
         private const string className = "FormAudioPresetListManager";
 
         private System.ComponentModel.IContainer components;
-        private ObneVex.UserControls.PresetListManagerUserControl presetListManagerUserControl;
+        private AudioStreamerLibrary.UserControls.Presets.PresetListManagerUserControl presetListManagerUserControl;
         #endregion
 
         #region Constructors & Destructors
@@ -106,7 +106,7 @@ namespace ObneVex.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            this.presetListManagerUserControl = new ObneVex.UserControls.PresetListManagerUserControl();
+            this.presetListManagerUserControl = new AudioStreamerLibrary.UserControls.Presets.PresetListManagerUserControl();
             this.PanelMain.SuspendLayout();
             this.SuspendLayout();
             // 

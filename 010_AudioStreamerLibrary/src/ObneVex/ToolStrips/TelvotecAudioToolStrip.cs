@@ -9,7 +9,6 @@ using CommonLibrary;
 using CommonLibrary.Components;
 using CommonLibrary.UserControls;
 
-using AudioFileLibrary.UserControls;
 
 using AudioStreamerLibrary.AudioIo;
 
@@ -28,6 +27,9 @@ namespace ObneVex.ToolStrips
     public class TelvotecAudioToolStrip : TelvotecCompositeAudioDeviceToolStrip
     {
         private const string className = "TelvotecAudioToolStrip";
+        private const int MethodEntryTraceEventID = 16;
+        private const int MethodStatusTraceEventID = 4;
+        private const int MethodFailedTraceEventID = 2;
         private const string toolTipText = "Manage Presets...";
         /// <summary>
         /// toolTipOffsetX is never applied; only the Y offset moves the tooltip, and it is applied

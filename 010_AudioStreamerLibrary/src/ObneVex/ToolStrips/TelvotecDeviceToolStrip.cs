@@ -21,8 +21,6 @@ using AudioStreamerLibrary.UserControls;
 using CameraControllerLibrary.Devices;
 using CameraControllerLibrary.UserControls;
 
-using DeviceToolsLibrary.Devices;
-using DeviceToolsLibrary.UserControls;
 
 using PanTiltLibrary.Devices;
 using PanTiltLibrary.UserControls;

@@ -5,8 +5,6 @@ namespace ObneVex.UserControls
     using CommonLibrary;
     using CommonLibrary.Devices;
     using CommonLibrary.Forms;
-    using CommonLibrary.Threading;
-    using CommonLibrary.Utils;
     using VideoStreamerLibrary.AxisProtocol;
     using System.ComponentModel;
     using System.Diagnostics;

@@ -4,11 +4,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CommonLibrary;
-using ObneVex.Files;
-using ObneVex.Threads;
-using ObneVex.Templates;
 using PanTiltLibrary.UserControls;
-using PanTiltLibrary.UserControls.Options;
 using RouterLibrary.UserControls;
 
 namespace ObneVex.UserControls

@@ -104,7 +104,7 @@ namespace ObneVex.UserControls {
 
             // A null device or the TelvotecAlp type hides the streamer volume panel; every other
             // type shows it.
-            if ((Telvotec == null) || (Telvotec.TelvotecType == TelvotecTypes.TelvotecAlp)) {
+            if ((Telvotec == null) || (Telvotec.TelvotecType == TelvotecDeviceTypes.TelvotecAlp)) {
 
                 SetControlVisibleState(ixleniaUserControlVolumeControl, false);
 

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 
 using CommonLibrary;
 using CommonLibrary.UserControls.Options;
-
-using CommonLibrary.LogSource;
-using LogSourceCommonLibrary.LogSource;
 using LogSourceLibrary.LogSource;
 
 namespace ObneVex.UserControls.Options {

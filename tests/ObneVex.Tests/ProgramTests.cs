@@ -1,0 +1,279 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CommonLibrary.Devices;
+using CommonLibrary.Forms;
+using CommonLibrary.UserControls;
+using ObneVex.Components;
+using ObneVex.Devices;
+using ObneVex.Forms;
+using ObneVex.MenuStrips;
+using ObneVex.ToolStrips;
+using ObneVex.UserControls;
+using Xunit;
+
+namespace ObneVex.Tests
+{
+    // The jobs of the program, through its main window and dialogs, against the stand-ins of one
+    // unit on 127.0.0.1 (run under xvfb-run).
+    public class ProgramTests : IDisposable
+    {
+        public ProgramTests()
+        {
+            // No search at start (the tests that search start it themselves), an empty saved
+            // list, and every search pointed at loopback.
+            CommonLibrary.Properties.Settings.Default.SettingDefaultStartupDiscoveryOption = StartupDiscoveryOptionsType.Never.ToString();
+            CommonLibrary.Properties.Settings.Default.SettingNetworkDeviceList.Clear();
+            CommonLibrary.Properties.Settings.Default.SettingShowWarningWhenDisconnecting = false;
+            RouterLibrary.Properties.Settings.Default.SettingDefaultMikroTikDiscoveryAddress = "127.0.0.1";
+            AudioStreamerLibrary.Properties.Settings.Default.SettingIxleniaDiscoveryAddress = "127.0.0.1";
+            VideoStreamerLibrary.Properties.Settings.Default.SettingDefaultAxisDiscoveryAddress = "127.0.0.1";
+            SerialPortServerLibrary.Properties.Settings.Default.SettingDefaultLantronixDiscoveryAddress = "127.0.0.1";
+        }
+
+        // The main window saves settings when it closes; the test runner's settings file is shared
+        // with other parts' tests, so they go back to their defaults.
+        public void Dispose()
+        {
+            CommonLibrary.Properties.Settings.Default.Reset();
+            RouterLibrary.Properties.Settings.Default.Reset();
+            AudioStreamerLibrary.Properties.Settings.Default.Reset();
+            VideoStreamerLibrary.Properties.Settings.Default.Reset();
+            SerialPortServerLibrary.Properties.Settings.Default.Reset();
+            ObneVex.Properties.Settings.Default.Reset();
+        }
+
+        private static T find<T>(Control control) where T : class
+        {
+            if (control is T) return control as T;
+            foreach (Control child in control.Controls)
+            {
+                T found = find<T>(child);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        private static void click(MenuStrip menu, string name)
+        {
+            item(menu.Items, name).PerformClick();
+        }
+
+        private static ToolStripItem item(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem candidate in items)
+            {
+                if (candidate.Name == name) return candidate;
+                ToolStripMenuItem menuItem = candidate as ToolStripMenuItem;
+                ToolStripItem found = menuItem == null ? null : item(menuItem.DropDownItems, name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        // Job 1: the main window starts with the TELVOTEC menu and views; Options and About open.
+        [Fact]
+        public void MainWindowShowsMenuAndOpensOptionsAndAbout()
+        {
+            using (TelvotecDeviceFormMain form = new TelvotecDeviceFormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+
+                TelvotecMenuStripMain menu = Assert.IsType<TelvotecMenuStripMain>(form.MainMenuStrip);
+                Assert.IsType<TelvotecToolStripSystem>(form.SystemToolStrip);
+                Assert.NotNull(find<TelvotecDeviceManagerThumbnailPanel>(form));
+
+                // The TELVOTEC options dialog, or the frame's own while it is left out of the build.
+                string options = null;
+                using (Reflect.CloseWhenShown<BaseDialog>(dialog => options = dialog.GetType().Name))
+                    click(menu, "toolStripMenuItemOptionsAndSettings");
+                Assert.Contains(options, new[] { "FormTelvotecDeviceOptions", "FormOptions" });
+
+                string aboutTitle = null;
+                using (Reflect.CloseWhenShown<MessageDialog>(dialog => aboutTitle = dialog.Text))
+                    click(menu, "toolStripMenuItemAbout");
+                Assert.Equal("About", aboutTitle);
+                form.Close();
+            }
+        }
+
+        // Job 2: the add dialog hands back a whole unit at the address entered.
+        [Fact]
+        public void AddUnitCreatesWholeUnitAtAddress()
+        {
+            using (FormAddNewTelvotecDevice dialog = new FormAddNewTelvotecDevice())
+            {
+                dialog.Show();
+                TextBoxIPv4Address address = Reflect.Field<TextBoxIPv4Address>(dialog, "textBoxIpAddress");
+                Button ok = Reflect.Field<Button>(dialog, "buttonOk");
+
+                address.IpAddress = "127.0.0.1";
+                Application.DoEvents();
+                Assert.True(ok.Enabled);
+                ok.PerformClick();
+
+                TelvotecDevice unit = Assert.IsType<TelvotecDevice>(dialog.NetworkDevice);
+                Assert.Equal("127.0.0.1", unit.RemoteIpAddress);
+                Assert.Equal(TelvotecDeviceTypes.TELVOTEC, unit.TelvotecType);
+                Assert.True(unit.HasRouter && unit.HasPanTilt && unit.HasCameraController && unit.HasVideoStreamer
+                    && unit.HasAudioStreamer && unit.HasAudioAmplifier && unit.HasSpotlight);
+                unit.Dispose();
+            }
+        }
+
+        // Job 2: a unit in the main window connects, shows its status and thumbnail, and the
+        // device list is saved and read back.
+        [Fact]
+        public void UnitConnectsShowsStatusAndDeviceListSavesAndReloads()
+        {
+            using (Unit stands = new Unit())
+            using (TelvotecDeviceFormMain form = new TelvotecDeviceFormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+                TelvotecDeviceManagerThumbnailPanel panel = find<TelvotecDeviceManagerThumbnailPanel>(form);
+                TelvotecDevice unit = stands.NewTelvotec();
+                Reflect.Call(panel, "AddDevice", (INetworkDevice)unit);
+                panel.SelectedNetworkDeviceIndex = 0;
+                Application.DoEvents();
+                Assert.Same(unit, form.SelectedNetworkDevice);
+                Assert.NotNull(find<TelvotecThumbnail>(panel));
+
+                click(form.MainMenuStrip, "toolStripMenuItemConnect");
+                Unit.WaitUntil(() => unit.ConnectionState == ConnectionStateType.Connected, 40000, "unit connected");
+
+                using (TelvotecDeviceDialogStatus status = new TelvotecDeviceDialogStatus())
+                {
+                    status.Telvotec = unit;
+                    status.Show();
+                    Application.DoEvents();
+                    TelvotecUserControlStatus general = find<TelvotecUserControlStatus>(status);
+                    Assert.Same(unit, general.Telvotec);
+                    DataGridView grid = Reflect.Field<DataGridView>(general, "DataGridViewMain");
+                    Func<int> connectedRows = () => grid.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells[1].Value) == "Connected");
+                    // The unit's own row and its seven devices.
+                    Unit.WaitUntil(() => connectedRows() == 8, 15000, "unit and seven devices shown connected");
+                    status.Close();
+                }
+
+                panel.SaveNetworkDeviceList();
+                unit.Close("test");
+                panel.LoadNetworkDeviceList();
+                TelvotecDevice reloaded = Assert.IsType<TelvotecDevice>(Assert.Single(Reflect.Property<System.Collections.Generic.List<INetworkDevice>>(panel, "NetworkDeviceList")));
+                Assert.Equal("127.0.0.1", reloaded.RemoteIpAddress);
+                Assert.Equal(stands.Router.ApiPort("127.0.0.1"), reloaded.RemotePort);
+                form.Close();
+            }
+        }
+
+        // Job 2: the unit search finds a unit's router on loopback.
+        [Fact]
+        public void DiscoveryFindsRouterOnLoopback()
+        {
+            RouterLibrary.Properties.Settings.Default.SettingDefaultMikroTikDiscoveryEnabled = true;
+            AudioStreamerLibrary.Properties.Settings.Default.SettingDefaultIxleniaDiscoveryEnabled = false;
+            VideoStreamerLibrary.Properties.Settings.Default.SettingDefaultAxisDiscoveryEnabled = false;
+            SerialPortServerLibrary.Properties.Settings.Default.SettingDefaultLantronixDiscoveryEnabled = false;
+            string files = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ObneVexDiscovery-" + Guid.NewGuid().ToString("N"));
+            using (MikroTikRouter.MikroTikRouterServer router = new MikroTikRouter.MikroTikRouterServer("127.0.0.1", Unit.FreeTcpPort(), 0,
+                RouterLibrary.Devices.MikroTikDeviceDiscovery.MICROTIK_DISCOVERY_PORT, "admin", "<password>", files))
+            using (TelvotecDeviceDiscovery discovery = new TelvotecDeviceDiscovery())
+            {
+                bool completed = false;
+                discovery.DiscoveryCompleted += (s, e) => completed = true;
+                discovery.DiscoveryPortAccessErrorEvent += (s, e) => discovery.CancelDiscovery();
+                discovery.StartDiscovery();
+                Unit.WaitUntil(() => completed, 20000, "discovery completed");
+
+                RouterLibrary.MikroTikProtocol.MikroTikDiscoveryResponse response =
+                    Assert.IsType<RouterLibrary.MikroTikProtocol.MikroTikDiscoveryResponse>(Assert.Single(discovery.DiscoveryResponseList));
+                Assert.Equal("127.0.0.1", response.IpAddress);
+                TelvotecDevice unit = new TelvotecDevice(response);
+                Assert.Equal("127.0.0.1", unit.RemoteIpAddress);
+                Assert.Equal(MikroTikRouter.MikroTikRouterServer.MacAddress, unit.MacAddress);
+                unit.Dispose();
+            }
+            System.IO.Directory.Delete(files, true);
+        }
+
+        // Job 3: the status and tools dialogs hand each device of the unit to its library's controls.
+        [Fact]
+        public void StatusDialogReachesEachDevice()
+        {
+            checkDialogReachesEachDevice(() => new TelvotecDeviceDialogStatus(), false);
+        }
+
+        // Job 3, the audio streamer's status page and the tools dialog: they wait on
+        // AudioStreamerLibrary (AudioStreamerUserControlStatus is not an IAudioStreamerUserControl,
+        // and FactorUserControlVolume's resources are not embedded, so the tools dialog cannot be
+        // created); see /tmp/readme/AudioStreamerLibrary.requests.
+        [Fact(Skip = "waits on AudioStreamerLibrary: AudioStreamerUserControlStatus interface, FactorUserControlVolume resources")]
+        public void ToolsDialogAndAudioStatusReachEachDevice()
+        {
+            checkDialogReachesEachDevice(() => new TelvotecDeviceDialogStatus(), true);
+            checkDialogReachesEachDevice(() => new TelvotecDeviceDialogTools(), true);
+        }
+
+        private static void checkDialogReachesEachDevice(Func<TelvotecDeviceDialog> create, bool audioStreamer)
+        {
+            TelvotecDevice unit = new TelvotecDevice(TelvotecDeviceTypes.TELVOTEC);
+            using (TelvotecDeviceDialog dialog = create())
+            {
+                dialog.Telvotec = unit;
+                dialog.Show();
+                Application.DoEvents();
+                // Each device's page holds its library's controls, handed that device.
+                Assert.Same(unit.Router, find<RouterLibrary.UserControls.IRouterUserControl>(dialog).Router);
+                Assert.Same(unit.PanTiltController, find<PanTiltLibrary.UserControls.IPanTiltUserControl>(dialog).PanTiltController);
+                Assert.Same(unit.CameraController, find<CameraControllerLibrary.UserControls.ICameraControllerUserControl>(dialog).CameraController);
+                Assert.Same(unit.VideoStreamer, find<VideoStreamerLibrary.UserControls.IVideoStreamerUserControl>(dialog).VideoStreamer);
+                Assert.Same(unit.AudioAmplifier, find<AudioAmplifierLibrary.UserControls.IAudioAmplifierUserControl>(dialog).AudioAmplifier);
+                Assert.Same(unit.Spotlight, find<SpotlightLibrary.UserControls.ISpotlightUserControl>(dialog).Spotlight);
+                if (audioStreamer)
+                    Assert.Same(unit.AudioStreamer, find<AudioStreamerLibrary.UserControls.IAudioStreamerUserControl>(dialog).AudioStreamer);
+                dialog.Close();
+            }
+            unit.Dispose();
+        }
+
+        // Job 5: the floating tool strips change the unit's volume, spotlight and pan/tilt.
+        [Fact]
+        public void ToolStripsChangeVolumeSpotlightAndPanTilt()
+        {
+            using (Unit stands = new Unit())
+            using (TelvotecDeviceFormMain form = new TelvotecDeviceFormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+                TelvotecDeviceManagerThumbnailPanel panel = find<TelvotecDeviceManagerThumbnailPanel>(form);
+                TelvotecDevice unit = stands.NewTelvotec();
+                Reflect.Call(panel, "AddDevice", (INetworkDevice)unit);
+                panel.SelectedNetworkDeviceIndex = 0;
+                unit.Connect();
+                Unit.WaitUntil(() => unit.ConnectionState == ConnectionStateType.Connected, 40000, "unit connected");
+
+                TelvotecAudioToolStrip audio = find<TelvotecAudioToolStrip>(form);
+                TelvotecVolumeToolStripControlHost volume = Reflect.Field<TelvotecVolumeToolStripControlHost>(audio, "telvotecVolumeToolStripControlHost");
+                Assert.Same(unit, volume.Telvotec);
+                int attenuation = stands.Amplifier.AttenuationDb;
+                Reflect.Call(volume, "SetValue", unit.AudioAmplifier.VolumePercentage == 10 ? 20 : 10);
+                Unit.WaitUntil(() => stands.Amplifier.AttenuationDb != attenuation, 10000, "amplifier volume changed");
+
+                TelvotecSpotlightToolStrip spotlight = find<TelvotecSpotlightToolStrip>(form);
+                string beam = stands.Spotlight.BeamLevel;
+                Reflect.Field<ToolStripItem>(spotlight, "toolStripButtonPowerToggle").PerformClick();
+                Unit.WaitUntil(() => stands.Spotlight.BeamLevel != beam, 10000, "spotlight beam switched");
+
+                unit.PanTiltController.MoveToCoordinates(15, 5);
+                Unit.WaitUntil(() => stands.PanTilt.Pan == 1500 && stands.PanTilt.Tilt == 500, 15000, "pan/tilt moved away");
+                // The unit sends a move only when its last polled position differs from the target.
+                Unit.WaitUntil(() => unit.PanTiltController.OffsetCoordinates != new PanTiltLibrary.MoxaProtocol.CoordinatesFloatType(0, 0), 15000, "position polled");
+                TelvotecPanTiltToolStrip panTilt = find<TelvotecPanTiltToolStrip>(form);
+                Reflect.Field<ToolStripItem>(panTilt, "toolStripButtonHome").PerformClick();
+                Unit.WaitUntil(() => stands.PanTilt.Pan == 0 && stands.PanTilt.Tilt == 0, 15000, "pan/tilt at home");
+                form.Close();
+            }
+        }
+    }
+}
