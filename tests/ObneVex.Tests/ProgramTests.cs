@@ -84,11 +84,16 @@ namespace ObneVex.Tests
                 Assert.IsType<TelvotecToolStripSystem>(form.SystemToolStrip);
                 Assert.NotNull(find<TelvotecDeviceManagerThumbnailPanel>(form));
 
-                // The TELVOTEC options dialog, or the frame's own while it is left out of the build.
-                string options = null;
-                using (Reflect.CloseWhenShown<BaseDialog>(dialog => options = dialog.GetType().Name))
+                // The TELVOTEC options dialog, its Devices branch holding the router's page.
+                string options = null, routerParent = null;
+                using (Reflect.CloseWhenShown<BaseDialog>(dialog =>
+                {
+                    options = dialog.GetType().Name;
+                    routerParent = find<TreeView>(dialog).Nodes.Find("treeNodeRouter", true).Select(node => node.Parent.Text).FirstOrDefault();
+                }))
                     click(menu, "toolStripMenuItemOptionsAndSettings");
-                Assert.Contains(options, new[] { "FormTelvotecDeviceOptions", "FormOptions" });
+                Assert.Equal("FormTelvotecDeviceOptions", options);
+                Assert.Equal("Devices", routerParent);
 
                 string aboutTitle = null;
                 using (Reflect.CloseWhenShown<MessageDialog>(dialog => aboutTitle = dialog.Text))
@@ -197,25 +202,21 @@ namespace ObneVex.Tests
             System.IO.Directory.Delete(files, true);
         }
 
-        // Job 3: the status and tools dialogs hand each device of the unit to its library's controls.
+        // Job 3: the status dialog hands each device of the unit to its library's controls.
         [Fact]
         public void StatusDialogReachesEachDevice()
         {
-            checkDialogReachesEachDevice(() => new TelvotecDeviceDialogStatus(), false);
-        }
-
-        // Job 3, the audio streamer's status page and the tools dialog: they wait on
-        // AudioStreamerLibrary (AudioStreamerUserControlStatus is not an IAudioStreamerUserControl,
-        // and FactorUserControlVolume's resources are not embedded, so the tools dialog cannot be
-        // created); see /tmp/readme/AudioStreamerLibrary.requests.
-        [Fact(Skip = "waits on AudioStreamerLibrary: AudioStreamerUserControlStatus interface, FactorUserControlVolume resources")]
-        public void ToolsDialogAndAudioStatusReachEachDevice()
-        {
             checkDialogReachesEachDevice(() => new TelvotecDeviceDialogStatus(), true);
-            checkDialogReachesEachDevice(() => new TelvotecDeviceDialogTools(), true);
         }
 
-        private static void checkDialogReachesEachDevice(Func<TelvotecDeviceDialog> create, bool audioStreamer)
+        // Job 3: the tools dialog's pan/tilt, audio and video pages hand their devices on.
+        [Fact]
+        public void ToolsDialogReachesEachDevice()
+        {
+            checkDialogReachesEachDevice(() => new TelvotecDeviceDialogTools(), false);
+        }
+
+        private static void checkDialogReachesEachDevice(Func<TelvotecDeviceDialog> create, bool routerAndSpotlight)
         {
             TelvotecDevice unit = new TelvotecDevice(TelvotecDeviceTypes.TELVOTEC);
             using (TelvotecDeviceDialog dialog = create())
@@ -224,14 +225,16 @@ namespace ObneVex.Tests
                 dialog.Show();
                 Application.DoEvents();
                 // Each device's page holds its library's controls, handed that device.
-                Assert.Same(unit.Router, find<RouterLibrary.UserControls.IRouterUserControl>(dialog).Router);
                 Assert.Same(unit.PanTiltController, find<PanTiltLibrary.UserControls.IPanTiltUserControl>(dialog).PanTiltController);
                 Assert.Same(unit.CameraController, find<CameraControllerLibrary.UserControls.ICameraControllerUserControl>(dialog).CameraController);
                 Assert.Same(unit.VideoStreamer, find<VideoStreamerLibrary.UserControls.IVideoStreamerUserControl>(dialog).VideoStreamer);
                 Assert.Same(unit.AudioAmplifier, find<AudioAmplifierLibrary.UserControls.IAudioAmplifierUserControl>(dialog).AudioAmplifier);
-                Assert.Same(unit.Spotlight, find<SpotlightLibrary.UserControls.ISpotlightUserControl>(dialog).Spotlight);
-                if (audioStreamer)
-                    Assert.Same(unit.AudioStreamer, find<AudioStreamerLibrary.UserControls.IAudioStreamerUserControl>(dialog).AudioStreamer);
+                Assert.Same(unit.AudioStreamer, find<AudioStreamerLibrary.UserControls.IAudioStreamerUserControl>(dialog).AudioStreamer);
+                if (routerAndSpotlight)
+                {
+                    Assert.Same(unit.Router, find<RouterLibrary.UserControls.IRouterUserControl>(dialog).Router);
+                    Assert.Same(unit.Spotlight, find<SpotlightLibrary.UserControls.ISpotlightUserControl>(dialog).Spotlight);
+                }
                 dialog.Close();
             }
             unit.Dispose();

@@ -11,7 +11,7 @@ namespace AudioStreamerLibrary.UserControls
     /// pairs.
     /// </summary>
     [ComVisible(false)]
-    public class AudioStreamerUserControlStatus : CommonLibrary.UserControls.NetworkDeviceUserControlStatus
+    public class AudioStreamerUserControlStatus : CommonLibrary.UserControls.NetworkDeviceUserControlStatus, IAudioStreamerUserControl
     {
         private const string className = "AudioStreamerUserControlStatus";
 

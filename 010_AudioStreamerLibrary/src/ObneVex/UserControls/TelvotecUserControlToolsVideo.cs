@@ -152,7 +152,9 @@ namespace ObneVex.UserControls
             this.viscaCameraUserControlFocus1.TabIndex = 3;
             this.viscaCameraUserControlFocus1.Title = "Focus";
             this.viscaCameraUserControlFocus1.Units = "";
-            this.viscaCameraUserControlFocus1.Value = 1;
+            // No "Value = 1" here: the control's track bar already has Minimum 1, which the .NET
+            // track bar enforces on its value (so the set changed nothing) and Mono's does not (so
+            // the set would be a change, read the camera and fail, as none is assigned yet).
             // 
             // viscaCameraUserControlDigitalZoom1
             // 
@@ -166,7 +168,7 @@ namespace ObneVex.UserControls
             this.viscaCameraUserControlDigitalZoom1.TabIndex = 4;
             this.viscaCameraUserControlDigitalZoom1.Title = "Digital Zoom";
             this.viscaCameraUserControlDigitalZoom1.Units = "X";
-            this.viscaCameraUserControlDigitalZoom1.Value = 1;
+            // No "Value = 1" here either (see the focus control above).
             // 
             // TelvotecUserControlToolsVideo
             // 
