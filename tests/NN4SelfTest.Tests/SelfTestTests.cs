@@ -154,9 +154,35 @@ namespace NN4SelfTest.Tests
             Assert.Equal("--", Get<Label>(form, "textBox_LAN3_Ret").Text);
         }
 
-        [Fact]
-        public void Nmea2000MonitorOpensOverSelfTestAndClosesOnStop()
+        // Sends NMEA 2000 messages to the navcontroller stand-in's bus (plain log lines over UDP).
+        private static void SendToBus(int port, params string[] lines)
         {
+            using (var udp = new System.Net.Sockets.UdpClient())
+            {
+                byte[] data = System.Text.Encoding.ASCII.GetBytes(string.Join("\n", lines));
+                udp.Send(data, data.Length, "127.0.0.1", port);
+            }
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void Nmea2000MonitorShowsReceivedPgnsWithTheirFieldsAndClosesOnStop()
+        {
+            int port;
+            using (var probe = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 0)))
+            {
+                port = ((System.Net.IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            Environment.SetEnvironmentVariable("NMEA2K_BUS_PORT", port.ToString());
             Start(7);
             var monitor = Get<Nmea2kPortMonitor.Nmea2kPortMonitorForm>(form, "Nmea2kForm");
             Assert.True(monitor.Visible);
@@ -165,6 +191,33 @@ namespace NN4SelfTest.Tests
             var pages = Get<TabPage[]>(monitor, "Own2KTabPage");
             Assert.Equal("General", pages[0].Text);
             Assert.Equal("Receive PGN List", pages[2].Text);
+
+            // The wheel turns to "Transmitted PGNs"; the Rotokey presses the monitor's button.
+            for (int i = 0; i < 3; i++)
+            {
+                Call(form, "Nmea2kMonitorPageChange", 0);
+            }
+            Call(form, "Nmea2kMonitorAction");
+            // A vessel heading of 3.1416 rad (decoded) and a battery status (no decoder: "Unknown").
+            SendToBus(port, "0,2,127250,3,255,8,01,b8,7a,ff,7f,ff,7f,fc", "0,6,127508,3,255,8,00,e8,03,ff,ff,ff,ff,ff");
+            ListView received = Get<ListView[]>(monitor, "Own2KListView")[2];
+            PumpUntil(() => received.Items.Count == 2);
+            Assert.Equal(2, received.Items.Count);
+            ListViewItem heading = received.Items[0].SubItems[1].Text == "127250" ? received.Items[0] : received.Items[1];
+            ListViewItem battery = received.Items[0] == heading ? received.Items[1] : received.Items[0];
+            Assert.Equal("OWN_Vessel_Heading", heading.SubItems[2].Text);
+            Assert.Equal("Battery_Status", battery.SubItems[2].Text);
+            // Listed first, then greyed on the next refresh.
+            PumpUntil(() => battery.ForeColor == Color.Gray);
+            Assert.Equal(Color.Gray, battery.ForeColor);
+
+            // The selected PGN's fields are written beside the list, each after its label.
+            heading.Selected = true;
+            TextBox detail = Get<TextBox[]>(monitor, "Own2KPortMonitextBox")[1];
+            PumpUntil(() => detail.Text.Contains("Heading : "));
+            Assert.Contains("PGN127250 [OWN_Vessel_Heading]", detail.Text);
+            Assert.Contains("SID : 1\r\nHeading : 3.1416\r\nDeviation : 3.2767", detail.Text);
+            Assert.Contains("Reference : 0\r\nReserved bits : 63", detail.Text);
 
             Stop();
             Assert.True(monitor.IsDisposed);

@@ -438,8 +438,8 @@ namespace Nmea2kPortMonitor
 			_PgnList[46, 4] = Pgn129291[ 1] + p_data.set_reference;
 			_PgnList[46, 5] = Pgn129291[ 2] + p_data.reserved_bits1;
 			_PgnList[46, 6] = Pgn129291[ 3] + ( p_data.set / Math.Pow( 10.0, 4 ));
-			_PgnList[46, 7] = Pgn129284[ 4] + ( p_data.drift / Math.Pow( 10.0, 2 ));
-			_PgnList[46, 8] = Pgn129284[ 5] + p_data.reserved_bits2;
+			_PgnList[46, 7] = Pgn129291[ 4] + ( p_data.drift / Math.Pow( 10.0, 2 ));
+			_PgnList[46, 8] = Pgn129291[ 5] + p_data.reserved_bits2;
 		}
 
 		/// <summary>GNSS位置の更新間隔又は個所変更値の最大値:PGN:129538コールバック</summary>

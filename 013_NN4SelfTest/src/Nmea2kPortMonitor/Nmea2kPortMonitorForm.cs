@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Management;
 using System.Runtime.InteropServices;
@@ -131,60 +132,313 @@ namespace Nmea2kPortMonitor
 		string[,] _PgnList = new string[MAX_PGN + 1, IDX_UNIQUE_NUM + 1];
 
 		// 標準PGNを詳細テキストへ変換。
-		string[] Pgn059392 = new string[] { "0059392", "ISO_Acknowledgment" };
-		string[] Pgn059904 = new string[] { "0059904", "ISO_TP_SELECT" };
-		string[] Pgn060928 = new string[] { "0060928", "ISO_ADDRESS_CLAIM" };
-		string[] Pgn126992 = new string[] { "0126992", "System_Time" };
+		string[] Pgn059392 = new string[]
+		{
+			"Control byte : ", "Group function value : ", "Reserved bits : ",
+			"PGN of requested information : "
+		};
+		string[] Pgn060928 = new string[]
+		{
+			"Unique number : ", "Manufacture code : ", "Device instance lower : ",
+			"Device instance upper : ", "Device function : ", "Reserved : ", "Device class : ",
+			"System instance : ", "Industry group : ", "ISO self configurable : "
+		};
+		string[] Pgn126992 = new string[] { "SID : ", "Source : ", "Reserved bits : ", "Date : ", "Time : " };
 
-		string[] Pgn127237 = new string[] { "0127237", "Heading_Track_Control" };
-		string[] Pgn127245 = new string[] { "0127245", "Rudder" };
-		string[] Pgn127250 = new string[] { "0127250", "OWN_Vessel_Heading" };
-		string[] Pgn127251 = new string[] { "0127251", "Rate_of_Turn" };
-		string[] Pgn127257 = new string[] { "0127257", "Attitude" };
-		string[] Pgn127258 = new string[] { "0127258", "Magnetic_Variation" };
-		string[] Pgn127488 = new string[] { "0127488", "Engine_Parameters_Rapid_Update" };
-		string[] Pgn127489 = new string[] { "0127489", "Engine_Parameters_Dynamic" };
-		string[] Pgn127505 = new string[] { "0127505", "Fluid_Level" };
-		string[] Pgn128259 = new string[] { "0128259", "Speed_Water_Referenced" };
-		string[] Pgn128267 = new string[] { "0128267", "Water_Depth" };
-		string[] Pgn129025 = new string[] { "0129025", "Position_Rapid_Update" };
-		string[] Pgn129026 = new string[] { "0129026", "COG_SOG_Rapid_Update" };
+		string[] Pgn127237 = new string[]
+		{
+			"Rudder limit exceeded : ", "Off heading limit exceeded : ", "Off track limit exceeded : ",
+			"Over ride : ", "Steering mode : ", "Turn mode : ", "Heading reference : ", "Reserved bits : ",
+			"Commanded rudder direction : ", "Commanded rudder angle : ", "Heading to steer course : ",
+			"Track : ", "Rudder limit : ", "Off heading limit : ", "Radius of turn order : ",
+			"Rate of turn order : ", "Vessel heading : "
+		};
+		string[] Pgn127245 = new string[]
+		{
+			"Rudder instance : ", "Direction order : ", "Reserved bits : ", "Angle order : ",
+			"Position : ", "Reserved bits 2 : "
+		};
+		string[] Pgn127250 = new string[]
+		{
+			"SID : ", "Heading : ", "Deviation : ", "Variation : ", "Reference : ", "Reserved bits : "
+		};
+		string[] Pgn127251 = new string[] { "SID : ", "Rate : ", "Reserved bits : " };
+		string[] Pgn127257 = new string[] { "SID : ", "Yaw : ", "Pitch : ", "Roll : ", "Reserved bits : " };
+		string[] Pgn127258 = new string[]
+		{
+			"Sequence ID : ", "Variation source : ", "Reserved bits : ", "Age of service date : ",
+			"Variation : "
+		};
+		string[] Pgn127488 = new string[]
+		{
+			"Engine instance : ", "Engine speed : ", "Engine boost pressure : ", "Engine tilt trim : ",
+			"Reserved bits : "
+		};
+		string[] Pgn127489 = new string[]
+		{
+			"Engine instance : ", "Engine oil pressure : ", "Engine oil temp : ", "Engine temp : ",
+			"Alternator potential : ", "Fuel rate : ", "Total engine hours : ",
+			"Engine coolant pressure : ", "Fuel pressure : ", "Not available : ",
+			"Engine discrete status1 : ", "Engine discrete status2 : ", "Percent engine load : ",
+			"Percent engine torque : "
+		};
+		string[] Pgn127505 = new string[]
+		{
+			"Fluid instance : ", "Fluid type : ", "Fluid level : ", "Tank capacity : ", "Reserved bits : "
+		};
+		string[] Pgn128259 = new string[]
+		{
+			"Sequence ID : ", "Speed water referenced : ", "Speed ground referenced : ",
+			"Reserved bits : "
+		};
+		string[] Pgn128267 = new string[]
+		{
+			"SID : ", "Water depth transducer : ", "Offset : ", "Reserved bits : "
+		};
+		string[] Pgn129025 = new string[] { "Latitude : ", "Longitude : " };
+		string[] Pgn129026 = new string[]
+		{
+			"SID : ", "COG reference : ", "Reserved bits : ", "Course over ground : ",
+			"Speed over ground : ", "Reserved bits 2 : "
+		};
 		/// <summary>
 		/// The ":1" and ":2" suffixes give the fixed part and the repeating part of one PGN
 		/// separate entries.
 		/// </summary>
-		string[] Pgn129029__1 = new string[] { "0129029:1", "GNSS_Position_Data(FIELD_SET_MEMBER)" };
-		string[] Pgn129029__2 = new string[] { "0129029:2", "GNSS_Position_Data(FIELD_SET_REPEATING)" };
-		string[] Pgn129033 = new string[] { "0129033", "Date,_Time_&_Local_Offset" };
-		string[] Pgn129038 = new string[] { "0129038", "AIS_Static_&_Voyage_Related_Data" };
-		string[] Pgn129039 = new string[] { "0129039", "AIS_Class_B_Position_Report" };
-		string[] Pgn129040 = new string[] { "0129040", "Meteorological_Station_Data" };
-		string[] Pgn129041 = new string[] { "0129041", "AIS_Aids_to_Navigation_Report" };
-		string[] Pgn129044 = new string[] { "0129044", "Datum" };
-		string[] Pgn129283 = new string[] { "0129283", "Cross_Track_Error" };
-		string[] Pgn129284 = new string[] { "0129284", "Navigation_Data" };
-		string[] Pgn129291 = new string[] { "0129291", "Set_&_Drift" };
-		string[] Pgn129538 = new string[] { "0129538", "GNSS_Control_Status" };
-		string[] Pgn129540__1 = new string[] { "0129540:1", "GNSS_Satellites_in_View(FIELD_SET_MEMBER)" };
-		string[] Pgn129540__2 = new string[] { "0129540:2", "GNSS_Satellites_in_View(FIELD_SET_REPEATING)" };
-		string[] Pgn129793 = new string[] { "0129793", "AIS_UTC_and_Date_Report" };
-		string[] Pgn129794 = new string[] { "0129794", "AIS_Class_A_Static_&_Voyage_Related_Data" };
-		string[] Pgn129798 = new string[] { "0129798", "AIS_SAR_Aircraft_Position_Report" };
-		string[] Pgn129808 = new string[] { "0129808", "DSC_Call_Information" };
-		string[] Pgn129809 = new string[] { "0129809", "AIS_Class_B_CS_Static_Data,_Part_A" };
-		string[] Pgn129810 = new string[] { "0129810", "AIS_Class_B_CS_Static_Data,_Part_B" };
-		string[] Pgn130306 = new string[] { "0130306", "Wind_Data" };
-		string[] Pgn130310 = new string[] { "0130310", "Environmental_Parameters" };
-		string[] Pgn130311 = new string[] { "0130311", "Temperature" };
-		string[] Pgn130312 = new string[] { "0130312", "Temperature_Extended_Range" };
-		string[] Pgn130313 = new string[] { "0130313", "Humidity" };
-		string[] Pgn130314 = new string[] { "0130314", "Pressure" };
-		string[] Pgn130577 = new string[] { "0130577", "Direction_Data" };
-		string[] Pgn130578 = new string[] { "0130578", "Vessel_Speed_Components" };
-		string[] Pgn130828 = new string[] { "0130828", "(Lorsatro_proprietary）" };
-		string[] Pgn126996 = new string[] { "0126996", "PRODUCT INFORMATION" };
+		string[] Pgn129029__1 = new string[]
+		{
+			"SID : ", "Position date : ", "Position time : ", "Latitude : ", "Longitude : ", "Altitude : ",
+			"Type of system : ", "Method GNSS : ", "Integrity : ", "Reserved bits : ", "Number of SVs : ",
+			"HDOP : ", "PDOP : ", "Geoidal separation : ", "Number of reference stations : "
+		};
+		string[] Pgn129029__2 = new string[]
+		{
+			"Reference station type : ", "Reference station ID : ", "Age of DGNSS corrections : "
+		};
+		string[] Pgn129033 = new string[] { "Date : ", "Time : ", "Local offset minutes : " };
+		string[] Pgn129038 = new string[]
+		{
+			"Message ID : ", "Repeat indicator : ", "User ID : ", "Longitude : ", "Latitude : ",
+			"Position accuracy : ", "RAIM flag : ", "Time stamp : ", "COG : ", "SOG : ",
+			"Communication state : ", "AIS transceiver information : ", "True heading : ",
+			"Rate of turn : ", "Navigational status : ", "Reserved for regional applications : ",
+			"Spare : "
+		};
+		string[] Pgn129039 = new string[]
+		{
+			"Message ID : ", "Repeat indicator : ", "User ID : ", "Longitude : ", "Latitude : ",
+			"Position accuracy : ", "RAIM flag : ", "Time stamp : ", "COG : ", "SOG : ",
+			"Communication state : ", "AIS transceiver information : ", "True heading : ",
+			"Reserved for regional applications : ", "Reserved for regional applications 2 : ",
+			"Class B unit flag : ", "Class B display flag : ", "Class B DSC flag : ",
+			"Class B band flag : ", "Class B msg 22 flag : ", "Mode flag : ", "Com state selector flag : "
+		};
+		string[] Pgn129040 = new string[]
+		{
+			"Message ID : ", "Repeat indicator : ", "User ID : ", "Longitude : ", "Latitude : ",
+			"Position accuracy : ", "RAIM flag : ", "Time stamp : ", "COG : ", "SOG : ",
+			"Reserved for regional applications : ", "Reserved for regional applications 2 : ",
+			"NMEA 2000 reserved : ", "Ship cargo type : ", "True heading : ", "NMEA 2000 reserved 2 : ",
+			"Type of electronic positioning device : ", "Ship length : ", "Ship beam : ",
+			"Position reference point from starboard : ", "Position reference point aft of ships bow : ",
+			"Name : ", "Data terminal equipment DTE : ", "Mode flag : ", "Spare : ",
+			"AIS transceiver information : "
+		};
+		string[] Pgn129041 = new string[]
+		{
+			"Message ID : ", "Repeat indicator : ", "ID : ", "Longitude : ", "Latitude : ",
+			"Position accuracy : ", "RAIM flag : ", "Time stamp : ", "AtoN structure length diameter : ",
+			"AtoN structure beam diameter : ", "Position reference point from starboard : ",
+			"Position reference point from true north facing : ", "Aid to navigation type : ",
+			"Off position indicator : ", "Virtual AtoN flag : ", "Assigned mode flag : ", "Spare : ",
+			"Electronic fixing position fixing device type : ", "NMEA 2000 reserved : ", "AtoN status : ",
+			"AIS transceiver information : ", "NMEA 2000 reserved 2 : ", "Aid to navigation name : "
+		};
+		string[] Pgn129044 = new string[]
+		{
+			"Local datum : ", "Delta latitude : ", "Delta longitude : ", "Delta altitude : ",
+			"Reference datum : "
+		};
+		string[] Pgn129283 = new string[]
+		{
+			"SID : ", "XTE mode : ", "Reserve : ", "Navigation terminated : ", "XTE : ", "Reserve2 : "
+		};
+		string[] Pgn129284 = new string[]
+		{
+			"SID : ", "Distance to destination waypoint : ", "Course bearing referenced : ",
+			"Perpendicular crossed : ", "Arrival circle entered : ", "Calculation type : ", "ETA time : ",
+			"ETA date : ", "Bearing origin to destination waypoint : ",
+			"Bearing position to destination waypoint : ", "Origin waypoint number : ",
+			"Destination waypoint number : ", "Destination WPT latitude : ",
+			"Destination WPT longitude : ", "Waypoint closing velocity : "
+		};
+		string[] Pgn129291 = new string[]
+		{
+			"SID : ", "Set reference : ", "Reserved bits1 : ", "Set : ", "Drift : ", "Reserved bits2 : "
+		};
+		string[] Pgn129538 = new string[]
+		{
+			"SV elevation mask : ", "PDOP mask : ", "PDOP switch : ", "SNR mask : ", "GNSS mode : ",
+			"DGNSS mode : ", "Position velocity filter : ", "Max correction age : ",
+			"Antenna altitude for 2D mode : ", "Use antenna altitude for 2D mode : "
+		};
+		string[] Pgn129540__1 = new string[] { "SID : ", "Mode : ", "Reserved bits : ", "Number of SVs : " };
+		string[] Pgn129540__2 = new string[]
+		{
+			"PRN : ", "Elevation : ", "Azimuth : ", "SNR : ", "Range residuals : ", "PRN status : ",
+			"Reserved bits : "
+		};
+		string[] Pgn129793 = new string[]
+		{
+			"Message ID : ", "Repeat indicator : ", "User ID : ", "Longitude : ", "Latitude : ",
+			"Position accuracy : ", "RAIM flag : ", "NMEA 2000 reserved : ", "Position time : ",
+			"Communication state : ", "AIS transceiver information : ", "Position date : ",
+			"NMEA 2000 reserved 2 : ", "Type of electronic positioning device : ", "Spare : "
+		};
+		string[] Pgn129794 = new string[]
+		{
+			"Message ID : ", "Repeat indicator : ", "User ID : ", "IMO : ", "Call sign : ", "Name : ",
+			"Ship cargo type : ", "Ship length : ", "Ship beam : ",
+			"Position reference point from starboard : ", "Position reference point aft of ships bow : ",
+			"Estimated date of arrival : ", "Estimated time of arrival : ", "Draft : ", "Destination : ",
+			"AIS version : ", "Type of electronic positioning device : ", "Data terminal equipment DTE : ",
+			"Spare : ", "AIS transceiver information : "
+		};
+		string[] Pgn129798 = new string[]
+		{
+			"Message ID : ", "Repeat indicator : ", "User ID : ", "Longitude : ", "Latitude : ",
+			"Position accuracy : ", "RAIM flag : ", "Time stamp : ", "COG : ", "SOG : ",
+			"Communication state : ", "AIS transceiver information : ", "Altitude : ",
+			"Reserved for regional applications : ", "Data terminal equipment : ", "Spare : "
+		};
+		string[] Pgn129808 = new string[]
+		{
+			"DSC format symbol : ", "DSC category symbol : ", "DSC message address : ",
+			"Number of distress or 1st telecommand : ",
+			"Subsequent communication mode or 2nd telecommand : ", "Proposed Rx frequency channel : ",
+			"Proposed Tx frequency channel : ", "Telephone number : ", "Latitude of vessel reported : ",
+			"Longitude of vessel reported : ", "Time of position : ", "MMSI of ship in distance : ",
+			"DSC EOS symbol : ", "Expansion enabled : ", "Reserved bits : ",
+			"Calling Rx frequency channel : ", "Calling Tx frequency channel : ",
+			"Time of receipt transmission : ", "Date of receipt transmission : ",
+			"DSC equipment assigned message ID : ", "DSC expansion fields : ", "DSC expansion fields : "
+		};
+		string[] Pgn129809 = new string[] { "Message ID : ", "Repeat indicator : ", "User ID : ", "Name : " };
+		string[] Pgn129810 = new string[]
+		{
+			"Message ID : ", "Repeat indicator : ", "User ID : ", "Type of ship and cargo : ",
+			"Vendor ID : ", "Call sign : ", "Ship length : ", "Ship beam : ",
+			"Reference point position from starboard : ", "Reference point position aft of bow : ",
+			"Mother ship MMSI : ", "NMEA 2000 reserved : ", "Spare : "
+		};
+		string[] Pgn130306 = new string[]
+		{
+			"Sequence ID : ", "Wind speed : ", "Wind direction : ", "Wind reference : ", "Reserve : "
+		};
+		string[] Pgn130310 = new string[]
+		{
+			"Sequence ID : ", "Water temp : ", "Outside ambient air temp : ", "Atmosphic pressure : ",
+			"Reserved bits : "
+		};
+		string[] Pgn130311 = new string[]
+		{
+			"Sequence ID : ", "Temperature instance : ", "Humidity instance : ", "Temperature : ",
+			"Humidity : ", "Atmosphic pressure : "
+		};
+		string[] Pgn130312 = new string[]
+		{
+			"SID : ", "Temperature instance : ", "Temperature source : ", "Actual temperature : ",
+			"Set temperature : ", "Reserved bits : "
+		};
+		string[] Pgn130313 = new string[]
+		{
+			"SID : ", "Humidity instance : ", "Humidity source : ", "Actual humidity : ",
+			"Set humidity : ", "Reserved bits : "
+		};
+		string[] Pgn130314 = new string[]
+		{
+			"SID : ", "Pressure instance : ", "Pressure source : ", "Pressure : ", "Reserved bits : "
+		};
+		string[] Pgn130577 = new string[]
+		{
+			"Data mode : ", "Set COG heading referenced : ", "Reserved bits : ", "SID : ",
+			"Course over ground : ", "Speed over ground : ", "Heading : ", "Speed through water : ",
+			"Set : ", "Drift : "
+		};
+		string[] Pgn130578 = new string[]
+		{
+			"Longitudinal speed water referenced : ", "Transverse speed water referenced : ",
+			"Longitudinal speed ground referenced : ", "Transverse speed ground referenced : ",
+			"Stern speed water referenced : ", "Stern speed ground referenced : "
+		};
+		string[] Pgn130828 = new string[]
+		{
+			"Manufacture code : ", "Reserved bits : ", "Industry group : ", "Mark total number : ",
+			"Mark number : ", "Track status : ", "Reserved bits : ", "Latitude : ", "Longitude : ",
+			"UTC : ", "Reference target : ", "Target name : "
+		};
+		string[] Pgn126996 = new string[]
+		{
+			"NMEA 2000 database version : ", "NMEA manufacturers product code : ",
+			"Manufacturers model ID : ", "Manufacturers software version code : ",
+			"Manufacturers model version : ", "Manufacturers model serial code : ",
+			"NMEA 2000 certification level : ", "Load equivalency : "
+		};
 
-        string[] Pgn130880 = new string[] { "0130880" , "Elcometer Parameter (U.S.A Only)" };
+		string[] Pgn130880 = new string[]
+		{
+			"Manufacture code : ", "Reserved bits : ", "Industry group : ", "Format code : ",
+			"Wind chill temperature apparent : ", "Wind chill temperature true : ", "Heat index : ",
+			"Dew point : "
+		};
+
+		/// <summary>
+		/// Column 1 of _PgnList: the name of each PGN, one per PgnID row and in that order.
+		/// </summary>
+		string[] PgnNames = new string[MAX_PGN]
+		{
+			"ISO_Acknowledgment", "ISO_TP_SELECT", "ISO_Transport_Protocol,_Data_Transfer",
+			"ISO_Transport_Protocol,_Connection_Management", "ISO_ADDRESS_CLAIM", "ISO_Commanded_Address",
+			"NMEA_Request/Command/Acknowledge_Group_Function", "PGN_List", "System_Time", "PRODUCT INFORMATION",
+			"Configuration_Information", "Heading_Track_Control", "Rudder", "OWN_Vessel_Heading",
+			"Rate_of_Turn", "Attitude", "Magnetic_Variation", "Engine_Parameters_Rapid_Update",
+			"Engine_Parameters_Dynamic", "Transmission_Parameters,_Dynamic", "Trip_Parameters,_Vessel",
+			"Trip_Parameters,_Engine", "Engine_Parameters,_Static", "Binary_Switch_Bank_Status",
+			"Switch_Bank_Control", "Fluid_Level", "Battery_Status", "Speed_Water_Referenced", "Water_Depth",
+			"Distance_Log", "Tracked_Target_Data", "Position_Rapid_Update", "COG_SOG_Rapid_Update",
+			"Position_Delta,_Rapid_Update", "Altitude_Delta,_Rapid_Update", "GNSS_Position_Data",
+			"Date,_Time_&_Local_Offset", "AIS_Static_&_Voyage_Related_Data", "AIS_Class_B_Position_Report",
+			"Meteorological_Station_Data", "AIS_Aids_to_Navigation_Report", "Datum", "User_Datum",
+			"Cross_Track_Error", "Navigation_Data", "Navigation_-_Route/WP_Information", "Set_&_Drift",
+			"Time_to/from_Mark", "Bearing_and_Distance_between_two_Marks", "GNSS_Control_Status", "GNSS_DOPs",
+			"GNSS_Satellites_in_View", "GPS_Almanac_Data", "GNSS_Pseudorange_Noise_Statistics",
+			"GNSS_RAIM_Output", "GNSS_RAIM_Settings", "GNSS_Pseudorange_Error_Statistics", "DGNSS_Corrections",
+			"GNSS_Differential_Correction_Receiver_Interface", "GNSS_Differential_Correction_Receiver_Signal",
+			"GLONASS_Almanac_Data", "AIS_DGNSS_Broadcast_Binary_Message", "AIS_UTC_and_Date_Report",
+			"AIS_Class_A_Static_&_Voyage_Related_Data", "AIS_Addressed_Binary_Message", "AIS_Acknowledge",
+			"AIS_Binary_Broadcast_Message", "AIS_SAR_Aircraft_Position_Report", "Radio_Frequency/Mode/Power",
+			"AIS_UTC/Date_Inquiry", "AIS_Addressed_Safety_Related_Message",
+			"AIS_Safety_Related_Broadcast_Message", "AIS_Interrogation", "AIS_Assignment_Mode_Command",
+			"AIS_Data_Link_Management_Message", "DSC_Call_Information", "AIS_Class_B_CS_Static_Data,_Part_A",
+			"AIS_Class_B_CS_Static_Data,_Part_B", "Loran-C_TD_Data", "Loran-C_Range_Data",
+			"Loran-C_Signal_Data", "Route_and_WP_Service_-_Database_List", "Route_and_WP_Service_-_Route_List",
+			"Route_and_WP_Service_-_Route/WP-List_Attributes",
+			"Route_and_WP_Service_-_Route_-_WP_Name_&_Position", "Route_and_WP_Service_-_Route_-_WP_Name",
+			"Route_and_WP_Service_-_XTE_Limit_&_Navigation_Method", "Route_and_WP_Service_-_WP_Comment",
+			"Route_and_WP_Service_-_Route_Comment", "Route_and_WP_Service_-_Database_Comment",
+			"Route_and_WP_Service_-_Radius_of_Turn", "Route_and_WP_Service_-_WP_List_-_WP_Name_&_Position",
+			"Wind_Data", "Environmental_Parameters", "Temperature", "Temperature_Extended_Range", "Humidity",
+			"Pressure", "Tide_Station_Data", "Salinity_Station_Data", "Current_Station_Data",
+			"Meteorological_Station_Data", "Moored_Buoy_Station_Data", "Small_Craft_Status", "Direction_Data",
+			"Vessel_Speed_Components", "Proprietary_Single_Frame_Addressed", "Proprietary_Single_Frame",
+			"Proprietary_Single_Frame", "Proprietary_Single_Frame", "Proprietary_Single_Frame",
+			"Proprietary_Single_Frame", "Proprietary_Single_Frame", "Proprietary_Single_Frame",
+			"Proprietary_Fast_Packet_Addressed", "Proprietary_Fast_Packet", "Proprietary_Fast_Packet",
+			"Proprietary_Fast_Packet", "Proprietary_Fast_Packet", "Proprietary_Fast_Packet",
+			"Proprietary_Fast_Packet", "Proprietary_Fast_Packet", "Proprietary_Fast_Packet",
+			"Proprietary_Fast_Packet", "Proprietary_Fast_Packet", "(Lorsatro_proprietary）",
+			"Elcometer Parameter (U.S.A Only)"
+		};
 
 		DllAccess.ProductInfoDllaccess.PRODUCTINFO myinfo = new DllAccess.ProductInfoDllaccess.PRODUCTINFO();
 		DllAccess.ProductInfoDllaccess.N2K_ProductInfo info = new DllAccess.ProductInfoDllaccess.N2K_ProductInfo();
@@ -217,7 +471,7 @@ namespace Nmea2kPortMonitor
 		uint[] OwnTxItems = new uint[DATASOURCE_NUM];
 		uint[] OwnRxItems = new uint[DATASOURCE_NUM];
 
-		GCHandle[] _PGNsHandle = new GCHandle[1];
+		GCHandle[] _PGNsHandle = new GCHandle[45];
 
 		// PGN129029, 129540用の送出中データリストと現在の出力箇所、最大値
 		string[,] _PgnLoopList129029 = new string[2, 7];
@@ -248,6 +502,26 @@ namespace Nmea2kPortMonitor
 		{
 			InitializeComponent();
 			MakeAllComponent();
+			InitPgnList();
+		}
+
+		/// <summary>
+		/// Fills each PgnID row of _PgnList: the PGN number in plain decimal in column 0, its name
+		/// in column 1, "0" (never received) in column 2 and empty texts up to IDX_UNIQUE_NUM.
+		/// </summary>
+		private void InitPgnList()
+		{
+			foreach (PgnID id in Enum.GetValues(typeof(PgnID)))
+			{
+				int row = (int)id;
+				_PgnList[row, 0] = id.ToString().TrimStart('_', '0');
+				_PgnList[row, 1] = PgnNames[row];
+				_PgnList[row, 2] = "0";
+				for (int col = 3; col <= IDX_UNIQUE_NUM; col++)
+				{
+					_PgnList[row, col] = "";
+				}
+			}
 		}
 	}
 }
