@@ -8,11 +8,14 @@ namespace BradeZo.IOPlugIn.Example
   /// Does the host's part: creates each plug-in, lists its strategies, creates and opens its port.
   /// The serial ports are COM1 and COM2, which the native library finds through BRADEZO_COM1 and
   /// BRADEZO_COM2 (the two ends of a pseudo-terminal pair); bytes go from one to the other and back.
+  /// The Garmin device and the NMEA 2000 port then each print what arrives for the number of seconds
+  /// the first argument gives (default 0: one read each).
   /// </summary>
   internal static class Program
   {
-    private static void Main()
+    private static void Main(String[] args)
     {
+      var listen = TimeSpan.FromSeconds(args.Length > 0 ? Double.Parse(args[0]) : 0);
       ISerialPlugIn serialPlugIn = new SerialPlugIn();
       var serialStrategy = List("Serial", serialPlugIn.GetStrategies());
       var dcb = new DeviceControlBlock { BaudRate = 9600, ReadTimeout = 1000 };
@@ -42,15 +45,54 @@ namespace BradeZo.IOPlugIn.Example
         {
           Console.WriteLine("Garmin USB: no device attached");
         }
+        if (garmin.IsSessionStarted)
+        {
+          garmin.RequestProductData();
+          garmin.StartPvt();
+          var packet = new Byte[4096];
+          var listenUntil = DateTime.Now + listen;
+          do
+          {
+            var n = garmin.ReadPacket(packet, packet.Length);
+            if (n >= 12)
+            {
+              Console.WriteLine("Garmin USB packet: type {0}, id {1}, {2} data bytes: {3}", packet[0],
+                                BitConverter.ToUInt16(packet, 4), n - 12, BitConverter.ToString(packet, 12, n - 12));
+            }
+          } while (DateTime.Now < listenUntil);
+          garmin.StopPvt();
+          garmin.EndSession();
+        }
       }
 
       INmea2000PlugIn nmea2000PlugIn = new Nmea2000PlugIn();
       using (var nmea2000 = nmea2000PlugIn.CreateNew(List("NMEA 2000", nmea2000PlugIn.GetStrategies()).Id))
       {
         nmea2000.Open();
-        var n = nmea2000.Read(new Byte[4096], 4096);
-        Console.WriteLine("NMEA 2000 open: {0}, local address: {1}, read {2} bytes",
-                          nmea2000.IsOpen, nmea2000.LocalAddress?.ToString() ?? "none", n);
+        Console.WriteLine("NMEA 2000 open: {0}, local address: {1}",
+                          nmea2000.IsOpen, nmea2000.LocalAddress?.ToString() ?? "none");
+        // Read hands over records of a 16-byte header (timestamp, PGN, priority, source,
+        // destination, a padding byte, payload length) each followed by its payload.
+        var records = new Byte[8192];
+        var chunk = new Byte[4096];
+        var length = 0;
+        var listenUntil = DateTime.Now + listen;
+        do
+        {
+          var n = nmea2000.Read(chunk, chunk.Length);
+          Array.Copy(chunk, 0, records, length, n);
+          length += n;
+          while (length >= 16 && length >= 16 + BitConverter.ToInt32(records, 12))
+          {
+            var size = 16 + BitConverter.ToInt32(records, 12);
+            Console.WriteLine("NMEA 2000 message: PGN {0}, priority {1}, source {2}, destination {3}, {4} bytes: {5}",
+                              BitConverter.ToUInt32(records, 4), records[8], records[9], records[10], size - 16,
+                              BitConverter.ToString(records, 16, size - 16));
+            Array.Copy(records, size, records, 0, length - size);
+            length -= size;
+          }
+          if (n == 0) System.Threading.Thread.Sleep(100);
+        } while (DateTime.Now < listenUntil);
         nmea2000.Close();
       }
     }

@@ -216,7 +216,7 @@ namespace BradeZo.IOPlugIn
     /// Runs on the native driver's thread for each received message; the message is copied into
     /// Buffer as its fixed header followed by its payload.
     /// </summary>
-    private void RxCallbackHandler(System.Reflection.Missing UserData)
+    private void RxCallbackHandler(IntPtr UserData)
     {
       try
       {

@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Text;
 using BradeZo.IO.Ports;
 using BradeZo.IOPlugIn;
 using Xunit;
@@ -13,6 +16,7 @@ namespace BradeZo.IOPlugIn.Tests
     public void StartSessionReportsThatNoDeviceIsAttached()
     {
       IGarminUsbPlugIn plugIn = new GarminUsbPlugIn();
+      Environment.SetEnvironmentVariable("BRADEZO_GARMIN_USB", null);
       using (var garmin = plugIn.CreateNew(plugIn.GetStrategies().Single().Id))
       {
         Assert.Throws<IOException>(() => garmin.StartSession());
@@ -23,12 +27,18 @@ namespace BradeZo.IOPlugIn.Tests
   }
 
   /// <summary>
-  /// The driver's stand-in presents the gateway's port, which one port at a time can open, and
-  /// queues no message.
+  /// The driver's stand-in presents the gateway's port, which one port at a time can open, claims
+  /// its default address 1, and from the first Open on takes the bus's messages on UDP
+  /// 127.0.0.1:29502.
   /// </summary>
   public sealed class Nmea2000PlugInTests
   {
     private readonly INmea2000PlugIn _PlugIn = new Nmea2000PlugIn();
+
+    public Nmea2000PlugInTests()
+    {
+      Environment.SetEnvironmentVariable("NMEA2K_BUS_PORT", "29502");
+    }
 
     [Fact]
     public void OpenFindsTheGatewayPortAndReadReturnsWhatIsQueued()
@@ -37,8 +47,33 @@ namespace BradeZo.IOPlugIn.Tests
       {
         port.Open();
         Assert.True(port.IsOpen);
-        Assert.Equal(0, port.Read(new Byte[4096], 4096));
-        Assert.Null(port.LocalAddress);
+        Assert.Equal((Byte?)1, port.LocalAddress);
+        using (var bus = new UdpClient())
+        {
+          var lines = Encoding.ASCII.GetBytes("0,2,127250,3,255,8,01,b8,7a,ff,7f,ff,7f,fc\n0,6,126996,9,4,3,0a,0b,0c\n");
+          bus.Send(lines, lines.Length, "127.0.0.1", 29502);
+        }
+        // Each message is read as its 16-byte header (PGN at 4, priority, source, destination at
+        // 8 to 10, length at 12) and its payload.
+        var records = new Byte[4096];
+        var count = 0;
+        var watch = Stopwatch.StartNew();
+        while (count < 24 + 19 && watch.ElapsedMilliseconds < 5000)
+        {
+          var buffer = new Byte[4096];
+          var n = port.Read(buffer, buffer.Length);
+          Array.Copy(buffer, 0, records, count, n);
+          count += n;
+        }
+        Assert.Equal(24 + 19, count);
+        Assert.Equal(127250u, BitConverter.ToUInt32(records, 4));
+        Assert.Equal(new Byte[] { 2, 3, 255 }, records.Skip(8).Take(3));
+        Assert.Equal(8, BitConverter.ToInt32(records, 12));
+        Assert.Equal(new Byte[] { 0x01, 0xb8, 0x7a, 0xff, 0x7f, 0xff, 0x7f, 0xfc }, records.Skip(16).Take(8));
+        Assert.Equal(126996u, BitConverter.ToUInt32(records, 28));
+        Assert.Equal(new Byte[] { 6, 9, 4 }, records.Skip(32).Take(3));
+        Assert.Equal(3, BitConverter.ToInt32(records, 36));
+        Assert.Equal(new Byte[] { 0x0a, 0x0b, 0x0c }, records.Skip(40).Take(3));
         port.Close();
         Assert.False(port.IsOpen);
         var ex = Assert.Throws<IOException>(() => port.Read(new Byte[16], 16));

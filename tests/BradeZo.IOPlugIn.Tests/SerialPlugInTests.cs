@@ -12,7 +12,8 @@ namespace BradeZo.IOPlugIn.Tests
 {
   /// <summary>
   /// COM11 and COM12 are the two ends of a pseudo-terminal pair made with socat, found by the native
-  /// library through BRADEZO_COM11 and BRADEZO_COM12.
+  /// library through BRADEZO_COM11 and BRADEZO_COM12; for the Garmin device, ttyA is the device
+  /// (BRADEZO_GARMIN_USB) and the test plays the unit on ttyB.
   /// </summary>
   public sealed class SerialPlugInTests : IDisposable
   {
@@ -77,6 +78,37 @@ namespace BradeZo.IOPlugIn.Tests
         com11.Close();
         Assert.False(com11.IsOpen);
         Assert.Throws<InvalidOperationException>(() => com11.Write(new Byte[1], 1));
+      }
+    }
+
+    [Fact]
+    public async System.Threading.Tasks.Task GarminSessionWritesItsRequestsToTheUnitAndReadsWhatItSends()
+    {
+      Environment.SetEnvironmentVariable("BRADEZO_GARMIN_USB", Path.Combine(_Dir, "ttyA"));
+      IGarminUsbPlugIn plugIn = new GarminUsbPlugIn();
+      using (var unit = new FileStream(Path.Combine(_Dir, "ttyB"), FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+      using (var garmin = plugIn.CreateNew(plugIn.GetStrategies().Single().Id))
+      {
+        garmin.StartSession();
+        garmin.RequestProductData();
+        garmin.StartPvt();
+        // Start Session, Product Request, Command Data "Start PVT Data": 12-byte header, then data.
+        var written = new Byte[38];
+        for (var n = 0; n < written.Length; )
+        {
+          var read = unit.ReadAsync(written, n, written.Length - n);
+          Assert.Same(read, await System.Threading.Tasks.Task.WhenAny(read, System.Threading.Tasks.Task.Delay(5000)));
+          n += await read;
+        }
+        Assert.Equal(new Byte[] { 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 0, 0, 20, 0, 0, 0, 254, 0, 0, 0, 0, 0, 0, 0,
+                                  20, 0, 0, 0, 10, 0, 0, 0, 2, 0, 0, 0, 49, 0 }, written);
+        var pvt = new Byte[] { 20, 0, 0, 0, 51, 0, 0, 0, 4, 0, 0, 0, 1, 2, 3, 4 };
+        unit.Write(pvt, 0, pvt.Length);
+        unit.Flush();
+        var packet = new Byte[4096];
+        Assert.Equal(pvt.Length, garmin.ReadPacket(packet, packet.Length));
+        Assert.Equal(pvt, packet.Take(pvt.Length));
+        garmin.EndSession();
       }
     }
 
