@@ -1,11 +1,12 @@
 // Stand-in for the NN4 front-panel board (the V850 controller on the unit's COM2, 115200 baud),
 // answering V850interface's framed protocol on a serial device such as one end of a socat
 // pseudo-terminal pair. It keeps the state it is set to (LCD and panel brilliance, beeps, fan,
-// USB power) and reports its DIP switch, program number, CAN ID, serial number and region as
-// given on its command line. Each received command is printed on stdout.
+// USB power) and reports its DIP switch, program number, CAN ID, serial number, region and
+// RAM/ROM self-test results (1 = OK, 0 = NG; a healthy board by default) as given on its
+// command line. Each received command is printed on stdout.
 //
 //   FrontPanelBoard.exe <device> [--dip b3b2b1b0] [--program NO] [--build TIME]
-//                       [--canid N] [--serial 9CHARS] [--region 0|1|2] [--tzt9]
+//                       [--canid N] [--serial 9CHARS] [--region 0|1|2] [--tzt9] [--ram 1|0] [--rom 1|0]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,14 +22,14 @@ namespace FrontPanelBoard
         private static readonly Dictionary<string, string> opt = new Dictionary<string, string>
         {
             { "--dip", "0000" }, { "--program", "2650100-01.01" }, { "--build", "2014/01/01 00:00" },
-            { "--canid", "4096" }, { "--serial", "123456789" }, { "--region", "0" },
+            { "--canid", "4096" }, { "--serial", "123456789" }, { "--region", "0" }, { "--ram", "1" }, { "--rom", "1" },
         };
 
         private static int Main(string[] args)
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: FrontPanelBoard.exe <device> [--dip b3b2b1b0] [--program NO] [--build TIME] [--canid N] [--serial 9CHARS] [--region 0|1|2] [--tzt9]");
+                Console.Error.WriteLine("usage: FrontPanelBoard.exe <device> [--dip b3b2b1b0] [--program NO] [--build TIME] [--canid N] [--serial 9CHARS] [--region 0|1|2] [--tzt9] [--ram 1|0] [--rom 1|0]");
                 return 2;
             }
             bool tzt9 = false;
@@ -71,7 +72,7 @@ namespace FrontPanelBoard
                     string dip = opt["--dip"].PadLeft(4, '0');
                     Send("$NDS," + dip[0] + "," + dip[1] + "," + dip[2] + "," + dip[3]);
                     break;
-                case "$RST": Send("$NST,0,0,0"); break;       // RAM and ROM self-test: 0 = normal
+                case "$RST": Send("$NST,0," + opt["--ram"] + "," + opt["--rom"]); break;   // RAM and ROM self-test: 1 = OK
                 case "$SBL": lcdBrilliance = f[1]; Console.WriteLine("  LCD brilliance " + lcdBrilliance); break;
                 case "$SLD": panelBrilliance = f[4]; Console.WriteLine("  panel brilliance " + panelBrilliance); break;
                 case "#read": Send(Read(f[2].ToUpperInvariant(), tzt9)); break;

@@ -7,6 +7,10 @@ void WSPET_API_Init(void)
 {
 }
 
+void WSPET_API_Uninit(void)
+{
+}
+
 int WSGetOSPGNumber(void *osnum, int size)
 {
     return 0;

@@ -7,3 +7,8 @@ int DbInitialModule(void)
 {
     return 0;
 }
+
+int DbEndModule(void)
+{
+    return 0;
+}

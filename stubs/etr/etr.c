@@ -43,6 +43,11 @@ int EsInitialModule(void *hname, void *callback)
     return 0;
 }
 
+int EsEndModule(int param)
+{
+    return 0;
+}
+
 int EsSetEtrSource(int index, void *source, int echoID)
 {
     return 0;

@@ -11,6 +11,11 @@ int InitNavCon(unsigned char target, int isPortMonitor, unsigned int id, void *s
     return 0;
 }
 
+int NvEndModule(int param)
+{
+    return 0;
+}
+
 void NvControlNmea2000TxOnOff(void)
 {
 }

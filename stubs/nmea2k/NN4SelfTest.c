@@ -2,7 +2,8 @@
  * driver), as the NN4 self-test (013) uses them: RalsabexN2kCommandGetCanConfig asks the interface
  * for its CAN configuration, and the answer is handed to the callback set with
  * RalsabexN2kSetCanConfigurationCallback. The interface here answers at once, with the source
- * address and NAME it holds (none claimed yet: address 0, NAME 0). */
+ * address and NAME it holds (none claimed yet: address 0, NAME 0). RalsabexN2kEndModule, which
+ * Api.End calls, drops the callback. */
 #include <stddef.h>
 
 #pragma pack(push, 1)
@@ -29,5 +30,12 @@ int RalsabexN2kCommandGetCanConfig(void)
     if (canConfigCallback == NULL)
         return -1;
     canConfigCallback(canConfig);
+    return 0;
+}
+
+/* The module ends: the callback is dropped, so a later request has nobody to answer. */
+int RalsabexN2kEndModule(int mode)
+{
+    canConfigCallback = NULL;
     return 0;
 }

@@ -2,8 +2,8 @@
    Holds only the functions that Ralsabex's jobs reach (Api.Initialize/End, the Get/Set dispatch):
    it keeps each radar's gain record and reports a gain change to the registered command callback,
    as the radar reports its changed settings, and reports each command of the actions (ARPA,
-   tune, standby, memory) the same way; the other functions return success (0) and leave
-   the caller's outputs as it set them. */
+   tune, standby, memory) the same way, until RmEndModule ends the module; the other functions
+   return success (0) and leave the caller's outputs as it set them. */
 
 #define RADAR_MAX 2                 /* RadarDllAccess.RadarNumber.MaxRadarNumber */
 #define RADAR_COMMAND_GAIN 3        /* RadarDllAccess.RadarCommandID.Gain */
@@ -50,6 +50,13 @@ int RmGetRadarSource(int index, void *source, int *rangeNo)
 
 int RmInitialModule(void *hname, void *callback)
 {
+    return 0;
+}
+
+/* The module ends: no command is reported to the callback any more. */
+int RmEndModule(int param)
+{
+    commandCallback = 0;
     return 0;
 }
 

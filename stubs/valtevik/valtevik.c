@@ -58,6 +58,12 @@ int NcInitialNavnetCommon(void *hname, void *fcode)
     return 0;
 }
 
+/* The common module keeps nothing here, so there is nothing to release. */
+int NcEndNavnetCommon(int mode)
+{
+    return 0;
+}
+
 int NcGetHostName(void *myname)
 {
     return 0;

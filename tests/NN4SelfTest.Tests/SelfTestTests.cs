@@ -309,11 +309,12 @@ namespace NN4SelfTest.Tests
         [Fact]
         public void BackupClearDeletesTheCheckedBackupFiles()
         {
-            string prefs = Path.Combine(session.WorkDir, "D:", "Preferences", "PreferencesLorsatro");
-            Directory.CreateDirectory(prefs);
-            File.WriteAllText(Path.Combine(prefs, "bk_Setting1.txt"), "x");
-            File.WriteAllText(Path.Combine(prefs, "bk_Sensor1.txt"), "x");
-            File.WriteAllText(Path.Combine(prefs, "keep.txt"), "x");
+            // Named as the unit's programs name them; Ralsabex wrote bkinit.txt when the session began.
+            string prefs = @"D:\Preferences\PreferencesLorsatro\";
+            Assert.True(File.Exists(prefs + "bkinit.txt"));
+            File.WriteAllText(prefs + "bk_Setting1.txt", "x");
+            File.WriteAllText(prefs + "bk_Sensor1.txt", "x");
+            File.WriteAllText(prefs + "keep.txt", "x");
 
             Call(form, "BackupClear_Click", null, EventArgs.Empty);
             var clear = Get<BkupClearForm>(form, "BackupClearForm");
@@ -323,9 +324,10 @@ namespace NN4SelfTest.Tests
             Call(clear, "button_BkClear_Click", null, EventArgs.Empty);
             Application.DoEvents();
 
-            Assert.False(File.Exists(Path.Combine(prefs, "bk_Setting1.txt")));
-            Assert.True(File.Exists(Path.Combine(prefs, "bk_Sensor1.txt")));
-            Assert.True(File.Exists(Path.Combine(prefs, "keep.txt")));
+            Assert.False(File.Exists(prefs + "bkinit.txt"));
+            Assert.False(File.Exists(prefs + "bk_Setting1.txt"));
+            Assert.True(File.Exists(prefs + "bk_Sensor1.txt"));
+            Assert.True(File.Exists(prefs + "keep.txt"));
             Assert.True(clear.IsDisposed);
             Assert.True(form.Visible);
         }

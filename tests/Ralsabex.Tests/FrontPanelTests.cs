@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
+using Ralsabex.FarApi;
 using Xunit;
 
 namespace Ralsabex.Tests
@@ -34,7 +35,7 @@ namespace Ralsabex.Tests
                 Thread.Sleep(1000);
 
                 Process child = Start("mono", Assembly.GetEntryAssembly().Location + " " + Assembly.GetExecutingAssembly().Location
-                    + " -noappdomain -parallel none -method Ralsabex.Tests.FrontPanelTests.V850JobsInChild", unit);
+                    + " -noappdomain -parallel none -method Ralsabex.Tests.FrontPanelTests.V850JobsInChild -method Ralsabex.Tests.FrontPanelTests.SelfTestSessionInChild", unit);
                 string childOutput = child.StandardOutput.ReadToEnd();
                 Assert.True(child.WaitForExit(60000), "child run timed out");
                 Assert.True(child.ExitCode == 0, childOutput);
@@ -84,6 +85,27 @@ namespace Ralsabex.Tests
             {
                 V850interface.V850interface.DestroyV850interface();
             }
+        }
+
+        /// <summary>
+        /// Run in the same child: a session as NN4SelfTest opens it reads the board's ROM and RAM
+        /// results (TZT items 20 and 21, written empty then read, as its TZT page does), and End
+        /// stops the board's reader.
+        /// </summary>
+        [Fact]
+        public void SelfTestSessionInChild()
+        {
+            if (Environment.GetEnvironmentVariable(ChildFlag) != "1") return;
+
+            Api.Initialize(Path.Combine(Path.GetTempPath(), "ralsabex_v850_child") + "/", null, null, null, RalsabexApiMode.NAVnet4SelfTest, null);
+            foreach (string item in new[] { "NN4_TZTSelfTestItem20", "NN4_TZTSelfTestItem21" })
+            {
+                Assert.True(Poll(() => { Api.SetSensor(item, ""); return Api.GetSensor(item).Split(';')[3] == "OK"; }), item);
+            }
+
+            Api.End();
+            Thread reader = (Thread)typeof(V850interface.V850interface).GetField("worker", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.False(reader.IsAlive);
         }
 
         private static bool Poll(Func<bool> done)

@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace GalmeLix
 {
     /// <summary>
-    /// Progress window of the settings tool: one line of text, drawn by the window itself so that
-    /// Refresh shows it at once (the tool runs no message loop), on top in the screen's centre.
+    /// Progress window of the settings tool: one line of text, drawn by the window itself, on top in
+    /// the screen's centre. The tool runs no message loop, so each notice lets the window's pending
+    /// messages (showing and painting it) through at once.
     /// </summary>
     class MsgForm : Form, IMsgForm
     {
@@ -32,6 +33,7 @@ namespace GalmeLix
             }
             Show();
             Refresh();
+            Application.DoEvents();
         }
 
         /// <summary>

@@ -126,11 +126,12 @@ namespace NN4SelfTest
         {
             try
             {
-                // The folder is written with Windows separators; other hosts take their own.
-                bkdir = bkdir.Replace('\\', Path.DirectorySeparatorChar);
+                // Folder and pattern are taken as one path, as the writers name their files (on a
+                // host where backslash is no separator, those are names in the working folder).
+                string pattern = Path.Combine(Environment.CurrentDirectory, bkdir + bkfile);
                 // GetFiles is not recursive, so only top-level files are removed. A missing folder
                 // throws, and the exception is swallowed.
-                string[] files = System.IO.Directory.GetFiles(bkdir, bkfile);
+                string[] files = System.IO.Directory.GetFiles(Path.GetDirectoryName(pattern), Path.GetFileName(pattern));
                 FileInfo fi;
                 foreach (string strDir in files)
                 {
