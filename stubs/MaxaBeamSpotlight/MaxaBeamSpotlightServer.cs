@@ -1,8 +1,9 @@
 // Stand-in for the "Maxa Beam" spotlight (SpotlightLibrary's MaxaBeamDevice): answers its ASCII
-// command set on TCP, 127.0.0.1 only. Each command is a line ending in CR LF; each is answered
-// with one CR LF line: the W (feedback) queries with the value asked for, the other commands
-// with the command itself, an unknown one with "Invalid". It keeps the beam level, zoom position,
-// strobe state, rate and percentage, and the programmed zoom positions.
+// command set on TCP, 127.0.0.1 only. Each command is a line ending in CR LF. As the lamp does, it
+// answers with one CR LF line only the W (feedback) queries (the value asked for), the P (program)
+// commands (the command itself) and an unknown line ("Invalid"); the B, Z, G and S commands are
+// carried out without an answer. It keeps the beam level, zoom position, strobe state, rate and
+// percentage, and the programmed zoom positions.
 using System;
 using System.IO;
 using System.Net;
@@ -80,7 +81,12 @@ namespace MaxaBeamSpotlight
                             {
                                 string text = line.ToString().TrimEnd('\r');
                                 line.Clear();
-                                byte[] reply = Encoding.ASCII.GetBytes(Handle(text) + "\r\n");
+                                string answer = Handle(text);
+                                if (answer == null)
+                                {
+                                    continue;
+                                }
+                                byte[] reply = Encoding.ASCII.GetBytes(answer + "\r\n");
                                 stream.Write(reply, 0, reply.Length);
                             }
                             else
@@ -97,7 +103,8 @@ namespace MaxaBeamSpotlight
             }
         }
 
-        /// <summary>Carries out one command line (without CR LF) and returns the reply line.</summary>
+        /// <summary>Carries out one command line (without CR LF) and returns the reply line, or null
+        /// for a B, Z, G or S command, which the lamp does not answer.</summary>
         public string Handle(string command)
         {
             lock (stateLock)
@@ -132,7 +139,11 @@ namespace MaxaBeamSpotlight
                         ok = false;
                         break;
                 }
-                return ok ? command : "Invalid";
+                if (!ok)
+                {
+                    return "Invalid";
+                }
+                return command[0] == 'P' ? command : null;
             }
         }
 

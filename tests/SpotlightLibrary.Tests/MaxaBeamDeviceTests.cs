@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -8,6 +9,7 @@ using CommonLibrary.Devices;
 using MaxaBeamSpotlight;
 using SpotlightLibrary.Devices;
 using SpotlightLibrary.MaxaBeamProtocol;
+using SpotlightLibrary.UserControls;
 using Xunit;
 
 namespace SpotlightLibrary.Tests
@@ -54,6 +56,8 @@ namespace SpotlightLibrary.Tests
         {
             spotlight.PowerState = true;
             Assert.True(WaitFor(() => spotlight.PowerState), "power on");
+            // the power-on ends by sending the strobe state and the zoom position back to the lamp
+            Assert.True(WaitFor(() => maxaBeam.Received.LastOrDefault() == "G50"), "zoom position restored");
         }
 
         [Fact]
@@ -65,6 +69,15 @@ namespace SpotlightLibrary.Tests
             Assert.False(spotlight.PowerState);
             Assert.Equal(50, spotlight.ZoomPosition);
             Assert.True(WaitFor(() => spotlight.Temperature != null && spotlight.Temperature.StartsWith("31")));
+        }
+
+        [Fact]
+        public void PowerOn_IsAnsweredAtOnce()
+        {
+            // well before the 9 s status poll
+            Stopwatch watch = Stopwatch.StartNew();
+            powerOn();
+            Assert.True(watch.ElapsedMilliseconds < 3000, "power on took " + watch.ElapsedMilliseconds + " ms");
         }
 
         [Fact]
@@ -120,6 +133,17 @@ namespace SpotlightLibrary.Tests
             spotlight.StrobeOff();
             Assert.True(WaitFor(() => !maxaBeam.StrobeOn));
             Assert.Equal(StrobeStateType.Off, spotlight.StrobeState);
+        }
+
+        [Fact]
+        public void StrobeRatePlus_StopsAtTheHighestRate()
+        {
+            powerOn();
+            spotlight.StrobeRate = MaxaBeamDevice.STROBE_RATE_MAXIMUM;
+            using (FactorUserControlStrobeRate rate = new FactorUserControlStrobeRate { Spotlight = spotlight })
+            {
+                Assert.False(rate.Controls.Find("ButtonIncrement", true).Single().Enabled);
+            }
         }
 
         [Fact]

@@ -939,11 +939,14 @@ namespace CommonLibrary.Devices
                 return;
             }
 
-            // When the queue is empty, there is nothing left to time out, so listeners are
-            // notified and a receive is posted to catch unsolicited messages.
+            // When the queue is empty, there is nothing left to time out, so the status timer
+            // runs again, listeners are notified and a receive is posted to catch unsolicited
+            // messages.
             if (transmitQueue.Count <= 0)
             {
                 responseTimeoutTimerStop();
+
+                statusTimerReset();
 
                 SignalTransmitQueueEmptyEvent();
 
@@ -973,8 +976,8 @@ namespace CommonLibrary.Devices
 
             SignalNetworkDeviceMessageSent(command);
 
-            // The status timer is stopped while a command is in flight, and it restarts only when
-            // data is received.
+            // The status timer is stopped while a command is in flight, and it restarts when data
+            // is received or the queue is empty.
             statusTimerStop();
 
             responseTimeoutTimerReset();

@@ -109,8 +109,8 @@ namespace SpotlightLibrary.UserControls
             CommonLibrary.Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, (int)CommonLibrary.Constants.ApplicationEventType.Level6, className + methodName);
 
             Units = DEFAULT_UNITS;
-            Maximum = 63;
-            Minimum = 3;
+            Maximum = 31;
+            Minimum = 1;
         }
 
         private void buttonStore_Click(object sender, System.EventArgs e)

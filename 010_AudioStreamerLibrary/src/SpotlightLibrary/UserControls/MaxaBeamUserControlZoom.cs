@@ -87,6 +87,8 @@ namespace SpotlightLibrary.UserControls
             }
 
             Enable();
+            // The programmed positions are gone to only while the lamp is on, as on the strobe page.
+            SetControlEnableState(flowLayoutPanelButtons, Spotlight.PowerState);
         }
     }
 }
