@@ -81,21 +81,22 @@ namespace PanTiltLibrary.Tests
         [Fact]
         public void MoveToCoordinates_ReachesTheTargetAndTheDeviceReportsIt()
         {
-            panTilt.MoveToCoordinates(10f, -5f);
-            Assert.True(WaitFor(() => moxa.Pan == 1000 && moxa.Tilt == -500));
-            Assert.True(WaitFor(() => !panTilt.MoveStatus && (double)panTilt.OffsetCoordinates.Pan == 10.0));
-            Assert.Equal(-5.0, (double)panTilt.OffsetCoordinates.Tilt, 2);
+            panTilt.MoveToCoordinates(12.34f, -5.25f);
+            Assert.True(WaitFor(() => moxa.Pan == 1234 && moxa.Tilt == -525));
+            // the unit reports its position in tenths of a degree
+            Assert.True(WaitFor(() => !panTilt.MoveStatus && Math.Round((double)panTilt.OffsetCoordinates.Pan, 1) == 12.3));
+            Assert.Equal(-5.3, (double)panTilt.OffsetCoordinates.Tilt, 1);
         }
 
         [Fact]
         public void MoveToSetpoint_GoesToTheCoordinatesSavedInIt()
         {
-            panTilt.SaveCoordinatesToSetpoint(3, -20f, 10f);
-            Assert.True(WaitFor(() => moxa.Setpoints[3, 0] == -2000 && moxa.Setpoints[3, 1] == 1000));
-            Assert.True(WaitFor(() => (double)panTilt.Setpoints[3].Pan == -20.0));
+            panTilt.SaveCoordinatesToSetpoint(3, -20.29f, 1.05f);
+            Assert.True(WaitFor(() => moxa.Setpoints[3, 0] == -2029 && moxa.Setpoints[3, 1] == 105));
+            Assert.True(WaitFor(() => Math.Round((double)panTilt.Setpoints[3].Pan, 1) == -20.3));
 
             panTilt.MoveToSetpoint(3);
-            Assert.True(WaitFor(() => moxa.Pan == -2000 && moxa.Tilt == 1000));
+            Assert.True(WaitFor(() => moxa.Pan == -2029 && moxa.Tilt == 105));
         }
 
         [Fact]

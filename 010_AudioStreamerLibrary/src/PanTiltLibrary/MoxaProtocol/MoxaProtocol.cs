@@ -158,10 +158,10 @@ namespace PanTiltLibrary.MoxaProtocol
                 TraceEventId.PanTilt_NotUsed16, className + method);
 
             // Degrees go to hundredths. Example: 12.34 becomes 1234 (bytes 04 D2), and -1.5
-            // becomes -150. The cast truncates toward zero, and values beyond +/-327.67 do not fit
-            // in a short.
-            double panAngle = angles.Pan * 100;
-            double tiltAngle = angles.Tilt * 100;
+            // becomes -150. The angle is scaled as a decimal, so its hundredths are kept exactly;
+            // the cast truncates toward zero, and values beyond +/-327.67 do not fit in a short.
+            decimal panAngle = (decimal)angles.Pan * 100;
+            decimal tiltAngle = (decimal)angles.Tilt * 100;
 
             initializeProperties((short)panAngle, (short)tiltAngle);
         }
@@ -177,8 +177,8 @@ namespace PanTiltLibrary.MoxaProtocol
             Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose,
                 TraceEventId.PanTilt_NotUsed16, className + method);
 
-            double panAngle = angles.Pan * 100;
-            double tiltAngle = angles.Tilt * 100;
+            decimal panAngle = (decimal)angles.Pan * 100;
+            decimal tiltAngle = (decimal)angles.Tilt * 100;
 
             initializeProperties((short)panAngle, (short)tiltAngle);
         }
@@ -482,8 +482,8 @@ namespace PanTiltLibrary.MoxaProtocol
             // The setpoint is written before the angles so that the pan high byte at index 4 is
             // not overwritten.
             this.SetpointNumber = (int)setpoint;
-            this.RawPan = (short)(angles.Pan * 100);
-            this.RawTilt = (short)(angles.Tilt * 100);
+            this.RawPan = (short)((decimal)angles.Pan * 100);
+            this.RawTilt = (short)((decimal)angles.Tilt * 100);
 
             this.CreateMessageString();
         }
