@@ -18,6 +18,11 @@ namespace AudioStreamerLibrary.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        private static System.Collections.Generic.IEnumerable<Control> all(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
+        }
+
         [Fact]
         public void PresetsAreAddedEditedSavedAndRemoved()
         {
@@ -49,6 +54,32 @@ namespace AudioStreamerLibrary.Tests
                 Assert.Single(form.Controls.Find("ixleniaUserControlPreset0", true));
             }
             Properties.Settings.Default.SettingAudioPresets.Clear();
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void BrowsedFileIsTakenAndItsFolderIsTheNextStartFolder()
+        {
+            string path = AudioFiles.Wav(8000, 1, 800);
+            using (Form form = new Form())
+            {
+                AudioStreamerLibrary.UserControls.AudioFileBrowserUserControl browser = new AudioStreamerLibrary.UserControls.AudioFileBrowserUserControl();
+                form.Controls.Add(browser);
+                form.Show();
+                // the file name is typed into the dialog, which answers with forward slashes here
+                Timer type = new Timer { Interval = 500 };
+                type.Tick += (sender, e) =>
+                {
+                    type.Stop();
+                    Form dialog = Application.OpenForms.Cast<Form>().Single(f => f != form);
+                    all(dialog).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    all(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                };
+                type.Start();
+                find<Button>(browser, "buttonBrowse").PerformClick();
+                Assert.Equal(path, browser.FilePath);
+                Assert.Equal(Path.GetDirectoryName(path), Properties.Settings.Default.SettingAudioDirectory);
+            }
             File.Delete(path);
         }
 

@@ -83,17 +83,17 @@ namespace AudioStreamerExample
             int port = protocol == NetworkProtocolType.TCP ? IxleniaStreamingDevice.IXLENIA_DEFAULT_TCP_STREAMING_PORT
                 : protocol == NetworkProtocolType.UDP ? IxleniaStreamingDevice.IXLENIA_DEFAULT_UDP_STREAMING_PORT : IxleniaStreamingDevice.IXLENIA_DEFAULT_RTP_STREAMING_PORT;
             device.Connect("127.0.0.1", port, protocol, IxleniaStreamingDevice.DEFAULT_TCP_CONTROL_PORT, NetworkProtocolType.TCP);
-            for (int i = 0; i < 100 && device.DeviceInfo == null; i++) Thread.Sleep(50);
+            for (int i = 0; i < 100 && device.ConnectionState != ConnectionStateType.Connected; i++) Thread.Sleep(50);
             Console.WriteLine("connected: {0}, firmware {1}", device.ConnectionState, device.ExstreamerFirmware);
             return device;
         }
 
-        private static void play(IAudioStreamerDevice device, Action start)
+        private static void play(IAudioStreamerDevice device, Action start, int seconds = 5)
         {
             start();
             Thread.Sleep(200);
             Console.WriteLine("state {0}: {1}", device.AudioStreamState, device.AudioStreamProperties.Name);
-            for (int i = 0; i < 100 && device.AudioStreamState != AudioStreamerLibrary.AudioIo.AudioStateType.Stopped; i++) Thread.Sleep(50);
+            for (int i = 0; i < seconds * 20 && device.AudioStreamState != AudioStreamerLibrary.AudioIo.AudioStateType.Stopped; i++) Thread.Sleep(50);
             device.Stop();
             Console.WriteLine("sent {0} bytes in {1} frames", device.AudioStreamStatistics.TotalStreamBytes, device.AudioStreamStatistics.TotalStreamFrames);
         }
@@ -102,10 +102,13 @@ namespace AudioStreamerExample
         {
             using (MulticastAudioStreamDevice device = new MulticastAudioStreamDevice())
             {
+                // the group's own socket points at this machine instead of the broadcast address
+                device.RemoteIpAddress = "127.0.0.1";
                 foreach (int port in ports)
                     device.AddEndPoint(new MulticastEndPoint("127.0.0.1", port) { Enabled = true });
                 device.Connect();
-                play(device, () => device.Play(file));
+                // under Mono each end point's connect waits its full 3 s timeout before the first frame
+                play(device, () => device.Play(file), 5 + 3 * ports.Length);
             }
         }
 

@@ -506,9 +506,9 @@ namespace AudioStreamerLibrary.UserControls
             //Multi-cast
             FilePath = openFileDialog.FileName;
 
-            // Assumes the chosen name contains a backslash, which the dialog's full path provides;
-            // the folder becomes the next start folder.
-            openFileDialog.InitialDirectory = openFileDialog.FileName.Remove(openFileDialog.FileName.LastIndexOf('\\'));
+            // The folder of the chosen file, whichever separator its path has, becomes the next
+            // start folder.
+            openFileDialog.InitialDirectory = Path.GetDirectoryName(openFileDialog.FileName);
             // Cleared so the next browse does not preselect the previous file.
             openFileDialog.FileName = string.Empty;
 
