@@ -119,6 +119,20 @@ namespace RouterLibrary.Tests
             Assert.Equal(-1, router.ApiPort("127.0.0.1"));
         }
 
+        // Job 1: a new static address and a new mask together both reach the router, and the
+        // device follows it to the new address.
+        [Fact]
+        public void UpdatesStaticAddressAndMaskTogether()
+        {
+            connectAndReadConfiguration();
+
+            device.UpdateConfiguration("127.0.0.9", "255.255.0.0", "MikroTik", "127.0.0.254", AddressConfigurationType.Static);
+
+            WaitUntil(() => device.RemoteIpAddress == "127.0.0.9" && device.LoggedIn && device.SubnetMask == "255.255.0.0", 15000,
+                "new address and mask");
+            Assert.Equal("127.0.0.9/16", router.Records("/ip/address").Single()["address"]);
+        }
+
         // Job 1: DHCP addressing: the router's DHCP client is enabled, the device follows it to
         // the leased address and the static entry is dropped.
         [Fact]

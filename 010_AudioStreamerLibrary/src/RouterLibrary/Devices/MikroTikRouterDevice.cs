@@ -710,7 +710,10 @@ namespace RouterLibrary.Devices
             {
                 if (dhcpConfiguration == AddressConfigurationType.Static)
                 {
-                    this.SubnetMask = subnetMask;
+                    // A new address takes the new mask with it (setStaticRemoteIpAddress): a mask
+                    // change of its own would be acknowledged first and move the device before the
+                    // address change is sent.
+                    if (remoteIpAddress != this.RemoteIpAddress) this.subnetMask = subnetMask; else this.SubnetMask = subnetMask;
                     this.StaticIpGateway = staticIpGateway;
                     this.RemoteIpAddress = remoteIpAddress;
                 }
@@ -1627,6 +1630,9 @@ namespace RouterLibrary.Devices
             this.AddCommandToTransmitQueue(command);
 
             command = new ArgumentAddressCommand(value, false);
+            this.AddCommandToTransmitQueue(command);
+
+            command = new ArgumentNetmaskCommand(this.SubnetMask);
             this.AddCommandToTransmitQueue(command);
 
             string newNetwork = CommonUtilities.GetNewNetwork(value);
