@@ -62,6 +62,8 @@ namespace ObneVex.Devices
                 discovery.DiscoveryCompleted += discovery_DiscoveryCompleted;
                 discovery.DiscoveryPortAccessErrorEvent += discovery_DiscoveryPortAccessErrorEvent;
             }
+            // Each search reads its settings (enabled, port, address) before it runs.
+            LoadOptionSettings();
         }
 
         public void StartDiscovery()

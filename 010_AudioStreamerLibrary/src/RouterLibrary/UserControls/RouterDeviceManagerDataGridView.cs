@@ -100,6 +100,7 @@ namespace RouterLibrary.UserControls
 
             // Makes this grid discover devices through the MikroTik discovery type.
             Discovery = new MikroTikDeviceDiscovery();
+            Discovery.LoadOptionSettings();
         }
         #endregion
 
