@@ -128,6 +128,9 @@ namespace ObneVex.UserControls
             CommonLibrary.Debugging.TRACE_EVENT( TraceEventType.Verbose, 16,
                 MethodName );
 
+            // The video panel follows the streamer's play and stop.
+            videoPanelUserControl.VideoPanel = Telvotec == null ? null : Telvotec.VideoStreamer;
+
             // When the device is cleared the tile returns to the single generic image, and
             // playback is stopped through initializeProperties.
             if ( Telvotec == null )

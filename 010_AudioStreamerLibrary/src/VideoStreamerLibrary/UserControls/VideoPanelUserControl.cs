@@ -20,7 +20,7 @@ namespace VideoStreamerLibrary.UserControls
     ///
     /// </summary>
     [ComVisible(false)]
-    public class VideoPanelUserControl : BaseUserControl
+    public class VideoPanelUserControl : BaseUserControl, IVideoPanelUserControl
     {
         #region CONSTANTS
         // ***************
@@ -32,6 +32,7 @@ namespace VideoStreamerLibrary.UserControls
         private VideoStreamerLibrary.Components.VideoPanelControl videoPanelControlMain;
         private object blankImageObject = null;
         private byte[] blankImageOriginal = null;
+        private VideoStreamerLibrary.Devices.IVideoPanelDevice videoPanel;
 
         public EventHandler PropertyChanged;
         #endregion
@@ -165,6 +166,38 @@ namespace VideoStreamerLibrary.UserControls
         {
             get { return this.videoPanelControlMain.UIMode; }
             set { this.videoPanelControlMain.UIMode = value; }
+        }
+
+        /// <summary>
+        /// The device whose play and stop this panel follows.
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        public VideoStreamerLibrary.Devices.IVideoPanelDevice VideoPanel
+        {
+            get { return videoPanel; }
+            set
+            {
+                if (videoPanel != null)
+                {
+                    videoPanel.VideoPanelPlayEvent -= videoPanel_VideoPanelPlayEvent;
+                    videoPanel.VideoPanelStopEvent -= videoPanel_VideoPanelStopEvent;
+                }
+                videoPanel = value;
+                if (videoPanel != null)
+                {
+                    videoPanel.VideoPanelPlayEvent += videoPanel_VideoPanelPlayEvent;
+                    videoPanel.VideoPanelStopEvent += videoPanel_VideoPanelStopEvent;
+                }
+            }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        public CommonLibrary.Devices.INetworkDevice NetworkDevice
+        {
+            get { return videoPanel as CommonLibrary.Devices.INetworkDevice; }
+            set { VideoPanel = value as VideoStreamerLibrary.Devices.IVideoPanelDevice; }
         }
         #endregion
         #region CONSTRUCTORS
@@ -404,6 +437,14 @@ namespace VideoStreamerLibrary.UserControls
                 messageForm.Location = GetChildFormCenterLocation(messageForm.Owner, messageForm.Size);
                 messageForm.ShowDialog();
             }
+        }
+
+        /// <summary>
+        /// Lets go of the device.
+        /// </summary>
+        public void Close()
+        {
+            VideoPanel = null;
         }
 
         /// <summary>
@@ -660,6 +701,30 @@ namespace VideoStreamerLibrary.UserControls
                 // this control instead.
                 OnNewVideoSize(sender, null);
             }
+        }
+
+        private void videoPanel_VideoPanelPlayEvent(object sender, EventArgs e)
+        {
+            // The device raises it before it plays: the panel plays its stream.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler(videoPanel_VideoPanelPlayEvent), sender, e);
+                return;
+            }
+            this.RemoteIpAddress = videoPanel.RemoteIpAddress;
+            this.RemotePort = videoPanel.RemotePort;
+            this.MediaType = videoPanel.MediaType;
+            Play();
+        }
+
+        private void videoPanel_VideoPanelStopEvent(object sender, EventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler(videoPanel_VideoPanelStopEvent), sender, e);
+                return;
+            }
+            Stop();
         }
 
         private void videoPanelControlMain_OnStatusChange(object sender, EventArgs e)
