@@ -64,7 +64,6 @@ namespace AudioStreamerLibrary.UserControls.Options
         public override void SaveOptionSettings()
         {
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + "::SaveOptionSettings");
-            base.SaveOptionSettings();
 
             MicrophoneProperties microphone = comboBoxMicrophone.SelectedItem as MicrophoneProperties;
             if (microphone == null)
