@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.Windows.Forms;
 using CommonLibrary;
@@ -180,6 +181,16 @@ namespace ObneVex.UserControls.Options {
 			// AddOptionDetailsUserControlToList.
 			LoadOptionSettings();
 
+			// Under Mono a setting still at its default is saved as empty text. Each setting of the
+			// libraries whose pages save is set to its own value, so OK keeps those it does not change.
+			foreach(ApplicationSettingsBase settings in new ApplicationSettingsBase[] { CommonLibrary.Properties.Settings.Default,
+				ObneVex.Properties.Settings.Default, AudioStreamerLibrary.Properties.Settings.Default, AudioAmplifierLibrary.Properties.Settings.Default,
+				CameraControllerLibrary.Properties.Settings.Default, PanTiltLibrary.Properties.Settings.Default, RouterLibrary.Properties.Settings.Default,
+				SpotlightLibrary.Properties.Settings.Default, VideoStreamerLibrary.Properties.Settings.Default, SerialPortServerLibrary.Properties.Settings.Default }) {
+				foreach(SettingsProperty property in settings.Properties) {
+					settings[property.Name] = settings[property.Name];
+				}
+			}
 		}
 
 		//************************************ TreeView AfterSelect Method ************************************ 
