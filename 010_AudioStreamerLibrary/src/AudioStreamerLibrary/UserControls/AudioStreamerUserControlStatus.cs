@@ -56,5 +56,15 @@ namespace AudioStreamerLibrary.UserControls
         {
             DataGridViewMain.Rows.Clear();
         }
+
+        /// <summary>A closed page stops listening to its streamer.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                OnUnsubscribeNetworkDeviceEvents(NetworkDevice);
+            }
+            base.Dispose(disposing);
+        }
     }
 }
