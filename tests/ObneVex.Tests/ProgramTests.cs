@@ -172,32 +172,40 @@ namespace ObneVex.Tests
             }
         }
 
-        // Job 2: the unit search finds a unit's router on loopback.
+        // Job 2: the unit search runs each library's search with its settings (enabled, port,
+        // address) and lists the router, audio player, video streamer and serial-port server.
         [Fact]
-        public void DiscoveryFindsRouterOnLoopback()
+        public void DiscoveryFindsEachStandInAtConfiguredPorts()
         {
             RouterLibrary.Properties.Settings.Default.SettingDefaultMikroTikDiscoveryEnabled = true;
-            AudioStreamerLibrary.Properties.Settings.Default.SettingDefaultIxleniaDiscoveryEnabled = false;
-            VideoStreamerLibrary.Properties.Settings.Default.SettingDefaultAxisDiscoveryEnabled = false;
-            SerialPortServerLibrary.Properties.Settings.Default.SettingDefaultLantronixDiscoveryEnabled = false;
+            RouterLibrary.Properties.Settings.Default.SettingDefaultMikroTikDiscoveryPort = 29701;
+            AudioStreamerLibrary.Properties.Settings.Default.SettingDefaultIxleniaDiscoveryEnabled = true;
+            AudioStreamerLibrary.Properties.Settings.Default.SettingDefaultIxleniaDiscoveryPort = 29702;
+            VideoStreamerLibrary.Properties.Settings.Default.SettingDefaultAxisDiscoveryEnabled = true;
+            VideoStreamerLibrary.Properties.Settings.Default.SettingDefaultAxisDiscoveryPort = 29703;
+            SerialPortServerLibrary.Properties.Settings.Default.SettingDefaultLantronixDiscoveryEnabled = true;
+            SerialPortServerLibrary.Properties.Settings.Default.SettingDefaultLantronixDiscoveryPort = 29704;
             string files = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ObneVexDiscovery-" + Guid.NewGuid().ToString("N"));
-            using (MikroTikRouter.MikroTikRouterServer router = new MikroTikRouter.MikroTikRouterServer("127.0.0.1", Unit.FreeTcpPort(), 0,
-                RouterLibrary.Devices.MikroTikDeviceDiscovery.MICROTIK_DISCOVERY_PORT, "admin", "<password>", files))
+            using (MikroTikRouter.MikroTikRouterServer router = new MikroTikRouter.MikroTikRouterServer("127.0.0.1", Unit.FreeTcpPort(), 0, 29701, "admin", "<password>", files))
+            using (IxleniaPlayer.IxleniaPlayerStandIn audio = new IxleniaPlayer.IxleniaPlayerStandIn())
+            using (LantronixDevice.LantronixDeviceServer serial = new LantronixDevice.LantronixDeviceServer("127.0.0.1", 29704))
             using (TelvotecDeviceDiscovery discovery = new TelvotecDeviceDiscovery())
             {
+                // The Axis search asks the mDNS port the code names, from its configured port.
+                AxisDevice.AxisDeviceServer video = new AxisDevice.AxisDeviceServer();
+                audio.Start(0, 0, 0, 0, 0, 0, 29702);
+                video.Start(0, VideoStreamerLibrary.Devices.AxisDeviceDiscovery.MULTICAST_DNS_UDP_PORT);
                 bool completed = false;
                 discovery.DiscoveryCompleted += (s, e) => completed = true;
                 discovery.DiscoveryPortAccessErrorEvent += (s, e) => discovery.CancelDiscovery();
                 discovery.StartDiscovery();
                 Unit.WaitUntil(() => completed, 20000, "discovery completed");
+                video.Stop();
 
-                RouterLibrary.MikroTikProtocol.MikroTikDiscoveryResponse response =
-                    Assert.IsType<RouterLibrary.MikroTikProtocol.MikroTikDiscoveryResponse>(Assert.Single(discovery.DiscoveryResponseList));
-                Assert.Equal("127.0.0.1", response.IpAddress);
-                TelvotecDevice unit = new TelvotecDevice(response);
-                Assert.Equal("127.0.0.1", unit.RemoteIpAddress);
-                Assert.Equal(MikroTikRouter.MikroTikRouterServer.MacAddress, unit.MacAddress);
-                unit.Dispose();
+                Assert.Equal(new[] { "MikroTikDiscoveryResponse", "IxleniaDiscoveryResponse", "AxisDiscoveryResponse", "LantronixDiscoveryResponse" },
+                    discovery.DiscoveryResponseList.Select(r => r.GetType().Name));
+                Assert.All(discovery.DiscoveryResponseList, r => Assert.Equal("127.0.0.1", r.IpAddress));
+                Assert.Equal(MikroTikRouter.MikroTikRouterServer.MacAddress, discovery.DiscoveryResponseList[0].MacAddress);
             }
             System.IO.Directory.Delete(files, true);
         }
@@ -214,6 +222,76 @@ namespace ObneVex.Tests
         public void ToolsDialogReachesEachDevice()
         {
             checkDialogReachesEachDevice(() => new TelvotecDeviceDialogTools(), false);
+        }
+
+        // Job 3: System -> Configure opens, connects the unit's router and hands it to the
+        // restore control.
+        [Fact]
+        public void ConfigureDialogOpensWithRouter()
+        {
+            using (Unit stands = new Unit())
+            using (TelvotecDeviceDialogAdvanced dialog = new TelvotecDeviceDialogAdvanced())
+            {
+                TelvotecDevice unit = stands.NewTelvotec();
+                dialog.Telvotec = unit;
+                dialog.Show();
+                RouterLibrary.UserControls.RouterUserControlRestoreFactoryDefaults restore = find<RouterLibrary.UserControls.RouterUserControlRestoreFactoryDefaults>(dialog);
+                Assert.Same(unit.Router, restore.Router);
+                Unit.WaitUntil(() => restore.Enabled, 15000, "restore enabled with the router connected");
+                dialog.Close();
+                unit.Dispose();
+            }
+        }
+
+        // Job 3: the thumbnail's video panel plays and stops with the unit's video streamer.
+        [Fact]
+        public void ThumbnailVideoPanelFollowsStreamerPlayAndStop()
+        {
+            TelvotecDevice unit = new TelvotecDevice(TelvotecDeviceTypes.TELVOTEC);
+            unit.RemoteIpAddress = "127.0.0.1";
+            using (Form form = new Form())
+            {
+                TelvotecThumbnail thumbnail = new TelvotecThumbnail();
+                thumbnail.Telvotec = unit;
+                form.Controls.Add(thumbnail);
+                form.Show();
+                VideoStreamerLibrary.UserControls.VideoPanelUserControl panel = Reflect.Field<VideoStreamerLibrary.UserControls.VideoPanelUserControl>(thumbnail, "videoPanelUserControl");
+                Func<bool> playing = () => (panel.StatusNew & (int)VideoStreamerLibrary.VideoPanel.StatusType.Playing) != 0;
+
+                unit.VideoStreamer.Play();
+                Unit.WaitUntil(playing, 5000, "panel playing");
+                unit.VideoStreamer.Stop();
+                Unit.WaitUntil(() => !playing(), 5000, "panel stopped");
+                form.Close();
+            }
+            unit.Dispose();
+        }
+
+        // Job 1: Options OK saves without "Not Implemented" and keeps the router's login that
+        // it did not change, also where it was never stored (it comes from the defaults).
+        [Fact]
+        public void OptionsOkKeepsStoredRouterLogin()
+        {
+            RouterLibrary.Properties.Settings settings = RouterLibrary.Properties.Settings.Default;
+            Assert.NotNull(settings.SettingDefaultUserName);
+            foreach (string name in new[] { "SettingDefaultUserName", "SettingDefaultPassword" })
+            {
+                settings.PropertyValues[name].SerializedValue = null;
+                settings.PropertyValues[name].Deserialized = false;
+            }
+            string message = null;
+            using (FormTelvotecDeviceOptions dialog = new FormTelvotecDeviceOptions())
+            using (Reflect.CloseWhenShown<MessageDialog>(shown => message = shown.Text))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                Reflect.Field<Button>(find<CommonLibrary.UserControls.Options.OptionsUserControl>(dialog), "buttonOK").PerformClick();
+                dialog.Close();
+            }
+            Assert.Null(message);
+            settings.Reload();
+            Assert.Equal("admin", settings.SettingDefaultUserName);
+            Assert.Equal("<password>", settings.SettingDefaultPassword);
         }
 
         private static void checkDialogReachesEachDevice(Func<TelvotecDeviceDialog> create, bool routerAndSpotlight)
