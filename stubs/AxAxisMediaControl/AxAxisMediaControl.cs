@@ -145,7 +145,8 @@ namespace AxAXISMEDIACONTROLLib
         {
             base.OnPaint(e);
             string text = "No video (stand-in): " + (((status & STATUS_PLAYING) != 0) ? "playing " : "stopped ") + MediaURL;
-            TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak);
+            // A host with a transparent text colour (the device program's thumbnail) still shows it.
+            TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, ForeColor.A == 0 ? SystemColors.ControlText : ForeColor, TextFormatFlags.WordBreak);
         }
 
         private void setStatus(int newStatus)

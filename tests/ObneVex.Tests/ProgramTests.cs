@@ -243,28 +243,29 @@ namespace ObneVex.Tests
             }
         }
 
-        // Job 3: the thumbnail's video panel plays and stops with the unit's video streamer.
+        // Job 3: the thumbnail's video panel, playing once the unit is connected, stops and
+        // plays again with the unit's video streamer.
         [Fact]
-        public void ThumbnailVideoPanelFollowsStreamerPlayAndStop()
+        public void ThumbnailVideoPanelFollowsStreamerStopAndPlay()
         {
-            TelvotecDevice unit = new TelvotecDevice(TelvotecDeviceTypes.TELVOTEC);
-            unit.RemoteIpAddress = "127.0.0.1";
-            using (Form form = new Form())
+            using (Unit stands = new Unit())
+            using (TelvotecDeviceFormMain form = new TelvotecDeviceFormMain())
             {
-                TelvotecThumbnail thumbnail = new TelvotecThumbnail();
-                thumbnail.Telvotec = unit;
-                form.Controls.Add(thumbnail);
                 form.Show();
-                VideoStreamerLibrary.UserControls.VideoPanelUserControl panel = Reflect.Field<VideoStreamerLibrary.UserControls.VideoPanelUserControl>(thumbnail, "videoPanelUserControl");
+                TelvotecDeviceManagerThumbnailPanel thumbnails = find<TelvotecDeviceManagerThumbnailPanel>(form);
+                TelvotecDevice unit = stands.NewTelvotec();
+                Reflect.Call(thumbnails, "AddDevice", (INetworkDevice)unit);
+                VideoStreamerLibrary.UserControls.VideoPanelUserControl panel = Reflect.Field<VideoStreamerLibrary.UserControls.VideoPanelUserControl>(find<TelvotecThumbnail>(thumbnails), "videoPanelUserControl");
                 Func<bool> playing = () => (panel.StatusNew & (int)VideoStreamerLibrary.VideoPanel.StatusType.Playing) != 0;
+                unit.Connect();
+                Unit.WaitUntil(() => panel.Visible && playing() && unit.VideoStreamer.VideoPanelIsPlaying, 40000, "thumbnail playing once connected");
 
-                unit.VideoStreamer.Play();
-                Unit.WaitUntil(playing, 5000, "panel playing");
                 unit.VideoStreamer.Stop();
                 Unit.WaitUntil(() => !playing(), 5000, "panel stopped");
+                unit.VideoStreamer.Play();
+                Unit.WaitUntil(playing, 5000, "panel playing");
                 form.Close();
             }
-            unit.Dispose();
         }
 
         // Job 1: Options OK saves without "Not Implemented" and keeps the router's login that

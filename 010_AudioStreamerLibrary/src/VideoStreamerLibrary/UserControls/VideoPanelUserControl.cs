@@ -705,16 +705,17 @@ namespace VideoStreamerLibrary.UserControls
 
         private void videoPanel_VideoPanelPlayEvent(object sender, EventArgs e)
         {
-            // The device raises it before it plays: the panel plays its stream.
+            // The device raises it before it plays: the panel plays its stream again. A hidden
+            // panel is set up and started by its host when the host shows it.
             if (InvokeRequired)
             {
                 BeginInvoke(new EventHandler(videoPanel_VideoPanelPlayEvent), sender, e);
                 return;
             }
-            this.RemoteIpAddress = videoPanel.RemoteIpAddress;
-            this.RemotePort = videoPanel.RemotePort;
-            this.MediaType = videoPanel.MediaType;
-            Play();
+            if (Visible)
+            {
+                Play();
+            }
         }
 
         private void videoPanel_VideoPanelStopEvent(object sender, EventArgs e)
@@ -738,6 +739,11 @@ namespace VideoStreamerLibrary.UserControls
             if (OnStatusChange != null)
             {
                 OnStatusChange(sender, e);
+            }
+            // The device learns whether its panel plays.
+            if (videoPanel != null)
+            {
+                videoPanel.VideoPanelIsPlaying = (StatusNew & (int)VideoStreamerLibrary.VideoPanel.StatusType.Playing) != 0;
             }
         }
         #endregion
