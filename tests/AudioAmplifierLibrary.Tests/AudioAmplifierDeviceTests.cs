@@ -100,10 +100,12 @@ namespace AudioAmplifierLibrary.Tests
         [Fact]
         public void AttenuationAboveTheMaximum_IsRefusedBeforeAnythingIsSent()
         {
-            int frames = sam.Frames.Count;
+            // Status polls go on meanwhile; no set-attenuation frame (0xFB) may follow.
+            Func<int> attenuationFrames = () => { lock (sam.Frames) return sam.Frames.Count(f => f.Length > 1 && f[1] == 0xFB); };
+            int frames = attenuationFrames();
             Assert.Throws<ArgumentException>(() => amplifier.Attenuation = amplifier.MaximumAttenuation + 1);
             Thread.Sleep(200);
-            Assert.Equal(frames, sam.Frames.Count);
+            Assert.Equal(frames, attenuationFrames());
         }
 
         [Fact]

@@ -206,7 +206,8 @@ namespace AudioStreamerLibrary.Tests
 
                 multicast.Play(path);
 
-                Assert.True(AudioFiles.WaitFor(() => player.AudioPackets["RTP"] >= 2 && second.AudioPackets["RTP"] >= 2), "both end points receive");
+                // Under Mono each UDP end point's connect waits its full socket timeout (5 s).
+                Assert.True(AudioFiles.WaitFor(() => player.AudioPackets["RTP"] >= 2 && second.AudioPackets["RTP"] >= 2, 20000), "both end points receive");
                 Assert.Equal(0, second.AudioPackets["UDP"]);
                 Assert.Equal(player.FirstRtpPacket.Take(12), second.FirstRtpPacket.Take(12));
             }

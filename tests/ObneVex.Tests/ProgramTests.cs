@@ -198,6 +198,8 @@ namespace ObneVex.Tests
                 bool completed = false;
                 discovery.DiscoveryCompleted += (s, e) => completed = true;
                 discovery.DiscoveryPortAccessErrorEvent += (s, e) => discovery.CancelDiscovery();
+                // Started from a window's thread, as the program starts it: the searches report on it.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 discovery.StartDiscovery();
                 Unit.WaitUntil(() => completed, 20000, "discovery completed");
                 video.Stop();
