@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace NAVnet4.Tests
@@ -13,6 +15,11 @@ namespace NAVnet4.Tests
     {
         static string RunScript(params string[] lines)
         {
+            return RunScriptWith(new Dictionary<string, string>(), lines);
+        }
+
+        static string RunScriptWith(Dictionary<string, string> environment, params string[] lines)
+        {
             string folder = Path.Combine(Path.GetTempPath(), "navnet4_script_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string script = Path.Combine(folder, "test script.txt");
@@ -23,10 +30,14 @@ namespace NAVnet4.Tests
             start.WorkingDirectory = folder;
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
+            foreach (KeyValuePair<string, string> setting in environment) start.EnvironmentVariables[setting.Key] = setting.Value;
             using (Process process = Process.Start(start))
             {
+                // The report is short, so the process is not held up by an unread pipe.
+                bool ended = process.WaitForExit(20000);
+                if (!ended) process.Kill();
                 string output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(60000));
+                Assert.True(ended, "the script run did not end:\n" + output);
                 Directory.Delete(folder, true);
                 return output.Replace("\r", "");
             }
@@ -70,6 +81,43 @@ namespace NAVnet4.Tests
             Assert.Contains("Only Timeout=1000\n FAILED: Unexpected Callback (GainAManualValue=9)\n", output);
             Assert.Contains("Initialize Config=FAR|NAVnet4TZT|NavnetLibrary|NN3D", output);
             Assert.Contains("7 runs, 5 failed (success: 2/7)", output);
+        }
+    
+        [Fact]
+        public void ScriptThatInitializesTheUnitWithItsBoardEndsAfterItsReport()
+        {
+            // The front-panel board stand-in on a socat pseudo-terminal pair, as README 019 starts it.
+            string bin = Path.GetDirectoryName(typeof(ScriptTests).Assembly.Location);
+            string dir = Path.Combine(Path.GetTempPath(), "navnet4_board_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + dir + "/unit pty,raw,echo=0,link=" + dir + "/board") { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(dir + "/unit") && File.Exists(dir + "/board")); i++) Thread.Sleep(100);
+            Process board = Process.Start(new ProcessStartInfo("mono", Path.Combine(bin, "FrontPanelBoard.exe") + " " + dir + "/board") { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                board.StandardOutput.ReadLine();
+                string output = RunScriptWith(new Dictionary<string, string>
+                    {
+                        { "V850_PORT", dir + "/unit" },
+                        { "LD_PRELOAD", Path.Combine(bin, "libptyserial.so") },
+                    },
+                    "Initialize Config=NAVnet4TZT",
+                    "SetSensor Id=GainAManualValue Param=42",
+                    "GetSensor Id=GainAManualValue Expected=42");
+
+                Assert.Contains("GetSensor Id=GainAManualValue Expected=42\n SUCCESS \n", output);
+                Assert.Contains("3 runs, 1 failed (success: 2/3)", output);
+                // The unit opened the board: its first request reached it.
+                Assert.Equal("< $RPN,0,,", board.StandardOutput.ReadLine());
+            }
+            finally
+            {
+                board.Kill();
+                socat.Kill();
+                board.WaitForExit();
+                socat.WaitForExit();
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

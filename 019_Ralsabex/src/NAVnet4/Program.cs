@@ -22,6 +22,9 @@ namespace NAVnet4
 				{
 					System.Threading.Thread.Sleep(100);
 				}
+				// End runs once per process, so after a script's Initialize (which calls End first) its
+				// final End does nothing: the board's reader, the one foreground thread, is stopped here.
+				V850interface.V850interface.DestroyV850interface();
 				return;
 			}
 
