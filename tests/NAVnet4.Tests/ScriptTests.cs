@@ -82,7 +82,7 @@ namespace NAVnet4.Tests
             Assert.Contains("Initialize Config=FAR|NAVnet4TZT|NavnetLibrary|NN3D", output);
             Assert.Contains("7 runs, 5 failed (success: 2/7)", output);
         }
-    
+
         [Fact]
         public void ScriptThatInitializesTheUnitWithItsBoardEndsAfterItsReport()
         {
