@@ -713,7 +713,14 @@ namespace RouterLibrary.Devices
                     // A new address takes the new mask with it (setStaticRemoteIpAddress): a mask
                     // change of its own would be acknowledged first and move the device before the
                     // address change is sent.
-                    if (remoteIpAddress != this.RemoteIpAddress) this.subnetMask = subnetMask; else this.SubnetMask = subnetMask;
+                    if (remoteIpAddress != this.RemoteIpAddress)
+                    {
+                        this.subnetMask = subnetMask;
+                    }
+                    else
+                    {
+                        this.SubnetMask = subnetMask;
+                    }
                     this.StaticIpGateway = staticIpGateway;
                     this.RemoteIpAddress = remoteIpAddress;
                 }
