@@ -149,7 +149,11 @@ namespace BradeZo.RenroVik
                     // With no configuration for the type the cached proxy, possibly Faulted, or
                     // default(T) is returned.
                     if (serviceConfiguration != null)
+                    {
                         clientProxy = BuildProxyClient<T>(serviceConfiguration);
+                        if (clientProxy != null && serviceConfiguration.ServiceClientType == ServiceClientType.DuplexClient)
+                            SafeSubscribeDuplexChannelClient(interfaceType, clientProxy, serviceConfiguration);
+                    }
                 }
             }
             else
@@ -204,9 +208,9 @@ namespace BradeZo.RenroVik
         {
             if (sender != null)
             {
-                // The lookup uses the runtime type of the sender, so it only matches when that
-                // type equals a key in the map.
-                Type senderType = sender.GetType();
+                // The key is found from the stored proxy itself or from the contract the sender
+                // implements.
+                Type senderType = ClientProxiesMap.Where(kvp => kvp.Value == sender || kvp.Key.IsInstanceOfType(sender)).Select(kvp => kvp.Key).FirstOrDefault();
                 if (senderType != null)
                 {
                     if (ClientProxiesMap.ContainsKey(senderType))

@@ -243,6 +243,28 @@ namespace BradeZo.RenroVik.Tests
         }
 
         [Fact]
+        public void GetClientSubscribesTheProxyItRebuilds()
+        {
+            StartServer();
+            // The recovery loop waits a minute after its first pass, so only GetClient rebuilds the proxy.
+            using (RenroVikManager manager = new RenroVikManager(BindingType.NetTcp, Timeout, Period, 60000))
+            using (ManualResetEvent settingsUpdated = new ManualResetEvent(false))
+            {
+                ICameraControlService before = manager.GetClient<ICameraControlService>();
+                StopServer();
+                Assert.True(WaitFor(() => manager.GetServicesInformation().Any(i => i.Name == "CameraControl" && i.Status == ServiceStatus.Unavailable)));
+
+                StartServer();
+                manager.GetEvents<ICameraControlEvents>().CameraSettingsUpdated += (s, e) => settingsUpdated.Set();
+                ICameraControlService after = manager.GetClient<ICameraControlService>();
+                Assert.NotSame(before, after);
+                lock (after)
+                    after.SetZoomAngle("TVCZ-1", 20);
+                Assert.True(settingsUpdated.WaitOne(10000), "no event through the proxy GetClient rebuilt");
+            }
+        }
+
+        [Fact]
         public void RejectsBadArguments()
         {
             Assert.Throws<ArgumentOutOfRangeException>(() => new RenroVikManager(BindingType.NetTcp, 0, Period, Period));
