@@ -119,6 +119,8 @@ namespace BradeZo.RenroVik
 			if (serviceConfiguration.ServiceClientType == ServiceClientType.DuplexClient)
 			{
 				Type clientType = GetClientType(serviceInterfaceType);
+				if (clientType == null)
+					throw new InvalidOperationException();
 				
 				// Only a public instance method with this name is looked up; if none exists the
 				// call silently does nothing.
