@@ -25,8 +25,11 @@ namespace TimeZeroService
 		{
 			if (_WatchDog.IsWatchedAppResponding())
 			{
+				_Timer.Enabled = false;
+
 				DialogResult = DialogResult.Cancel;
 				Close();
+				return;
 			}
 
 			int closingTimeoutMilliseconds = 20*1000;

@@ -95,6 +95,7 @@ namespace TimeZeroService
 					// Declining grants another full 30 seconds.
 					_LastTimeResponding = DateTime.Now;
 				}
+				restartForm.Dispose();
 
 				_Timer.Start();
 			}
