@@ -101,11 +101,20 @@ namespace ChartCopyTool
                 MessageBoxIcon.Warning);
             }
 
-            // Runs after failure too, so in update mode the source folder is removed even if the
-            // copy failed.
-            if (fcc.NetworkUpdate)
+            // Runs only after a successful copy, so in update mode the source folder is kept when
+            // the copy failed.
+            if (fcc.NetworkUpdate && e.Error == null && (bool)e.Result)
             {
-                Directory.Delete(fcc.DataSource, true);
+                try
+                {
+                    Directory.Delete(fcc.DataSource, true);
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
             }
             this.Close();
         }
