@@ -147,8 +147,11 @@ namespace ChartCopyTool
                     {
                         CopyChartDataSub(chart_src, chart_dst);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        label_chart_result.Text = "                    ";
+                        label_chart_result.Text = "Copy Failed ! " + ex.Message;
+                        label_chart_result.Refresh();
                         return false;
                     }
 
@@ -185,8 +188,11 @@ namespace ChartCopyTool
                     {
                         CopyChartDataSub(demo_src, demo_dst);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        label_demo_result.Text = "                    ";
+                        label_demo_result.Text = "Copy Failed ! " + ex.Message;
+                        label_demo_result.Refresh();
                         return false;
                     }
 
