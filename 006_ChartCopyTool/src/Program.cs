@@ -71,9 +71,9 @@ namespace ChartCopyTool
                             delete_flg = sr.ReadLine();
                         }
 
-                        // A file with fewer than two lines leaves copy_mode null, and Split then
-                        // throws outside the try block.
-                        mode = copy_mode.Split(' ');
+                        // A file with fewer than two lines leaves copy_mode null, which gives no
+                        // mode fields.
+                        mode = copy_mode != null ? copy_mode.Split(' ') : new string[0];
 
                         if (single_path != null)
                         {
