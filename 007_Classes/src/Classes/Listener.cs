@@ -160,7 +160,11 @@ namespace Classes {
 
         public void SendAllClient(byte[] arrSend, bool blnNoCheck) {
             // クライアント全部に送信
-            foreach (ClientInfo infClient in m_lstClient) {
+            ClientInfo[] arrClient;
+            lock (m_lstClient) {
+                arrClient = m_lstClient.ToArray();
+            }
+            foreach (ClientInfo infClient in arrClient) {
                 try {
                     if (blnNoCheck) {
                         infClient.SendData_NoCheck(arrSend);
@@ -195,11 +199,21 @@ namespace Classes {
                 blnCanAccept = CanAcceptCallback();
             }
             if (blnCanAccept) {
-                m_lstClient.Add(infClient);
+                lock (m_lstClient) {
+                    m_lstClient.Add(infClient);
+                }
             } else {
                 // コールバックを実行
                 infClient.Connected = false;
                 m_cbAcceptHandler(infClient);
+                try {
+                    sckClient.Close();
+                    // 再度受付を開始する
+                    sckListen.BeginAccept(new AsyncCallback(cbAccept), sckListen);
+                } catch (Exception exc) {
+                    Trace.WriteLine(exc.Message);
+                }
+                return;
             }
 
             try {
