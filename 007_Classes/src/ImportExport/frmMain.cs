@@ -91,6 +91,7 @@ namespace ImportExport {
             m_DataManager.IwSettingSetCallback += new Classes.DataManager.DLGT_IW_SETTING_SET(m_DataManager_IwSettingSetCallback);
             m_DataManager.IwSettingCallback += new Classes.DataManager.DLGT_IW_SETTING(m_DataManager_IwSettingCallback);
 
+            Thread thWatch = new Thread(() => {
             while (true) {
                 // IPが変化していないか監視する
                 if (!m_Listener.Waiting) {
@@ -152,6 +153,9 @@ namespace ImportExport {
                 // 一秒待機する
                 Thread.Sleep(1000);
             }
+            });
+            thWatch.IsBackground = true;
+            thWatch.Start();
         }
 
         /// <summary>Listen可能返却</summary>
