@@ -18,9 +18,10 @@ namespace BradeZo.QualityAnalyzer
             foreach (IgnoreReason reason in Enum.GetValues(typeof(IgnoreReason)))
             {
                 string reasonKey = GetReasonKeyInXml(reason);
-                // A config with no Ignore element makes ignoreElement null and the next call
-                // throws.
+                // A config with no Ignore element makes ignoreElement null and the reason is
+                // skipped.
                 var ignoreElement = configDocument.Descendants("Ignore").FirstOrDefault();                
+                if (ignoreElement == null) { continue; }
                 // Reasons are matched by exact, case-sensitive Value text from GetReasonKeyInXml.
                 var reasonElements = ignoreElement.Descendants("Reason").Where(delegate(XElement e) { return e.ReadAttributeValue("Value") == reasonKey; });
 
