@@ -291,6 +291,7 @@ namespace BradeZo.QualityAnalyzer
                     // task finishes.
                     writeReportTask.Start();
                     Console2.StartTaskWaitCursor(() => writeReportTask.IsCompleted);
+                    writeReportTask.Wait();
                     Console2.Write("DONE");
                     Console2.NextLine();
 
