@@ -177,14 +177,14 @@ namespace AudioAmplifierLibrary.UserControls
             }
             else
             {
-                // These panels follow this control's own visibility, so they are not shown while
-                // the parent panel is hidden.
+                // These panels are marked visible; they still appear only while the parent
+                // panel is shown.
                 SetControlVisibleState( audioAmplifierUserControlRegisters0,
-                                        this.Visible );
+                                        true );
                 SetControlVisibleState( audioAmplifierUserControlRegisters1,
-                                        this.Visible );
+                                        true );
                 SetControlVisibleState( audioAmplifierUserControlSpeakerArray1,
-                                        this.Visible );
+                                        true );
             }
 
             // Visibility is settled first, so the base update runs with the panels already shown
