@@ -342,7 +342,7 @@ namespace AudioAmplifierLibrary.UserControls
 
             // Writes only when the device differs from the checkbox. This avoids a redundant
             // command when Mute is copied from the device.
-            if (AudioAmplifier.Mute != Mute)
+            if (AudioAmplifier != null && AudioAmplifier.Mute != Mute)
             {
                 AudioAmplifier.Mute = Mute;
             }
