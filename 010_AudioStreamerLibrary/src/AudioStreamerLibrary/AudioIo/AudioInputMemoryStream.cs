@@ -377,8 +377,8 @@ namespace AudioStreamerLibrary.AudioIo
 
             if (channelMode == ChannelMode.Mono)
             {
-               // Mono: sampleRate/1 = -1- samplesPerSecond
-               denominator = mono;
+               // Mono: one channel, rounded by half the sample rate as well
+               denominator = ceilHalf * mono;
             }
 
             // Stereo: sampleRate/2 = -2- samplesPerSecond
