@@ -304,8 +304,8 @@ namespace AudioStreamerLibrary.AudioIo
 			Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)TraceEventType.Verbose, className + "::Open");
 			if (InputStream != null)
 			{
-				// Rewinds so a reopened stream plays from the first byte.
-				this.InputStream.Seek(0, SeekOrigin.Begin);
+				// Rewinds so a reopened stream plays from the start position.
+				this.InputStream.Seek(this.FramePosition, SeekOrigin.Begin);
 				this.DataReady = true;
 			}
 		}
@@ -620,7 +620,7 @@ namespace AudioStreamerLibrary.AudioIo
 			short exponentPlusOne = (short)(exponent + 1);
 			short quantum = (short)(0x04 << exponentPlusOne);
 
-			short linearPCM = (short)(sign * ((0x80 << exponent) + quantum * invertedSample + quantum / 2 - 132));
+			short linearPCM = (short)(sign * ((0x80 << exponent) + quantum * (invertedSample & 0x0F) + quantum / 2 - 132));
 
 			return linearPCM;
 		}
