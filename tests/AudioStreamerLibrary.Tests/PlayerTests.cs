@@ -174,6 +174,21 @@ namespace AudioStreamerLibrary.Tests
         }
 
         [Fact]
+        public void PresetThatEndsByItselfRestoresRepeat()
+        {
+            string path = AudioFiles.Wav(8000, 1, 1600);
+            connect(NetworkProtocolType.RTP);
+            device.Repeat = true;
+
+            device.PlayAudioPreset(path, 50, false);
+
+            Assert.False(device.Repeat);
+            Assert.True(AudioFiles.WaitFor(() => device.AudioStreamState == AudioStateType.Stopped), "preset ends");
+            Assert.True(device.Repeat);
+            File.Delete(path);
+        }
+
+        [Fact]
         public void MicrophoneWithoutAnInputDeviceSendsNothing()
         {
             connect(NetworkProtocolType.RTP);

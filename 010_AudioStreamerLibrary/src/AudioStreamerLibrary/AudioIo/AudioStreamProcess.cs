@@ -533,12 +533,16 @@ namespace AudioStreamerLibrary.AudioIo
 
             // The current Repeat setting is saved so that Stop can restore it once the preset
             // ends. The volume argument is not used here.
-            repeatStateBeforePreset = Repeat;
-            Repeat = repeat;
-            Play(audioFilePath);
-            // This overrides the Playing_File state that Play set, so that Stop knows to restore
-            // Repeat.
-            AudioStreamState = AudioStateType.Playing_Preset;
+            lock (this)
+            {
+                waitForStopState();
+                repeatStateBeforePreset = Repeat;
+                Repeat = repeat;
+                Play(audioFilePath);
+                // This overrides the Playing_File state that Play set, so that Stop knows to restore
+                // Repeat.
+                AudioStreamState = AudioStateType.Playing_Preset;
+            }
         }
         public void PlayAlertTone()
         {
@@ -1066,17 +1070,19 @@ namespace AudioStreamerLibrary.AudioIo
                                 //Silent fail on Close.
                                 message = "IO Exception during close";
                                 Debugging.TRACE_EVENT(TraceEventType.Warning, 4, className + myName + message);
-                                // An IOException on close ends the worker thread altogether. The
-                                // state is then never set to Stopped, so a later waitForStopState
-                                // would spin forever.
-                                return;
+                                // An IOException on close is not fatal; the state still moves on
+                                // to Stopped below.
                             }
+
+                            if (AudioStreamState == AudioStateType.Playing_Preset ||
+                              (AudioStreamState == AudioStateType.Paused && resumeAudioStreamState == AudioStateType.Playing_Preset))
+                                Repeat = repeatStateBeforePreset;
 
                             // Stopped is published only after the input is closed and the buffers
                             // are flushed. waitForStopState polls for exactly this, so a new play
                             // never overlaps the old stream.
-                            AudioStreamState = AudioStateType.Stopped;
                             threadState = AudioStreamThreadStateType.S_IDLE;
+                            AudioStreamState = AudioStateType.Stopped;
 
                             signalPropertyChanged();
 
