@@ -160,6 +160,7 @@ namespace AudioStreamerLibrary.AudioIo
                         }
                         if (!foundMatch)
                         {
+                            initializeMicrophoneList();
                             newList = true;
                             break;
                         }
