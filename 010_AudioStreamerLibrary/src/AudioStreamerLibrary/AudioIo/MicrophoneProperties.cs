@@ -307,7 +307,16 @@ namespace AudioStreamerLibrary.AudioIo
             const string methodName = MicrophoneProperties.className + "::GetHashCode";
             CommonLibrary.Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)CommonLibrary.EventLoggerEventId.FUNCTION_ENTER, methodName);
 
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + ChannelCount;
+                hash = hash * 31 + (int)CompressionType;
+                hash = hash * 31 + DeviceNumber;
+                hash = hash * 31 + (ProductName == null ? 0 : ProductName.GetHashCode());
+                hash = hash * 31 + (int)SampleRate;
+                return hash;
+            }
         }
 
         #endregion
