@@ -551,7 +551,7 @@ namespace AudioStreamerLibrary.Devices
         }
 
         /// <summary>
-        /// Posts a single name=value pair after the common prefix. The value is appended as given.
+        /// Posts a single name=value pair after the common prefix. The value is form-encoded before it is appended.
         /// </summary>
         private void startAsynchronousDataPost(string dynamicName, string value)
         {
@@ -561,7 +561,7 @@ namespace AudioStreamerLibrary.Devices
             string remoteHost = "http://" + RemoteEndPoint.ToString();
             httpWebRequestClient.Uri = new Uri(remoteHost + "/setup.cgi");
             httpWebRequestClient.StartAsynchronousDataPost(
-                DYNAMIC_NAME_TARGET_PAGE + "=uibasic&L=rebooting.html&" + dynamicName + "=" + value, false);
+                DYNAMIC_NAME_TARGET_PAGE + "=uibasic&L=rebooting.html&" + dynamicName + "=" + Uri.EscapeDataString(value ?? String.Empty), false);
         }
 
         /// <summary>
@@ -591,7 +591,7 @@ namespace AudioStreamerLibrary.Devices
             }
             // The mask is split into four byte fields, as in SetNetmask. Each field keeps its
             // trailing '&' because more pairs may follow.
-            if (Netmask != subnetMask)
+            if (Netmask != subnetMask && !String.IsNullOrEmpty(subnetMask))
             {
                 string[] bytes = subnetMask.Split(new char[] { '.' });
                 cgiString += DYNAMIC_NAME_NETMASK_BYTE0 + "=" + bytes[0] + "&";
@@ -644,15 +644,15 @@ namespace AudioStreamerLibrary.Devices
             // different. Sending either one posts an empty value.
             if (Url1 != url1)
             {
-                cgiString += DYNAMIC_NAME_URL1 + "=" + url1 + "&";
+                cgiString += DYNAMIC_NAME_URL1 + "=" + Uri.EscapeDataString(url1 ?? String.Empty) + "&";
             }
             if (Url2 != url2)
             {
-                cgiString += DYNAMIC_NAME_URL2 + "=" + url2 + "&";
+                cgiString += DYNAMIC_NAME_URL2 + "=" + Uri.EscapeDataString(url2 ?? String.Empty) + "&";
             }
             if (Url3 != url3)
             {
-                cgiString += DYNAMIC_NAME_URL3 + "=" + url3 + "&";
+                cgiString += DYNAMIC_NAME_URL3 + "=" + Uri.EscapeDataString(url3 ?? String.Empty) + "&";
             }
             return cgiString;
         }
