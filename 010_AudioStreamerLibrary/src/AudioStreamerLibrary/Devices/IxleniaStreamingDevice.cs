@@ -2945,14 +2945,14 @@ namespace AudioStreamerLibrary.Devices
         // change the protocol type
         this.ixleniaController.NetworkProtocol = value;
 
-        // Port 12301 with TCP moves to 12302. Port 12302 moves to 12301 for whatever new protocol
-        // is set. A custom control port is kept.
+        // Port 12301 with TCP moves to 12302. Port 12302 with UDP moves to 12301. A custom
+        // control port is kept.
         if(this.ixleniaController.RemotePort == DEFAULT_TCP_CONTROL_PORT - 1 && this.ixleniaController.NetworkProtocol == NetworkProtocolType.TCP)
         {
           // if the port number is configured for UDP communications, it should be changed
           this.ixleniaController.RemotePort = DEFAULT_TCP_CONTROL_PORT;
         }
-        else if(this.ixleniaController.RemotePort == DEFAULT_TCP_CONTROL_PORT)
+        else if(this.ixleniaController.RemotePort == DEFAULT_TCP_CONTROL_PORT && this.ixleniaController.NetworkProtocol == NetworkProtocolType.UDP)
         {
           // if the port number is configured for TCP communications, it should be changed
           this.ixleniaController.RemotePort = DEFAULT_TCP_CONTROL_PORT - 1;
