@@ -125,6 +125,11 @@ namespace AudioStreamerLibrary.Forms
 
             //get the initial settings
             IxleniaStreamingDevice ixleniaStreamingDevice = AudioStreamer as IxleniaStreamingDevice;
+            if (ixleniaStreamingDevice == null)
+            {
+                Close();
+                return;
+            }
             // Saved before OnShown forces TCP and port 12302, so OnClosing can put them back.
             initialControlNetworkProtocol = ixleniaStreamingDevice.ControlNetworkProtocol;
             initialControlPort = ixleniaStreamingDevice.ControlPort;
@@ -172,13 +177,13 @@ namespace AudioStreamerLibrary.Forms
                     ixleniaStreamingDevice.Stop();
                 }
 
-                // An existing TCP connection is kept as it is. The port is not forced to 12302 and
-                // the connect loop below is skipped.
-                if (ixleniaStreamingDevice.ControlNetworkProtocol == NetworkProtocolType.TCP)
+                // An existing TCP connection on port 12302 is kept as it is, and the connect loop
+                // below is skipped.
+                if ((ixleniaStreamingDevice.ControlNetworkProtocol == NetworkProtocolType.TCP) && (ixleniaStreamingDevice.ControlPort == 12302))
                     return;
 
-                // A connection over another protocol must be closed before it can be reopened over
-                // TCP.
+                // A connection over another protocol or port must be closed before it can be
+                // reopened over TCP on port 12302.
                 ixleniaStreamingDevice.Close("Change network protocol");
             }
 
