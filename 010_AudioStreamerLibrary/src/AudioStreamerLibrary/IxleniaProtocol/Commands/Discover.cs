@@ -169,6 +169,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
                                     // Assume response is partial and continue building response
                                     WaitingForResponse = true;
                                     Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, 4, className + methodName + ": Failed to create response: " + base.Response.Message);
+                                    return 0;
                                 }
                             }
                         }
@@ -189,6 +190,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
                         // Reached end of buffer or results in a whole response
                         return bytesRead;
                     }
+                    continue;
                 }
                 bytesRead += 1;
                 partialIndex += 1;
