@@ -53,12 +53,13 @@ namespace AudioStreamerLibrary.IxleniaProtocol
             // Find the root Telvotec element.
             XElement telvotecRoot = xdoc.Element(XML_TELVOTEC);
 
-            // With no TELVOTEC root the constructor stops here, before any property is set, and
-            // the error is logged.
+            // With no TELVOTEC root the constructor stops here, leaving an empty capability list
+            // and a null version, and the error is logged.
             if (telvotecRoot == null)
             {
                 Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, 2,
                                  className + METHOD_NAME + ": XML element not found: TELVOTEC");
+                initializeProperties();
                 return;
             }
 
