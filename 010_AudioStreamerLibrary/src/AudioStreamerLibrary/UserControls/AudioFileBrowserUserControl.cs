@@ -296,8 +296,8 @@ namespace AudioStreamerLibrary.UserControls
 
                 #endregion
 
-                // After any of the three catches the method goes on, stores the path and raises
-                // the event even though validation failed.
+                // After any of the three catches the method returns without storing the path or
+                // raising the event.
                 string messageText = e.Message + Environment.NewLine +
                                                  "Please select another file.";
                 string messageTitle = "Audio Format Error";
@@ -315,6 +315,8 @@ namespace AudioStreamerLibrary.UserControls
                 // Re-runs the trimming on the text already shown, so the displayed name stays the
                 // previous one.
                 setTextBoxPathText(textBoxPath.Text);
+
+                return;
             }
             #endregion
 
@@ -344,6 +346,8 @@ namespace AudioStreamerLibrary.UserControls
                 dialog.ShowDialog();
 
                 setTextBoxPathText(textBoxPath.Text);
+
+                return;
             }
             #endregion
 
@@ -373,11 +377,12 @@ namespace AudioStreamerLibrary.UserControls
                 dialog.ShowDialog();
 
                 setTextBoxPathText(textBoxPath.Text);
+
+                return;
             }
             #endregion
 
-            // Reached after a validation error as well as after success, so FilePath can hold a
-            // path that failed validation.
+            // Reached only after successful validation, so FilePath holds a validated path.
             filePath = value;
 
             #region calls event
@@ -485,6 +490,8 @@ namespace AudioStreamerLibrary.UserControls
                 audioFilePath = Environment.GetFolderPath(System.Environment.SpecialFolder.MyMusic);
             }
 
+            string previousFilePath = filePath;
+
             //NOTE: setting filePath to browse directory
             // NOT the file itself...
             filePath = audioFilePath;
@@ -496,15 +503,20 @@ namespace AudioStreamerLibrary.UserControls
             filePath = textBoxPath.Text;
             DialogResult dr = openFileDialog.ShowDialog();
 
-            // Cancelling leaves filePath set to the displayed name instead of the path held
-            // before.
+            // Cancelling restores the path held before.
             if (DialogResult.OK != dr)
             {
+                filePath = previousFilePath;
                 return;
             }
 
             //Multi-cast
             FilePath = openFileDialog.FileName;
+
+            if (filePath != openFileDialog.FileName)
+            {
+                filePath = previousFilePath;
+            }
 
             // The folder of the chosen file, whichever separator its path has, becomes the next
             // start folder.
