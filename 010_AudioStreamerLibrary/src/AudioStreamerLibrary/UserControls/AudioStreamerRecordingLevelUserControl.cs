@@ -327,10 +327,9 @@ namespace AudioStreamerLibrary.UserControls
 
             foreach (MixerControl control in waveInLine.Controls)
             {
-                // The control is only taken when audioInput equals the full target name; a name
-                // shortened to "Line In" or "Microphone" above will not match a longer target
-                // name.
-                if (control.ControlType == MixerControlType.Volume && this.audioInput == waveInLine.TargetName)
+                // The control is taken when audioInput equals the full target name or the name
+                // shortened to "Line In" or "Microphone" above.
+                if (control.ControlType == MixerControlType.Volume && (this.audioInput == waveInLine.TargetName || this.audioInput == shortenTargetName(waveInLine.TargetName)))
                 {
                     volumeControl = control as UnsignedMixerControl;
                     // Selecting an input resets both the stored level and the track bar to full
@@ -343,6 +342,19 @@ namespace AudioStreamerLibrary.UserControls
                     break;
                 }
             }
+        }
+
+        private static string shortenTargetName(string target)
+        {
+            if (target.Contains("Line In"))
+            {
+                return "Line In";
+            }
+            if (target.Contains("Microphone"))
+            {
+                return "Microphone";
+            }
+            return target;
         }
 
         private void initializeVolumeControlForWindowsXpAndLess()
