@@ -74,18 +74,23 @@ namespace AudioStreamerLibrary.UserControls
             }
             else
             {
-                // Only a microphone missing from the list triggers a rebuild. A removed device
-                // that leaves every current name present does not.
+                // A microphone missing from the list, or a change in the number of microphones,
+                // triggers a rebuild, so a removed device is also picked up.
+                Boolean bRebuild = false;
+                int nMicrophoneCount = 0;
                 foreach (MicrophoneProperties mp in MicrophoneDeviceManager.Instance.MicrophoneList)
                 {
+                    ++nMicrophoneCount;
                     // If there is an item that is not in the combo box, refresh.
                     if (!comboBoxMicrophoneDevice.Items.Contains(mp.ToString()))
-                    {
-                        initializeMicrophoneDeviceComboBox();
-                        initializeCompressionTypeComboBox();
-                        initializeMicrophoneSampleRateComboBox();
-                        break;
-                    }
+                        bRebuild = true;
+                }
+
+                if (bRebuild || nMicrophoneCount != comboBoxMicrophoneDevice.Items.Count)
+                {
+                    initializeMicrophoneDeviceComboBox();
+                    initializeCompressionTypeComboBox();
+                    initializeMicrophoneSampleRateComboBox();
                 }
             }
 
@@ -104,7 +109,7 @@ namespace AudioStreamerLibrary.UserControls
             }
 
             // Adjust the sample rate combo box, if the selection doesn't match the acquired microphone.
-            if ((int)comboBoxMicrophoneSampleRate.SelectedItem != (int)MicrophoneDeviceManager.Instance.MicrophoneAcquired.SampleRate)
+            if (comboBoxMicrophoneSampleRate.SelectedItem == null || (int)comboBoxMicrophoneSampleRate.SelectedItem != (int)MicrophoneDeviceManager.Instance.MicrophoneAcquired.SampleRate)
                 comboBoxMicrophoneSampleRate.SelectedItem = (int)MicrophoneDeviceManager.Instance.MicrophoneAcquired.SampleRate;
 
             // Update the Rtp controls.
@@ -127,8 +132,8 @@ namespace AudioStreamerLibrary.UserControls
                 setControlEnableStates(false);
 
                 // Update the button image.
-                if (buttonMicrophone.Image != AudioStreamerLibrary.Properties.Resources.stop_medium)
-                    buttonMicrophone.Image = AudioStreamerLibrary.Properties.Resources.stop_medium;
+                if (buttonMicrophone.Image != stopMediumImage)
+                    buttonMicrophone.Image = stopMediumImage;
             }
             else
             {
@@ -140,8 +145,8 @@ namespace AudioStreamerLibrary.UserControls
                 setControlEnableStates(true);
 
                 // Update the button image.
-                if (buttonMicrophone.Image != AudioStreamerLibrary.Properties.Resources.mic_on_large)
-                    buttonMicrophone.Image = AudioStreamerLibrary.Properties.Resources.mic_on_large;
+                if (buttonMicrophone.Image != micOnLargeImage)
+                    buttonMicrophone.Image = micOnLargeImage;
             }
         }
 
@@ -178,8 +183,10 @@ namespace AudioStreamerLibrary.UserControls
             // Set the Input Buffer Size control.
             if (numericUpDownInputBufferSize.Value != (decimal)AudioStreamer.MicrophoneInputBufferSize)
             {
-                // Value is written before Minimum and Increment. If the new Minimum is above the
-                // current Value, Windows Forms raises Value to the Minimum.
+                // Minimum is first lowered as far as the buffer size, so a size below the previous
+                // Minimum is accepted. If the new Minimum is above the current Value, Windows
+                // Forms raises Value to the Minimum.
+                numericUpDownInputBufferSize.Minimum = Math.Min(numericUpDownInputBufferSize.Minimum, (decimal)AudioStreamer.MicrophoneInputBufferSize);
                 numericUpDownInputBufferSize.Value = (decimal)(AudioStreamer.MicrophoneInputBufferSize);
                 numericUpDownInputBufferSize.Minimum = (decimal)(AudioStreamer.MicrophoneRtpFrameSize);
                 numericUpDownInputBufferSize.Increment = (decimal)(AudioStreamer.MicrophoneRtpFrameSize);
@@ -250,7 +257,7 @@ namespace AudioStreamerLibrary.UserControls
 
         /// <summary>
         /// Locks or unlocks the settings. The Play button is set explicitly, and any combo box or
-        /// numeric control found directly in this control's collection is toggled.
+        /// numeric control found in the main panel is toggled.
         /// </summary>
         private void setControlEnableStates(Boolean state)
         {
@@ -261,7 +268,7 @@ namespace AudioStreamerLibrary.UserControls
             if (buttonPlay.Enabled != state)
                 buttonPlay.Enabled = state;
             // Enumeration types.
-            foreach (Control c in this.Controls)
+            foreach (Control c in PanelMain.Controls)
             {
                 if (c is ComboBox)
                 {
@@ -345,7 +352,7 @@ namespace AudioStreamerLibrary.UserControls
 
             // The equality check keeps a refresh that writes the same value from resizing the
             // input buffer again.
-            if (AudioStreamer.MicrophoneRtpFrameDuration != (double)numericUpDownRtpFrameDuration.Value)
+            if (AudioStreamer != null && AudioStreamer.MicrophoneRtpFrameDuration != (double)numericUpDownRtpFrameDuration.Value)
             {
                 AudioStreamer.MicrophoneRtpFrameDuration = (double)numericUpDownRtpFrameDuration.Value;
                 numericUpDownInputBufferSize.Minimum = (decimal)AudioStreamer.MicrophoneRtpFrameSize;
@@ -366,7 +373,7 @@ namespace AudioStreamerLibrary.UserControls
             String msgHeader = className + "::numericUpDownRtpFrameSize_ValueChanged";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)debugMSG.AUDIO_STREAM_VERBOSE, msgHeader);
 
-            if (AudioStreamer.MicrophoneRtpFrameSize != (int)numericUpDownRtpFrameSize.Value)
+            if (AudioStreamer != null && AudioStreamer.MicrophoneRtpFrameSize != (int)numericUpDownRtpFrameSize.Value)
             {
                 AudioStreamer.MicrophoneRtpFrameSize = (int)numericUpDownRtpFrameSize.Value;
                 numericUpDownInputBufferSize.Minimum = (decimal)AudioStreamer.MicrophoneRtpFrameSize;
@@ -385,7 +392,7 @@ namespace AudioStreamerLibrary.UserControls
 
             // Buffer size changes made by the operator go straight to the streamer, within the
             // Minimum and Increment set from the frame size.
-            if (AudioStreamer.MicrophoneInputBufferSize != (int)numericUpDownInputBufferSize.Value)
+            if (AudioStreamer != null && AudioStreamer.MicrophoneInputBufferSize != (int)numericUpDownInputBufferSize.Value)
                 AudioStreamer.MicrophoneInputBufferSize = (int)numericUpDownInputBufferSize.Value;
         }
 
@@ -395,7 +402,7 @@ namespace AudioStreamerLibrary.UserControls
             Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)debugMSG.AUDIO_STREAM_VERBOSE, msgHeader);
 
             // The designer limits the buffer count to 1 through 10, starting at 3.
-            if (AudioStreamer.MicrophoneInputBufferCount != (int)numericUpDownInputBufferCount.Value)
+            if (AudioStreamer != null && AudioStreamer.MicrophoneInputBufferCount != (int)numericUpDownInputBufferCount.Value)
                 AudioStreamer.MicrophoneInputBufferCount = (int)numericUpDownInputBufferCount.Value;
         }
 
@@ -743,5 +750,7 @@ namespace AudioStreamerLibrary.UserControls
         private Label label4;
         private NumericUpDown numericUpDownInputBufferCount;
         private AudioStreamerRecordingLevelUserControl audioStreamerRecordingLevelUserControl;
+        private static readonly System.Drawing.Image stopMediumImage = AudioStreamerLibrary.Properties.Resources.stop_medium;
+        private static readonly System.Drawing.Image micOnLargeImage = AudioStreamerLibrary.Properties.Resources.mic_on_large;
     }
 }
