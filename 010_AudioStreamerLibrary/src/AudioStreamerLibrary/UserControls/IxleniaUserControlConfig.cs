@@ -78,7 +78,7 @@ namespace AudioStreamerLibrary.UserControls
 				connectionState = AudioController.ConnectionState;
 
 			// Only Connected shows the tab pages and refresh button. Not_Connected hides them and
-			// also hides the not-connected label and connect button, so the panel is left empty.
+			// shows the not-connected label, with the connect button kept hidden.
 			// Connecting changes no visibility and only disables the connect button. Any other
 			// state leaves the defaults set above.
 			switch ( connectionState )
@@ -86,7 +86,7 @@ namespace AudioStreamerLibrary.UserControls
 				case ConnectionStateType.Not_Connected:
 					SetControlVisibleState( this.tabControl1, false );
 					SetControlVisibleState( this.buttonRefresh, false );
-					SetControlVisibleState( this.LabelNotConnected, false );
+					SetControlVisibleState( this.LabelNotConnected, true );
 					SetControlVisibleState( this.ButtonConnect, false );
 					break;
 				case ConnectionStateType.Connecting:
