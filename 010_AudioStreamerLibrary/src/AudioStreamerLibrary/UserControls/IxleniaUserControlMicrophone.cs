@@ -222,6 +222,10 @@ namespace AudioStreamerLibrary.UserControls
 			{
 				this.Disable();
 			}
+			else
+			{
+				this.OnNetworkDevicePropertyChanged();
+			}
 		}
 
 		private void buttonMicrophone_Click(object sender, EventArgs e)
