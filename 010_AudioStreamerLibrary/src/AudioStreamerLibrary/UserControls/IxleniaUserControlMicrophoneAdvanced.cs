@@ -322,6 +322,7 @@ namespace AudioStreamerLibrary.UserControls
 
             if ((decimal)AudioStreamer.MicrophoneInputBufferSize != (decimal)numericUpDownInputBufferSize.Value)
             {
+                numericUpDownInputBufferSize.Minimum = Math.Min(numericUpDownInputBufferSize.Minimum, (decimal)AudioStreamer.MicrophoneInputBufferSize);
                 numericUpDownInputBufferSize.Value = (decimal)AudioStreamer.MicrophoneInputBufferSize;
                 // Minimum and Increment track the frame size, so the buffer steps in whole frames.
                 // Raising Minimum above Value also raises Value.
@@ -483,6 +484,12 @@ namespace AudioStreamerLibrary.UserControls
             String strTemp = "::numericUpDownRtpFrameDuration_ValueChanged";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
 
+            if (AudioStreamer == null)
+            {
+                // do nothing.
+                return;
+            }
+
             if (AudioStreamer.MicrophoneRtpFrameDuration != (double)numericUpDownRtpFrameDuration.Value)
             {
                 // The frame size is read back after the duration is set, so the buffer follows
@@ -510,7 +517,7 @@ namespace AudioStreamerLibrary.UserControls
             String strTemp = "::numericUpDownRtpFrameSize_ValueChanged";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
 
-            if (AudioStreamer.MicrophoneRtpFrameSize != (int)numericUpDownRtpFrameSize.Value)
+            if (AudioStreamer != null && AudioStreamer.MicrophoneRtpFrameSize != (int)numericUpDownRtpFrameSize.Value)
             {
                 AudioStreamer.MicrophoneRtpFrameSize = (int)numericUpDownRtpFrameSize.Value;
 
@@ -532,7 +539,7 @@ namespace AudioStreamerLibrary.UserControls
             String strTemp = "::numericUpDownInputBufferSize_ValueChanged";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
 
-            if (AudioStreamer.MicrophoneInputBufferSize != (int)numericUpDownInputBufferSize.Value)
+            if (AudioStreamer != null && AudioStreamer.MicrophoneInputBufferSize != (int)numericUpDownInputBufferSize.Value)
             {
                 AudioStreamer.MicrophoneInputBufferSize = (int)numericUpDownInputBufferSize.Value;
             }
@@ -543,7 +550,7 @@ namespace AudioStreamerLibrary.UserControls
             String strTemp = "::numericUpDownInputBufferCount_ValueChanged";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
 
-            if (AudioStreamer.MicrophoneInputBufferCount != (int)numericUpDownInputBufferCount.Value)
+            if (AudioStreamer != null && AudioStreamer.MicrophoneInputBufferCount != (int)numericUpDownInputBufferCount.Value)
             {
                 AudioStreamer.MicrophoneInputBufferCount = (int)numericUpDownInputBufferCount.Value;
             }
