@@ -89,7 +89,7 @@ namespace AudioStreamerLibrary.UserControls
 
             // Enabling recomputes the Play state from the device. Disabling is left to the base
             // control.
-            if (Enabled)
+            if (Enabled && AudioStreamer != null)
             {
                 setPlayButtonEnableState();
             }
