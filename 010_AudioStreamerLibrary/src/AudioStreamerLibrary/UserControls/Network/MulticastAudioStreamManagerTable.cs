@@ -482,13 +482,12 @@ namespace AudioStreamerLibrary.UserControls.Network {
             // end.
             this.dataGridViewMulticastList.CellValueChanged -= this.dataGridViewCellEventHandler;
 
-            // The checkbox column is cast straight to bool here, so it relies on the grid having
-            // stored a bool after a user edit rather than the "True"/"False" string used when the
-            // row was created.
+            // The checkbox column is compared as text here, so it accepts both a bool stored by a
+            // user edit and the "True"/"False" string used when the row was created.
             if (e.ColumnIndex == 1) {
                 this.SetMulticastEndPointEnableState(
                    e.RowIndex,
-                   (bool)this.dataGridViewMulticastList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value
+                   this.dataGridViewMulticastList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() == bool.TrueString
                 );
             }
             else if (e.ColumnIndex == 0) {
@@ -640,8 +639,16 @@ namespace AudioStreamerLibrary.UserControls.Network {
 
                 // Removal happens first, so the drop index is applied to the shortened list;
                 // dragging down therefore places the row at the target index in the new order.
+                bool onlyEnabled = enable && this.getMulticastEndPointEnabledCount() == 1;
                 this.RemoveMulticastEndPoint(this.rowIndexFromMouseDown);
                 this.InsertMulticastEndPoint(this.rowIndexOfItemUnderMouseToDrop, endPoint);
+                // Removing the only enabled row enabled the first remaining row; it is switched
+                // back off now that the moved row is enabled again.
+                if (onlyEnabled && this.dataGridViewMulticastList.RowCount > 1) {
+                    int forcedIndex = (this.rowIndexOfItemUnderMouseToDrop == 0) ? 1 : 0;
+                    this.dataGridViewMulticastList.Rows[forcedIndex].Cells[1].Value = false;
+                    this.SetMulticastEndPointEnableState(forcedIndex, false);
+                }
                 this.selectDataGridViewMulticastEndpoint(this.rowIndexOfItemUnderMouseToDrop, this.dataGridViewMulticastList.HitTest(clientPoint.X, clientPoint.Y).ColumnIndex);
             }
         }
