@@ -311,7 +311,7 @@ namespace AudioStreamerLibrary.UserControls.Options
 
             // On version 6 and above this returns at once, so setting XpAudioInput there has no
             // effect on the mixer.
-            if (Environment.OSVersion.Version.Major >= 6)
+            if (Environment.OSVersion.Version.Major >= 6 || this.waveInDevice == null)
             {
                 return;
             }
