@@ -107,8 +107,13 @@ namespace AudioStreamerLibrary.UserControls.Presets
             //if the filepath was found then set the userControl to have that filepath
             if( fileNotFound == false )
             {
-                // When the file is missing, the browser keeps the path it already shows.
                 this.audioFileBrowserUserControl.FilePath = this.Preset.FilePath;
+            }
+            else
+            {
+                // When the file is missing, the browser is cleared, so no earlier preset's path
+                // remains.
+                this.audioFileBrowserUserControl.FilePath = string.Empty;
             }
 
             this.buttonPreset.Text = this.Preset.Name;
