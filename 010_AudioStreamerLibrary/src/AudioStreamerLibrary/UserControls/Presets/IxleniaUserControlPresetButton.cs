@@ -123,6 +123,7 @@ namespace AudioStreamerLibrary.UserControls.Presets {
               this.Cursor = Cursors.Default;
             }
             enablePresetButton();
+            presetIsPlaying = true;
           }
           break;
         case AudioStateType.Playing_File:
@@ -146,8 +147,8 @@ namespace AudioStreamerLibrary.UserControls.Presets {
       string methodName = "::enablePresetButton";
       Debugging.TRACE_EVENT( TraceEventType.Verbose, Debugging.EventIdentifier.ProgramFlowVerbose, className + methodName );
 
-      // Both enable and disable reset presetIsPlaying, so the next click after any state change
-      // starts playback instead of stopping.
+      // Both enable and disable reset presetIsPlaying; the caller sets it again when this preset
+      // is the one playing, so the next click stops it.
       SetControlEnableState( buttonPreset, true );
       if ( presetIsPlaying ) {
         presetIsPlaying = false;
@@ -177,7 +178,7 @@ namespace AudioStreamerLibrary.UserControls.Presets {
       Debugging.TRACE_EVENT( TraceEventType.Verbose, Debugging.EventIdentifier.ProgramFlowVerbose, className + methodName );
 
       // presetIsPlaying switches the click between play and stop; state changes reported by the
-      // device clear it.
+      // device set or clear it.
       if ( !presetIsPlaying ) {
         // A missing file shows an error centred on the owning form and leaves the flag and cursor
         // unchanged.
