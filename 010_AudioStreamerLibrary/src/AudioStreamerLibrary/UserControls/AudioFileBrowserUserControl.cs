@@ -248,7 +248,7 @@ namespace AudioStreamerLibrary.UserControls
 
         /// <summary>
         /// Validates and shows a new path; a path that does not exist is ignored without changing
-        /// filePath or raising the event.
+        /// filePath or raising the event, and an empty path clears it to the placeholder.
         /// </summary>
         private void setFilePath(String value)
         {
@@ -270,6 +270,12 @@ namespace AudioStreamerLibrary.UserControls
                                                                                        ": file path does not exist: " + value);
 
                 #endregion
+
+                // An empty path clears the browser back to its placeholder, without the event.
+                if (String.IsNullOrEmpty(value))
+                {
+                    filePath = FileName = DEFAULT_AUDIO_FILE_PATH_TEXT;
+                }
 
                 return;
             }

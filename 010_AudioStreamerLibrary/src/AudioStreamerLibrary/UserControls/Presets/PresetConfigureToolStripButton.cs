@@ -119,12 +119,16 @@ namespace AudioStreamerLibrary.UserControls.Presets
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 16,
                 PresetConfigureToolStripButton.className + functionName);
             this.preset = value;
-            // A missing file leaves the browser and the Show Button checkbox as they were, so a
-            // stale path from an earlier preset may remain.
+            // A missing file clears the browser path and disables the Show Button checkbox.
             if (File.Exists(this.preset.FilePath) == true)
             {
                 this.audioFileBrowserUserControl.FilePath = this.preset.FilePath;
                 this.SetControlEnableState(this.checkBoxShowButton, true);
+            }
+            else
+            {
+                this.audioFileBrowserUserControl.FilePath = String.Empty;
+                this.SetControlEnableState(this.checkBoxShowButton, false);
             }
 
             // These assignments fire the change handlers, which write back into the new preset and
