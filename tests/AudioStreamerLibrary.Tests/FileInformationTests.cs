@@ -65,6 +65,25 @@ namespace AudioStreamerLibrary.Tests
         }
 
         [Fact]
+        public void WavChunksAreReadPastACueChunk()
+        {
+            string path = AudioFiles.TempPath(".wav");
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(System.Text.Encoding.ASCII.GetBytes("RIFF")); w.Write(4 + 24 + 12 + 8 + 800);
+                w.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
+                w.Write(System.Text.Encoding.ASCII.GetBytes("cue ")); w.Write(4); w.Write(0);
+                w.Write(System.Text.Encoding.ASCII.GetBytes("data")); w.Write(800); w.Write(new byte[800]);
+            }
+            WavInfo info = new WavInfo(path);
+
+            Assert.Equal(800, info.DataSize);
+            Assert.Equal(new FileInfo(path).Length - 800, info.AudioStartIndex);
+            File.Delete(path);
+        }
+
+        [Fact]
         public void FileThatIsNeitherWavNorMp3IsRefused()
         {
             string path = AudioFiles.TempPath(".txt");

@@ -178,7 +178,7 @@ namespace AudioStreamerLibrary.mp3info
         try {
           // An ID that matches no ChunkIdType name throws here, ending the parse at the first
           // unrecognized chunk.
-          chunkType = (ChunkIdType)Enum.Parse(typeof(ChunkIdType), chunkTypeString.ToUpper());
+          chunkType = (ChunkIdType)Enum.Parse(typeof(ChunkIdType), chunkTypeString, true);
         } catch (Exception) {
           strMessage = "Unknown wave file chunk ID: 0x" + raw_ChunkType.ToString("X4") + ", " + chunkTypeString;
           Debugging.TRACE_EVENT(TraceEventType.Error, 2, className + routineName + ": " + strMessage);
@@ -247,7 +247,13 @@ namespace AudioStreamerLibrary.mp3info
             break;
         }// switch
 
-        ChunkList.Add(chunk);
+        if (chunk == null) {
+          // Chunks without a reader class are stepped over, including the RIFF pad byte.
+          uint skipSize = reader.ReadUInt32();
+          reader.BaseStream.Seek(skipSize + (skipSize & 1), SeekOrigin.Current);
+        } else {
+          ChunkList.Add(chunk);
+        }// if
       }// while
 
       // Taken before Close, while the position is still just past the data chunk header.
