@@ -589,7 +589,7 @@ namespace CameraControllerLibrary.Devices
                   {
                      // --- Update focus position ---
                      FocusInMillimeters = ((ViscaFocusPositionInquiry)viscaInquiry).FocusInMillimeters;
-                     FocusInMeters      = FocusInMillimeters / DEFAULT_RESPONSE_TIMEOUT_TIMER_INTERVAL;
+                     FocusInMeters      = FocusInMillimeters / 1000.0d;
                      focusFactor        = ((ViscaFocusPositionInquiry)viscaInquiry).FocusFactor;
                      PropertyChanged    = true;
                   }
@@ -897,7 +897,7 @@ namespace CameraControllerLibrary.Devices
                   else if (viscaCommand is ViscaFocusDirectCommand)
                   {
                      FocusInMillimeters = ((ViscaFocusDirectCommand)viscaCommand).FocusInMillimeters;
-                     FocusInMeters      = FocusInMillimeters / DEFAULT_RESPONSE_TIMEOUT_TIMER_INTERVAL;
+                     FocusInMeters      = FocusInMillimeters / 1000.0d;
                      focusFactor        = ((ViscaFocusDirectCommand)viscaCommand).FocusFactor;
 
                      PropertyChanged = true;
