@@ -278,6 +278,7 @@ namespace CameraControllerLibrary.UserControls
                     // written here.
                     actionProcess.StartInfo.Arguments = "{745395C8-D0E1-4227-8586-624CA9A10A8D} Control Panel Launcher";
                     actionProcess.Start();
+                    startProcessAgain = false;
                 }
                 catch (Exception ex)
                 {
