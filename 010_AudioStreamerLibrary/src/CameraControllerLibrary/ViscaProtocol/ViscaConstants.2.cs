@@ -65,15 +65,15 @@ namespace CameraControllerLibrary.ViscaProtocol
         public const byte CATEGORY_CAMERA_2 = 0x07;
 
         /// <summary>
-        /// Error codes 1 to 6 are the values a camera reports in an error reply; they must keep
-        /// these numbers.
+        /// Error codes 1 to 5 and 0x41 are the values a camera reports in an error reply; they must
+        /// keep these numbers.
         /// </summary>
         public const int ERROR_MESSAGE_LENGTH = 1;
         public const int ERROR_MESSAGE_SYNTAX = 2;
         public const int ERROR_BUFFERS_FULL = 3;
         public const int ERROR_MSG_CANCELED = 4;
         public const int ERROR_SOCKETS_NONE = 5;
-        public const int ERROR_EXECUTE_FAIL = 6;
+        public const int ERROR_EXECUTE_FAIL = 0x41;
 
         // Control and Inquiry
 
