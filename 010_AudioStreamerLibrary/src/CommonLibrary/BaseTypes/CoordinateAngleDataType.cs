@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 namespace CommonLibrary.BaseTypes
@@ -71,25 +72,26 @@ namespace CommonLibrary.BaseTypes
             const string METHOD = @"::CoordinateAngleDataType";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.DEBUGGING_LEVEL_16, className + METHOD);
 
-            // Throws from parsing when the text is shorter than eight characters or is not
+            // Throws from parsing when the text has no decimal point or is not
             // numeric. Throws NullReferenceException on a null direction.
             ParseNmeaTllSentence(tllCoordinate, direction);
         }
         #endregion
 
         /// <summary>
-        /// Takes the text as degrees followed by exactly eight characters of minutes (mm.mmmmm).
-        /// For example, "12311.12345" splits into 123 degrees and 11.12345 minutes. The minutes go
-        /// through Double.Parse, which uses the current culture's decimal separator.
+        /// Takes the text as degrees followed by minutes, the two digits before the decimal point
+        /// and all after it (mm.mmm...). For example, "12311.12345" splits into 123 degrees and
+        /// 11.12345 minutes. The minutes go through Double.Parse with the invariant culture, so the
+        /// decimal separator is a period.
         /// </summary>
         public void ParseNmeaTllSentence(string tllCoordinate, string direction)
         {
             const string METHOD = @"::CoordinateAngleDataType";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.DEBUGGING_LEVEL_16, className + METHOD);
 
-            var indexOfDecimal = tllCoordinate.Length - 8;
+            var indexOfDecimal = tllCoordinate.IndexOf('.') - 2;
             var degrees = Int32.Parse(tllCoordinate.Substring(0, indexOfDecimal));
-            var minutes = Double.Parse(tllCoordinate.Substring(indexOfDecimal, 8));
+            var minutes = Double.Parse(tllCoordinate.Substring(indexOfDecimal), CultureInfo.InvariantCulture);
             // The angle's sign comes only from the digits. The direction letter below sets
             // Direction but never negates the angle.
             sexagesimalCoordinate = new SexagesimalDataType(degrees, minutes);
