@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 namespace CommonLibrary.BaseTypes
@@ -137,12 +138,12 @@ namespace CommonLibrary.BaseTypes
             const string METHOD = @"::LatitudeCoordinateAngleDataType";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.DEBUGGING_LEVEL_16, className + METHOD);
 
-            // The last eight characters are the minutes (mm.mmmmm) and everything before them is
-            // degrees. For example, "4807.03800" gives 48 degrees and 07.03800 minutes. Input
-            // shorter than eight characters throws from Substring.
-            var indexOfDecimal = tllCoordinate.Length - 8;
+            // The two digits before the decimal point and everything after it are the minutes
+            // (mm.mmm...) and everything before them is degrees. For example, "4807.03800" gives
+            // 48 degrees and 07.03800 minutes. Input without a decimal point throws from Substring.
+            var indexOfDecimal = tllCoordinate.IndexOf('.') - 2;
             var degrees = Int32.Parse(tllCoordinate.Substring(0, indexOfDecimal));
-            var minutes = Double.Parse(tllCoordinate.Substring(indexOfDecimal, 8));
+            var minutes = Double.Parse(tllCoordinate.Substring(indexOfDecimal), CultureInfo.InvariantCulture);
             // Stored unsigned from the digits, so the hemisphere letter alone decides the sign on
             // the next line.
             sexagesimalCoordinate = new SexagesimalDataType(degrees, minutes);
