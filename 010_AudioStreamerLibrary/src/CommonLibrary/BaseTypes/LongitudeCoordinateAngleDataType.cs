@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 namespace CommonLibrary.BaseTypes
@@ -134,12 +135,12 @@ namespace CommonLibrary.BaseTypes
             const string METHOD = @"::LongitudeCoordinateAngleDataType";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.DEBUGGING_LEVEL_16, className + METHOD);
 
-            // The last eight characters are minutes (mm.mmmmm) and the rest is degrees. For
-            // example, "01131.00000" gives 11 degrees and 31.00000 minutes; "-" or extra leading
-            // digits end up in the degrees part.
-            var indexOfDecimal = tllCoordinate.Length - 8;
+            // The two digits before the decimal point and everything after it are minutes
+            // (mm.mmm...) and the rest is degrees. For example, "01131.00000" gives 11 degrees and
+            // 31.00000 minutes; "-" or extra leading digits end up in the degrees part.
+            var indexOfDecimal = tllCoordinate.IndexOf('.') - 2;
             var degrees = Int32.Parse(tllCoordinate.Substring(0, indexOfDecimal));
-            var minutes = Double.Parse(tllCoordinate.Substring(indexOfDecimal, 8));
+            var minutes = Double.Parse(tllCoordinate.Substring(indexOfDecimal), CultureInfo.InvariantCulture);
             // Unsigned from the text; the E/W letter applied next sets the sign.
             sexagesimalCoordinate = new SexagesimalDataType(degrees, minutes);
 
