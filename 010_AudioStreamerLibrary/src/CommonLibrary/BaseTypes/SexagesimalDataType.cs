@@ -70,7 +70,10 @@ namespace CommonLibrary.BaseTypes
             {
                 if (_fractionalMinutes != value)
                 {
-                    setFractionalMinutes(value);
+                    var wholeDegrees = Math.Abs((double)Degrees);
+                    setFractionalDegrees(_fractionalDegrees < 0
+                        ? -(wholeDegrees + value / 60.0)
+                        : wholeDegrees + value / 60.0);
                 }
             }
         }
@@ -284,9 +287,9 @@ namespace CommonLibrary.BaseTypes
             Degrees = (int)_fractionalDegrees;
 
             totalAsInt32 = (totalAsInt32 - Degrees * DEGREE_MULTIPLIER) * MAXIMUM;
-            // Goes through the property so that Minutes and Seconds are recomputed. Because the
+            // Calls setFractionalMinutes so that Minutes and Seconds are recomputed. Because the
             // minutes are computed from the magnitude, they never go negative.
-            FractionalMinutes = (double)totalAsInt32 / (double)DEGREE_MULTIPLIER;
+            setFractionalMinutes((double)totalAsInt32 / (double)DEGREE_MULTIPLIER);
 
             // Only _fractionalDegrees and Degrees take the sign; the minute and second fields stay
             // positive.
