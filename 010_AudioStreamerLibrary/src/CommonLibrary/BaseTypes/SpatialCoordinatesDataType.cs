@@ -36,8 +36,8 @@ namespace CommonLibrary.BaseTypes
             // Initialize object
             this.latitudeCoordinateAngle = new LatitudeCoordinateAngleDataType(latitude, latitudeDirection);
             this.longitudeCoordinateAngle = new LongitudeCoordinateAngleDataType(longitude, longitudeDirection);
-            // Per-degree lengths depend only on latitude, so they are computed once here. Setting
-            // Latitude or Longitude later does not refresh them.
+            // Per-degree lengths depend only on latitude, so they are computed here. Setting
+            // Latitude later refreshes them.
             this.calculateLengthOfDegree();
         }
 
@@ -103,10 +103,11 @@ namespace CommonLibrary.BaseTypes
             {
                 // This writes through to the field's angle. Whether the change sticks depends on
                 // whether LatitudeCoordinateAngleDataType is a class or a struct, which is not
-                // shown. The per-degree lengths are not recalculated.
+                // shown. The per-degree lengths are recalculated afterwards.
                 if (this.latitudeCoordinateAngle.CoordinateAngleInFractionalDegrees != value)
                 {
                     this.latitudeCoordinateAngle.CoordinateAngleInFractionalDegrees = value;
+                    this.calculateLengthOfDegree();
                 }
             }
         }
@@ -414,7 +415,7 @@ namespace CommonLibrary.BaseTypes
         /// <summary>
         /// Series for an ellipsoidal Earth, giving metres per degree at this latitude. At 0° it
         /// gives 110574 m per degree of latitude and 111320 m per degree of longitude.
-        /// YardsPerLatitudeDegree and YardsPerLongitudeDegree are not set here and stay 0.
+        /// YardsPerLatitudeDegree and YardsPerLongitudeDegree are derived from the feet values.
         /// </summary>
         private void calculateLengthOfDegree()
         {
@@ -429,6 +430,7 @@ namespace CommonLibrary.BaseTypes
             this.MetersPerLatitudeDegree = 111132.92 - 559.82 * Math.Cos(2.0 * lat) + 1.175 * Math.Cos(4.0 * lat) - 0.0023 * Math.Cos(6.0 * lat);
             this.KilometersPerLatitudeDegree = this.MetersPerLatitudeDegree / 1000.0;
             this.FeetPerLatitudeDegree = Distance.ConvertKilometersToFeet(this.KilometersPerLatitudeDegree);
+            this.YardsPerLatitudeDegree = this.FeetPerLatitudeDegree / Constants.YARDS_TO_FEET;
             this.MilesPerLatitudeDegree = Distance.ConvertKilometersToMiles(this.KilometersPerLatitudeDegree);
             this.KnotsPerLatitudeDegree = Distance.ConvertKilometersToKnots(this.KilometersPerLatitudeDegree);
 
@@ -437,6 +439,7 @@ namespace CommonLibrary.BaseTypes
             this.MetersPerLongitudeDegree = 111412.84 * Math.Cos(lat) - 93.5 * Math.Cos(3.0 * lat) + 0.118 * Math.Cos(5.0 * lat);
             this.KilometersPerLongitudeDegree = this.MetersPerLongitudeDegree / 1000.0;
             this.FeetPerLongitudeDegree = Distance.ConvertKilometersToFeet(this.KilometersPerLongitudeDegree);
+            this.YardsPerLongitudeDegree = this.FeetPerLongitudeDegree / Constants.YARDS_TO_FEET;
             this.MilesPerLongitudeDegree = Distance.ConvertKilometersToMiles(this.KilometersPerLongitudeDegree);
             this.KnotsPerLongitudeDegree = Distance.ConvertKilometersToKnots(this.KilometersPerLongitudeDegree);
         }
