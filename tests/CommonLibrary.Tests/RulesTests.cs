@@ -88,6 +88,13 @@ namespace CommonLibrary.Tests
             }
         }
 
+        // A prefix length that is not a multiple of eight sets the mask's high-order bits.
+        [Fact]
+        public void SubnetMaskOfPrefixLengthSetsHighOrderBits()
+        {
+            Assert.Equal("255.255.255.128", CommonUtilities.GetSubMaskFromMaskNumber(25));
+        }
+
         static void Send(NetworkStream stream, string text)
         {
             byte[] data = Encoding.ASCII.GetBytes(text);
