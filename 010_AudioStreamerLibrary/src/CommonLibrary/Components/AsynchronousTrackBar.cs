@@ -186,12 +186,13 @@ namespace CommonLibrary.Components
 			// Calculate offset
 			if (value != 0)
 			{
-				int valueHalf = value / 2;
-				// Snaps to the nearer multiple of Increment. With Increment 4 and Value 5, the
-				// remainder is 1 and half is 0; 4 > 1, so the value lowers to 4. With Value 7, the
-				// remainder is 3 and half is 1; 4 > 4 is false, so the value rises to 8. Setting
+				int valueHalf = this.Increment / 2;
+				// Snaps to the nearer multiple of Increment, or lowers when rising would pass
+				// Maximum. With Increment 4 and Value 5, the remainder is 1 and half is 2; 2 >= 1,
+				// so the value lowers to 4. With Value 7, the remainder is 3; 2 >= 3 is false, so
+				// the value rises to 8. Setting
 				// base.Value re-enters this method, and that call finds a remainder of 0.
-				if (this.Increment > valueHalf + value)
+				if (valueHalf >= value || base.Value + (this.Increment - value) > this.Maximum)
 				{
 					// lower
 					base.Value -= value;
