@@ -166,7 +166,7 @@ namespace CommonLibrary.Components
 
                     if (this.SelectionLength == 0)
                     {
-                        s = this.Text.Substring( 0, this.Text.Length - 1 );
+                        s = this.Text.Remove( this.SelectionStart - 1, 1 );
                     }
                     else
                     {
@@ -206,6 +206,10 @@ namespace CommonLibrary.Components
                     // is.
                     e.Handled = LimitToList;
                 }
+                base.OnKeyPress( e );
+            }
+            else
+            {
                 base.OnKeyPress( e );
             }
         }
