@@ -293,13 +293,16 @@ namespace CommonLibrary.Components
       if ( this.FlowLayoutPanelControl == null ) 
         return;
       
-      // Only the readout is disabled explicitly here. The trackbar is reset to DefaultValue rather
-      // than disabled, so the control shows the default while the device is unavailable.
+      // The trackbar is reset to DefaultValue and then every hosted control is disabled, so the
+      // control shows the default while the device is unavailable.
       if ( this.TextBoxNumericInputFactor != null )
         SetControlEnableState( this.TextBoxNumericInputFactor, false );
 
       if ( this.asynchronousTrackBar != null )
         this.asynchronousTrackBar.Value = this.DefaultValue;
+
+      foreach ( Control control in this.FlowLayoutPanelControl.Controls )
+        SetControlEnableState( control, false );
 
       // Stop both hold timers so a button held when the device drops does not keep stepping the
       // value.
@@ -598,8 +601,10 @@ namespace CommonLibrary.Components
       this.ClearCommandQueue();
 
       // MouseUp always adds one more step, so a short click (no timer tick) still moves the value
-      // by exactly one Increment. This step is not checked against Minimum here.
+      // by exactly one Increment. This step is clamped to Minimum.
       int value = GetValue() - this.asynchronousTrackBar.Increment;
+      if ( value < this.Minimum )
+        value = this.Minimum;
       SetValue( value );
     }
 
@@ -643,9 +648,11 @@ namespace CommonLibrary.Components
       this.timerButtonIncrementClickHold.Stop();
       this.ClearCommandQueue();
 
-      // Same one-step-on-release rule as the decrement button, here without a check against
+      // Same one-step-on-release rule as the decrement button, here clamped to
       // Maximum.
       int value = GetValue() + this.asynchronousTrackBar.Increment;
+      if ( value > this.Maximum )
+        value = this.Maximum;
       SetValue( value );
     }
 
