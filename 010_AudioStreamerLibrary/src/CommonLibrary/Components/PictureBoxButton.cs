@@ -294,8 +294,11 @@ namespace CommonLibrary.Components
                 int imageOffsetX = (this.Width - bmpTemp.Width) / 2;
                 int imageOffsetY = (this.Height - bmpTemp.Height) / 2;
 
-                pe.Graphics.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.Control)), 
-                                          imageOffsetX, imageOffsetY, bmpTemp.Width, bmpTemp.Height);
+                using (SolidBrush brushControl = new SolidBrush(Color.FromKnownColor(KnownColor.Control)))
+                {
+                    pe.Graphics.FillRectangle(brushControl, 
+                                              imageOffsetX, imageOffsetY, bmpTemp.Width, bmpTemp.Height);
+                }
 
                 pe.Graphics.DrawImage(bmpTemp,
                                        new Rectangle(imageOffsetX, imageOffsetY, bmpTemp.Width, bmpTemp.Height),
@@ -304,6 +307,9 @@ namespace CommonLibrary.Components
                                       bmpTemp.Height,
                                       GraphicsUnit.Pixel,
                                       imgAttribsDisabled);
+
+                imgAttribsDisabled.Dispose();
+                bmpTemp.Dispose();
             }
         }
 
