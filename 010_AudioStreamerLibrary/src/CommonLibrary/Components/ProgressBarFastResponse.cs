@@ -151,14 +151,18 @@ namespace CommonLibrary.Components
             // Do the Paint
             if (ProgressBarRenderer.IsSupported)
             {
-                // Only the empty track is painted here; filled chunks are drawn only in setValue.
+                // The empty track is painted here, then the chunks filled so far.
                 if (this.Orientation == ProgressBarOrientationType.Vertical)
                 {
                     ProgressBarRenderer.DrawVerticalBar(e.Graphics, this.ClientRectangle);
+                    for (int c = 0; this.progressBarRectangles != null && c < this.chunkValue && c < this.progressBarRectangles.Length; c++)
+                        ProgressBarRenderer.DrawVerticalChunks(e.Graphics, this.progressBarRectangles[c]);
                 }
                 else
                 {
                     ProgressBarRenderer.DrawHorizontalBar(e.Graphics, this.ClientRectangle);
+                    for (int c = 0; this.progressBarRectangles != null && c < this.chunkValue && c < this.progressBarRectangles.Length; c++)
+                        ProgressBarRenderer.DrawHorizontalChunks(e.Graphics, this.progressBarRectangles[c]);
                 }
             }
         }
@@ -293,6 +297,12 @@ namespace CommonLibrary.Components
         {
             String location = className + "::setPercentage";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.TRACE_SECTION.APP, location); 
+
+            // Rebuild the chunks first if the client rectangle has changed
+            if (ProgressBarRenderer.IsSupported && this.currentClientRectangle != this.ClientRectangle)
+            {
+                this.setupProgressBar();
+            }
 
             // Get the Percentage to a Decimal Value
             float realChunkValue = this.numberChunksValue * value;
