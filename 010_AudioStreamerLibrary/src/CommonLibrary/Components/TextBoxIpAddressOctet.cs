@@ -215,12 +215,17 @@ namespace CommonLibrary.Components
 
 			base.OnKeyDown( e );
 
-			// In an empty field, any key whose key code is not a digit character fills in "0". The
-			// D0 to D9 key codes equal the characters '0' to '9', but keypad digits and arrows do
-			// not, so pressing an arrow in an empty field writes "0" and does not move.
-			if ( Text == String.Empty )
+			// In an empty field, any key that is not a digit, arrow, Shift or Backspace fills in
+			// "0". The D0 to D9 key codes equal the characters '0' to '9', and keypad digits are
+			// checked separately. Arrows fall through to the navigation below.
+			if (( Text == String.Empty ) &&
+				( e.KeyCode != Keys.Left ) &&
+				( e.KeyCode != Keys.Right ))
 			{
-				if ( !Char.IsDigit( (char)e.KeyCode ) ) // 0 thru 9, do not need to trap.
+				if ( !Char.IsDigit( (char)e.KeyCode ) && // 0 thru 9, do not need to trap.
+					 !(( e.KeyCode >= Keys.NumPad0 ) && ( e.KeyCode <= Keys.NumPad9 )) &&
+					 ( e.KeyCode != Keys.ShiftKey ) &&
+					 ( e.KeyCode != Keys.Back ) )
 				{
 					this.Text = "0";
 				}
@@ -348,7 +353,7 @@ namespace CommonLibrary.Components
 						else if ( SelectionLength != 1 )
 						{
 							// Valid Number Check!
-							if ( !isValid( Text + e.KeyChar.ToString() ) )
+							if ( !isValid( Text.Insert( SelectionStart, e.KeyChar.ToString() ) ) )
 							{
 								// Error, Remain!
 								SelectAll();
