@@ -45,7 +45,7 @@ namespace CommonLibrary.Components {
 		private string units = TextBoxNumericInput.DEFAULT_UNITS;
 		private decimal textBoxNumericInputValue = TextBoxNumericInput.DEFAULT_VALUE;
 
-		private decimal lastValidValue;
+		private decimal lastValidValue = TextBoxNumericInput.DEFAULT_VALUE;
 		private string lastValidText;
 		private string toolTipText;
 		private bool mouseClicked;
@@ -630,7 +630,7 @@ namespace CommonLibrary.Components {
 			string mn = "::setMaximum";
 			Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.TEXT_INFORM_FUNCTION_ENTERED, className + mn);
 
-			if (this.maximum < this.minimum) {
+			if (value < this.minimum) {
 				Debugging.TRACE_EVENT(TraceEventType.Warning, Debugging.TEXT_FIELD_NOT_SET, className + mn + ": maximum < minimum");
 				return;
 			}
@@ -651,7 +651,7 @@ namespace CommonLibrary.Components {
 			string mn = "::setMinimum";
 			Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.TEXT_INFORM_FUNCTION_ENTERED, className + mn);
 
-			if (this.minimum > this.maximum) {
+			if (value > this.maximum) {
 				Debugging.TRACE_EVENT(TraceEventType.Warning, Debugging.TEXT_FIELD_NOT_SET, className + mn + ": minimum > maximum");
 				return;
 			}
