@@ -35,6 +35,8 @@ namespace CommonLibrary.Components
         #endregion Fields
 
         private IContainer components;
+        private bool largeChangeSetByHand;
+        private bool smallChangeSetByHand;
 
         #region Events (1)
         public event EventHandler ValueChanged;
@@ -90,6 +92,7 @@ namespace CommonLibrary.Components
                     (ControlAsynchronousTrackBar.LargeChange != value))
                 {
                     ControlAsynchronousTrackBar.LargeChange = value;
+                    largeChangeSetByHand = true;
                 }
             }
         }
@@ -170,6 +173,7 @@ namespace CommonLibrary.Components
                     (ControlAsynchronousTrackBar.SmallChange != value))
                 {
                     ControlAsynchronousTrackBar.SmallChange = value;
+                    smallChangeSetByHand = true;
                 }
             }
         }
@@ -362,8 +366,14 @@ namespace CommonLibrary.Components
             // divided by a constant. For example, Minimum 0 and Maximum 100 give LargeChange 100 /
             // 25 = 4 and SmallChange 100 / 100 = 1. Minimum 40 and Maximum 100 give LargeChange 60
             // / 25 = 2 and SmallChange 60 / 100 = 0, because integer division truncates.
-            ControlAsynchronousTrackBar.LargeChange = (Maximum - Minimum) / Math.Max(1, Maximum / 4);
-            ControlAsynchronousTrackBar.SmallChange = (Maximum - Minimum) / Maximum;
+            if (!largeChangeSetByHand)
+            {
+                ControlAsynchronousTrackBar.LargeChange = (Maximum - Minimum) / Math.Max(1, Maximum / 4);
+            }
+            if (!smallChangeSetByHand)
+            {
+                ControlAsynchronousTrackBar.SmallChange = (Maximum - Minimum) / Maximum;
+            }
             // Ticks are spaced one LargeChange apart. The getter reads the value just written, so
             // TickFrequency follows the step computed above. When the bar is restored, whether
             // this wins over a serialized TickFrequency depends on the order in which the
