@@ -143,7 +143,9 @@ namespace CommonLibrary.Components {
 
             InitializeComponent();
 
-            controlPictureBoxBinaryStateChangedEventHandler = new EventHandler(onControlPictureBoxBinaryStateChanged);
+            if (controlPictureBoxBinaryStateChangedEventHandler == null) {
+                controlPictureBoxBinaryStateChangedEventHandler = new EventHandler(onControlPictureBoxBinaryStateChanged);
+            }
         }
         #endregion
 
@@ -157,6 +159,10 @@ namespace CommonLibrary.Components {
 
 
             base.OnSubscribeControlEvents(control);
+
+            if (controlPictureBoxBinaryStateChangedEventHandler == null) {
+                controlPictureBoxBinaryStateChangedEventHandler = new EventHandler(onControlPictureBoxBinaryStateChanged);
+            }
 
             ControlPictureBoxBinaryState.StateChanged += controlPictureBoxBinaryStateChangedEventHandler;
         }
