@@ -133,7 +133,7 @@ namespace CommonLibrary
                         Trace.TraceError(message);  // TraceError uses Error internally
                         break;
                     case Warning:
-                        Trace.TraceWarning(message, Warning);    // TraceWarning uses Warning internally
+                        Trace.TraceWarning(message);    // TraceWarning uses Warning internally
                         break;
                     case Information:
                         Trace.TraceInformation(Information + ": " + message);    // TraceInformation uses Information internally
@@ -178,13 +178,13 @@ namespace CommonLibrary
                 String caption = "Error Writing to File";
                 System.Windows.Forms.MessageBoxIcon icon = System.Windows.Forms.MessageBoxIcon.Error;
                 System.Windows.Forms.MessageBoxButtons okButton = System.Windows.Forms.MessageBoxButtons.OK;
-                // Exit is requested before the dialog is built, and the dialog is never shown
-                // here.
-                System.Windows.Forms.Application.Exit();
 
                 // Startup the MessageDialog form for the user
                 CommonLibrary.Forms.MessageDialog md = new CommonLibrary.Forms.MessageDialog(content, caption, okButton, icon);
                 md.StartPosition = (System.Windows.Forms.FormStartPosition.CenterScreen);
+                md.ShowDialog();
+                // Exit is requested after the user has closed the dialog.
+                System.Windows.Forms.Application.Exit();
             }
         }
 
