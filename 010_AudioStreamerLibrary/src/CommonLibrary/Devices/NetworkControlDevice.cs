@@ -614,7 +614,12 @@ namespace CommonLibrary.Devices
                 // This must run before ClearTransmitQueue, or there is no command left to retry.
                 INetworkDeviceCommand command = GetLastCommandTransmitted();
 
-                ClearTransmitQueue();
+                // The lock is taken here, on the timer thread, and not in ClearTransmitQueue: Close
+                // runs it too, and a receive callback may hold the lock while its dialog is open.
+                lock (this)
+                {
+                    ClearTransmitQueue();
+                }
 
                 ClearReceiveBuffer();
 
@@ -756,15 +761,18 @@ namespace CommonLibrary.Devices
             }
 
 
-            transmitQueue.Add(networkDeviceCommand);
-
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.VERBOSE_TRACE, s + ": message in queue: " + networkDeviceCommand.ToString() + ": " + networkDeviceCommand.Message);
-
-            // Sending starts only when the queue goes from empty to one item. Otherwise the
-            // command waits until the head command completes.
-            if (transmitQueue.Count == 1)
+            lock (this)
             {
-                sendNextMessage();
+                transmitQueue.Add(networkDeviceCommand);
+
+                Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.VERBOSE_TRACE, s + ": message in queue: " + networkDeviceCommand.ToString() + ": " + networkDeviceCommand.Message);
+
+                // Sending starts only when the queue goes from empty to one item. Otherwise the
+                // command waits until the head command completes.
+                if (transmitQueue.Count == 1)
+                {
+                    sendNextMessage();
+                }
             }
         }
         protected void BeginReceive()
@@ -1300,18 +1308,11 @@ namespace CommonLibrary.Devices
                 try
                 {
 
-                    int read;
+                    // The byte count is the count returned by EndReceiveFrom, which also
+                    // completes the pending receive.
+                    EndPoint remoteEndPoint = RemoteEndPoint;
 
-                    // The byte count is taken as the offset of the first zero byte from the buffer
-                    // start. It is not the count returned by EndReceiveFrom, so zero bytes in the
-                    // payload cut it short.
-                    for (read = 0; read < receiveBuffer.Buffer.Length; read++)
-                    {
-                        if (receiveBuffer.Buffer[read] == 0)
-                        {
-                            break;
-                        }
-                    }
+                    int read = receiveBuffer.WorkSocket.EndReceiveFrom(ar, ref remoteEndPoint);
 
                     receiveBuffer.StopIndex += read;
 
