@@ -96,8 +96,10 @@ namespace CommonLibrary.Devices
             string methodName = "::StartDiscovery";
             Debugging.TRACE_EVENT( TraceEventType.Verbose, Debugging.VERBOSE,
             className + methodName );
-            // Cancelling only sets a request. If the worker is still busy, RunWorkerAsync throws
-            // InvalidOperationException.
+            // A search that is still running is left to finish, because RunWorkerAsync on a busy
+            // worker throws InvalidOperationException.
+            if( backgroundWorkerDiscovery.IsBusy )
+                return;
             CancelDiscovery();
 
             backgroundWorkerDiscovery.RunWorkerAsync();
@@ -529,13 +531,12 @@ namespace CommonLibrary.Devices
                     bool bNewSocket = true;
                     foreach( Socket socket in discoverySocketList )
                     {
-                        // When a port is already bound on another address, that same socket object
-                        // is added to the list a second time and no new bind is made. The search
-                        // then sends and receives on it more than once.
-                        if( ( ( IPEndPoint ) socket.LocalEndPoint ).Port == port )
+                        // A port already bound on this same address is not bound again; other
+                        // addresses get their own socket on that port.
+                        if( ( ( IPEndPoint ) socket.LocalEndPoint ).Port == port &&
+                            ( ( IPEndPoint ) socket.LocalEndPoint ).Address.Equals( ipAddress ) )
                         {
                             bNewSocket = false;
-                            discoverySocketList.Add( socket );
                             break;
                         }
                     }
