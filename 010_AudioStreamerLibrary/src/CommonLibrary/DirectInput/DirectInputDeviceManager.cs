@@ -667,6 +667,7 @@ namespace CommonLibrary.DirectInput
 
 			this.directInputCooperativeLevelFlags = value;
 			this.UpdateDirectInputDeviceList();
+			this.ReleaseDirectInputDevice();
 			this.LoadOptionSettings();
 		}
 
