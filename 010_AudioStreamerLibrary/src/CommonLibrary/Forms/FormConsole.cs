@@ -69,9 +69,13 @@ namespace CommonLibrary.Forms
 		/// </summary>
 		private TextBox textBox1;
 		/// <summary>
-		/// Set by TextChanged once the box holds any line break, and nothing shown clears it again.
+		/// Set by TextChanged once the box holds a line break after readStart; ReadLine clears it on entry.
 		/// </summary>
 		private bool newLine;
+		/// <summary>
+		/// Length of the text when the current ReadLine began.
+		/// </summary>
+		private int readStart;
 
 		/// <summary>
 		/// Create an instance of FormConsole
@@ -124,15 +128,20 @@ namespace CommonLibrary.Forms
 			String OOPS = "::ReadLine";
 			Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)Debugging.Cookie.CLASSCTOR, className + OOPS);
 
-			// Polls every 100 ms, blocking the calling thread until newLine is set.
+			this.readStart = this.textBox1.Text.Length;
+			this.newLine = false;
+
+			// Polls every 100 ms, pumping messages, until newLine is set.
 			while (this.newLine == false)
 			{
+				Application.DoEvents();
 				Thread.Sleep(100);
 			}
 
-			// Returns the whole contents of the box, including every earlier line and line break,
-			// not just the last line typed.
+			// Returns only the line typed since this ReadLine began.
 			String text = this.textBox1.Text;
+			int end = text.IndexOf(Environment.NewLine, this.readStart);
+			text = text.Substring(this.readStart, end - this.readStart);
 
 			return text;
 		}
@@ -149,7 +158,7 @@ namespace CommonLibrary.Forms
 
 			// Environment.NewLine is "\r\n" on Windows, so a lone '\n' does not count as a
 			// finished line.
-			if (textBox1.Text.Contains(Environment.NewLine))
+			if (this.readStart <= textBox1.Text.Length && textBox1.Text.IndexOf(Environment.NewLine, this.readStart) >= 0)
 			{
 				this.newLine = true;
 				int index = textBox1.Text.LastIndexOf(Environment.NewLine);
