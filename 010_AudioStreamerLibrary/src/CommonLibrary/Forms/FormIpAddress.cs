@@ -376,6 +376,9 @@ namespace CommonLibrary.Forms
             // Refills all three boxes from the lists and selects each most recent entry.
             updateComboBoxes();
 
+            // Sets the OK button state even when the address text did not change above.
+            SetControlEnableState(this.buttonOk, CommonUtilities.IsValidIpVersion4Address(this.comboBoxIpAddress.Text));
+
             // Turned off after the base load so the base class does not warn when this dialog
             // closes.
             this.WarningOnFormClosingEnabled = false;
