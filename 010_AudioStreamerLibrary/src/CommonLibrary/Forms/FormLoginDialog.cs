@@ -86,7 +86,8 @@ namespace CommonLibrary.Forms
 			{
 				try
 				{
-					ValidLogin = context.ValidateCredentials( textBoxUserName.Text, textBoxPassword.Text );
+					string[] credentials = (string[])e.Argument;
+					ValidLogin = context.ValidateCredentials( credentials[0], credentials[1] );
 				}
 				catch( Exception )
 				{
@@ -146,7 +147,7 @@ namespace CommonLibrary.Forms
 			textBoxPassword.Enabled = false;
 			textBoxUserName.Enabled = false;
 			buttonOk.Enabled = false;
-			backgroundWorker1.RunWorkerAsync();
+			backgroundWorker1.RunWorkerAsync( new string[] { textBoxUserName.Text, textBoxPassword.Text } );
 		}
 		//private
 
