@@ -266,7 +266,14 @@ namespace CommonLibrary.Forms
             streamPortVisible = value;
 
             //must be done in this order
-            networkDeviceProperties.DisableStreamPort(true);
+            if (value)
+            {
+                networkDeviceProperties.EnableStreamPort(true);
+            }
+            else
+            {
+                networkDeviceProperties.DisableStreamPort(true);
+            }
             this.Height = networkDeviceProperties.Height + 64;
         }
 
