@@ -88,6 +88,16 @@ namespace CommonLibrary.Tests
             }
         }
 
+        // An empty batch: a counting progress dialog with a final count of zero.
+        [Fact]
+        public void ProgressDialogAcceptsZeroCount()
+        {
+            using (FormProgress dialog = new FormProgress("Empty batch", false, 0))
+            {
+                Assert.Equal("Empty batch", dialog.Text);
+            }
+        }
+
         // A prefix length that is not a multiple of eight sets the mask's high-order bits.
         [Fact]
         public void SubnetMaskOfPrefixLengthSetsHighOrderBits()

@@ -63,7 +63,7 @@ namespace CommonLibrary.Forms
                 progressBar.Maximum = countFinal;
                 progressBar.Step = 1;
                 // The bar starts one step in, so with countFinal 10 it first shows 1 of 10.
-                progressBar.Value = progressBar.Minimum + 1;
+                progressBar.Value = Math.Min(progressBar.Minimum + 1, progressBar.Maximum);
 
                 this.Text = title;
                 buttonAbort.Visible = allowAbort;
