@@ -251,7 +251,8 @@ namespace CommonLibrary.Forms
                 index = Message.IndexOf(" has stopped responding.");
                 if (index < 0)
                     index = Message.Length;
-                Message = Message.Insert(index, ":" + networkDevice.RemotePort);
+                if (networkDevice != null)
+                    Message = Message.Insert(index, ":" + networkDevice.RemotePort);
             }
             else
             {
@@ -473,6 +474,7 @@ namespace CommonLibrary.Devices
                 webRequest.ContentType = "text/html";
 
                 webRequestState = new HttpWebRequestState();
+                webRequestState.Buffer = new byte[WebRequestState.DEFAULT_BUFFER_SIZE];
                 webRequestState.Request = webRequest;
             }
             else if (Uri.Scheme == Uri.UriSchemeFtp)
@@ -537,6 +539,8 @@ namespace CommonLibrary.Devices
             String method = "::onResponse";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + method);
 
+            try
+            {
                 WebRequestState wrs = asyncResult.AsyncState as WebRequestState;
                 HttpWebRequest req = wrs.Request as HttpWebRequest;
                 //
@@ -547,6 +551,17 @@ namespace CommonLibrary.Devices
                 reqStream.Close();
 
                 req.BeginGetResponse(new AsyncCallback(onResponse), wrs);
+            }
+            catch (Exception e)
+            {
+                Debugging.TRACE_EVENT(TraceEventType.Error, 2,
+                                        className + method + "EXC in RequestCallback(): " + e.ToString());
+                WebRequestState state = asyncResult.AsyncState as WebRequestState;
+                if (state != null && state.RunWorkerCompleted != null)
+                {
+                    state.RunWorkerCompleted(state, new RunWorkerCompletedEventArgs(null, e, false));
+                }
+            }
         }
         // ***********************************************************************
         // Callback if the WebRequest results in a response
@@ -661,6 +676,11 @@ namespace CommonLibrary.Devices
                 Debugging.TRACE_EVENT(TraceEventType.Error, 2,
                                         className + method + "EXC in RespCallback(): "+e.ToString());
                 MessageBox.Show(String.Format("EXC in RespCallback(): {0}", e.Message));
+                WebRequestState state = asyncResult.AsyncState as WebRequestState;
+                if (state != null && state.RunWorkerCompleted != null)
+                {
+                    state.RunWorkerCompleted(state, new RunWorkerCompletedEventArgs(null, e, false));
+                }
             }
         }
 
@@ -739,6 +759,11 @@ namespace CommonLibrary.Devices
                 Debugging.TRACE_EVENT(TraceEventType.Error, 2,
                                         className + method+"EXC in ReadCallback(): " + e.ToString());
                 MessageBox.Show(String.Format("EXC in ReadCallback(): {0}", e.Message));
+                WebRequestState state = asyncResult.AsyncState as WebRequestState;
+                if (state != null && state.RunWorkerCompleted != null)
+                {
+                    state.RunWorkerCompleted(state, new RunWorkerCompletedEventArgs(null, e, false));
+                }
             }
         }
 
