@@ -505,6 +505,12 @@ namespace CommonLibrary.Forms
 
 			lock (this)
 			{
+				if (value == null)
+				{
+					Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, (int)Debugging.TraceEventIds.Warning, className + nameSpace + ": value == null");
+					return;
+				}
+
 				// The connect dialog writes the new address into selectedNetworkDevice, not into
 				// value. That is why value is replaced with the selected device after the dialog
 				// succeeds.
