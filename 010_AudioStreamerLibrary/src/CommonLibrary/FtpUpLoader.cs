@@ -322,17 +322,18 @@ namespace CommonLibrary
 				Int32 bytesRead = 0;
 
 				// Read file from the FileStream and write to the internet Stream
-				FileStream fileStream = File.OpenRead(state.LocalFilePath);
-
-				// The last pass reads 0 bytes and writes 0 bytes, which changes nothing, then the
-				// loop ends.
-				do
+				using (FileStream fileStream = File.OpenRead(state.LocalFilePath))
 				{
-					bytesRead = fileStream.Read(buffers, 0, BUFFER_LENGTH);
-					reqestStream.Write(buffers, 0, bytesRead);
-					totalBytes += bytesRead;
+					// The last pass reads 0 bytes and writes 0 bytes, which changes nothing, then the
+					// loop ends.
+					do
+					{
+						bytesRead = fileStream.Read(buffers, 0, BUFFER_LENGTH);
+						reqestStream.Write(buffers, 0, bytesRead);
+						totalBytes += bytesRead;
+					}
+					while (bytesRead != 0);
 				}
-				while (bytesRead != 0);
 
 				Debugging.TRACE_EVENT(TraceEventType.Information, (int)Debugging.Cookie.DEBUG1, className + OOPS + ": Writing " + totalBytes.ToString() + " bytes to the stream.");
 
@@ -485,9 +486,8 @@ namespace CommonLibrary
 				// File > 4GB will show the size in bytes, other root show "1,740,800 resin-2.1.2.zip"
 				String[] strs2 = processstr.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);    // true:remove the empty enty
 
-				// Takes the second whitespace-separated field after the size, so only the first
-				// word of a name is kept.
-				processstr = strs2[1].Trim();
+				// Takes everything after the size field, so names with spaces are kept whole.
+				processstr = processstr.Substring(strs2[0].Length).Trim();
 				f.IsDirectory = false;
 			}
 
