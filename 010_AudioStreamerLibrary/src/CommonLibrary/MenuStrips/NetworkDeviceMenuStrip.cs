@@ -64,6 +64,9 @@ namespace CommonLibrary.MenuStrips
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) {
+                OnUnsubscribeNetworkDeviceEvents(networkDevice);
+            }
             base.Dispose(disposing);
         }
 
