@@ -46,7 +46,7 @@ namespace CommonLibrary.UserControls
 
         public bool ShouldSerializeDefaultMulticastEnabledState()
         {
-            return (DEFAULT_MULTICAST_ENABLED_STATE);
+            return (this.DefaultMulticastEnabledState != DEFAULT_MULTICAST_ENABLED_STATE);
         }
 
         public int ShouldSerializeDefaultMulticastPort()
@@ -1064,7 +1064,13 @@ namespace CommonLibrary.UserControls
             this.multicastStreamerMode = value;
 
             // Broadcast turns broadcast sending on. Every other mode turns it off.
-            if (value == MulticastStreamerModeType.Broadcast)
+            if (this.MulticastStreamer == null)
+            {
+                Debugging.TRACE_EVENT(TraceEventType.Warning, 4
+                    , className + methodName +
+                    ": multicastStreamer == null");
+            }
+            else if (value == MulticastStreamerModeType.Broadcast)
             {
                 this.MulticastStreamer.BroadcastEnabled = true;
             }
