@@ -679,7 +679,7 @@ namespace CommonLibrary.UserControls
             this.rowIndexOfItemUnderMouseToDrop = this.dataGridViewMulticastList.HitTest(clientPoint.X, clientPoint.Y).RowIndex;
 
             // If the drag operation was a move then remove and insert the row.
-            if (e.Effect == DragDropEffects.Move)
+            if (e.Effect == DragDropEffects.Move && this.rowIndexOfItemUnderMouseToDrop >= 0)
             {
                 this.moveDataGridViewRow(rowIndexFromMouseDown, rowIndexOfItemUnderMouseToDrop);
             }
