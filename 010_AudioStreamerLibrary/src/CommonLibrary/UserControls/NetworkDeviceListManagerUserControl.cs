@@ -385,6 +385,8 @@ namespace CommonLibrary.UserControls
           this.AddDevice(device);
         }
 
+        this.InitialNetworkDeviceList.AddRange(this.NetworkDeviceList);
+
         // A count of 0 leaves the selection at -1, meaning none. Otherwise an existing valid
         // selection is kept.
         if (this.NetworkDeviceCount > 0)
