@@ -129,10 +129,14 @@ namespace CommonLibrary.UserControls
             get
             {
                 // Reads the value back from the displayed cell and turns spaces into underscores
-                // to match the enum name, so "Not Connected" parses as Not_Connected. Enum.Parse
-                // throws on empty or unknown text, which is what the cell holds right after
-                // InitializeDataGridView.
+                // to match the enum name, so "Not Connected" parses as Not_Connected. An empty
+                // cell, which is what the cell holds right after InitializeDataGridView, reads as
+                // Not_Connected. Enum.Parse throws on unknown text.
                 string enumTypeAsStringWithSpaces = GetDataGridViewRowValue((int)NetworkDeviceStatusFieldType.Connection_State);
+                if (string.IsNullOrEmpty(enumTypeAsStringWithSpaces))
+                {
+                    return ConnectionStateType.Not_Connected;
+                }
                 string enumTypeAsStringWithUnderscores = enumTypeAsStringWithSpaces.Replace(' ', '_');
                 ConnectionStateType value = (ConnectionStateType)Enum.Parse(typeof(ConnectionStateType), enumTypeAsStringWithUnderscores);
 
