@@ -48,7 +48,7 @@ namespace CommonLibrary.UserControls.Options
 				directInputDeviceManagerDirectInputDeviceAcquiredChangedEventHandler = new EventHandler(directInputDeviceManager_DirectInputDeviceAcquiredChanged);
 				directInputDeviceManagerDirectInputDeviceListChangedEventHandler = new EventHandler(directInputDeviceManager_DirectInputDeviceListChanged);
 				
-				directInputDeviceManager.DirectInputDeviceAcquiredChanged += directInputDeviceManagerDirectInputDeviceListChangedEventHandler;
+				directInputDeviceManager.DirectInputDeviceAcquiredChanged += directInputDeviceManagerDirectInputDeviceAcquiredChangedEventHandler;
 				directInputDeviceManager.DirectInputDeviceListChanged += directInputDeviceManagerDirectInputDeviceListChangedEventHandler;
 			}
 			
@@ -72,9 +72,10 @@ namespace CommonLibrary.UserControls.Options
 			
 			if (directInputDeviceManager != null)
 			{
-				if (directInputDeviceManagerDirectInputDeviceListChangedEventHandler != null)
+				if (directInputDeviceManagerDirectInputDeviceAcquiredChangedEventHandler != null)
 				{
-					directInputDeviceManager.DirectInputDeviceAcquiredChanged -= directInputDeviceManagerDirectInputDeviceListChangedEventHandler;
+					directInputDeviceManager.DirectInputDeviceAcquiredChanged -= directInputDeviceManagerDirectInputDeviceAcquiredChangedEventHandler;
+					directInputDeviceManagerDirectInputDeviceAcquiredChangedEventHandler = null;
 				}
 				if (directInputDeviceManagerDirectInputDeviceListChangedEventHandler != null)
 				{
