@@ -117,8 +117,7 @@ namespace CommonLibrary.UserControls.Options
         }
 
         /// <summary>
-        /// Settings.Default.Reset returns every setting in this settings class to its default, not
-        /// just the discovery wait time. It also saves them, as ApplicationSettingsBase does.
+        /// Returns only the discovery wait time to its default and saves the settings.
         /// </summary>
         public override void RestoreDefaultOptionSettings()
         {
@@ -127,7 +126,10 @@ namespace CommonLibrary.UserControls.Options
 
             try
             {
-                Settings.Default.Reset();
+                Settings.Default.SettingDefaultDiscoveryResponseWaitTime = Convert.ToInt32(
+                    Settings.Default.Properties["SettingDefaultDiscoveryResponseWaitTime"].DefaultValue,
+                    System.Globalization.CultureInfo.InvariantCulture);
+                Settings.Default.Save();
                 // Reloads so the text box shows the default value that was just restored.
                 LoadOptionSettings();
             }
