@@ -61,7 +61,7 @@ namespace CommonLibrary.UserControls
             progressBar1.Step = 1;
             progressBar1.Visible = true;
 
-            backgroundWorker1.RunWorkerAsync(Int32.MaxValue);
+            RunOrQueueWorker(Int32.MaxValue);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace CommonLibrary.UserControls
             progressBar1.Step = 1;
             progressBar1.Visible = true;
 
-            backgroundWorker1.RunWorkerAsync(seconds);
+            RunOrQueueWorker(seconds);
         }
 
         /// <summary>
@@ -101,6 +101,9 @@ namespace CommonLibrary.UserControls
             // #### Tracing ####
             Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.INFORMATION, className + methodName);
 
+            restartArgument = null;
+            backgroundWorker1.CancelAsync();
+
             progressBar1.Minimum = 1;
             progressBar1.Value = 1;
             progressBar1.Step = 1;
@@ -109,6 +112,20 @@ namespace CommonLibrary.UserControls
         #endregion
 
         #region Private Methods
+
+        /// <summary>
+        /// Runs the worker, or defers the run until a cancelled worker has completed
+        /// </summary>
+        private void RunOrQueueWorker(int argument)
+        {
+            if (backgroundWorker1.IsBusy && backgroundWorker1.CancellationPending)
+            {
+                restartArgument = argument;
+                return;
+            }
+
+            backgroundWorker1.RunWorkerAsync(argument);
+        }
 
         /// <summary>
         /// This event handler defines the work
@@ -192,6 +209,14 @@ namespace CommonLibrary.UserControls
             // #### Tracing ####
             Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.INFORMATION, className + methodName);
 
+            if (restartArgument.HasValue)
+            {
+                int argument = restartArgument.Value;
+                restartArgument = null;
+                backgroundWorker1.RunWorkerAsync(argument);
+                return;
+            }
+
             // First, handle the case where the operation was cancelled.
             if (e.Cancelled)
             {
@@ -215,6 +240,11 @@ namespace CommonLibrary.UserControls
         /// Container of the progressBar
         /// </summary>
         private System.ComponentModel.IContainer components;
+
+        /// <summary>
+        /// Argument of a run requested while the worker was still cancelling
+        /// </summary>
+        private int? restartArgument;
 
         /// <summary>
         /// The progress bar showing the elapsed duration
