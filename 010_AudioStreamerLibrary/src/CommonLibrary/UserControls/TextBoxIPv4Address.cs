@@ -311,6 +311,13 @@ namespace CommonLibrary.UserControls
 				IpAddressOctet2.Text = String.Empty;
 				IpAddressOctet3.Text = String.Empty;
 				IpAddressOctet4.Text = String.Empty;
+
+				// Return to the blank value and report the change.
+				if ( this.ipAddress != "..." )
+				{
+					this.ipAddress = "...";
+					this.OnIpAddressChanged( null );
+				}
 			}
 			else
 			{
