@@ -172,6 +172,17 @@ namespace ObneVex.Tests
             }
         }
 
+        // Job 2: a custom unit, as a generic search answer makes it, has no devices yet; it is
+        // saved to the device list and closed without them.
+        [Fact]
+        public void CustomUnitWithoutDevicesIsSavedAndClosed()
+        {
+            TelvotecDevice custom = new TelvotecDevice(TelvotecDeviceTypes.Custom);
+            Assert.Equal(TelvotecDeviceTypes.Custom.ToString(), custom.ToStringArray()[0]);
+            custom.Close("test");
+            custom.Dispose();
+        }
+
         // Job 2: the unit search runs each library's search with its settings (enabled, port,
         // address) and lists the router, audio player, video streamer and serial-port server.
         [Fact]

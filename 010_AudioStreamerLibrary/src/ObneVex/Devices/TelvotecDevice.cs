@@ -816,7 +816,7 @@ namespace ObneVex.Devices
             {
                 // When a router is present and powered off, the Lantronix is reported as not
                 // connected without any probing.
-                if (HasRouter && !Router.PowerState)
+                if (HasRouter && Router != null && !Router.PowerState)
                     return false;
                 bool connected = false;
                 // If a lantronix device has not been defined, then attempt to connect it first..
@@ -1412,9 +1412,13 @@ namespace ObneVex.Devices
             switch (deviceType)
             {
                 case NetworkDeviceTypes.Axis_Video_Streamer:
-                    // The video streamer, unlike the others, is replaced before the duplicate
-                    // check. It also gets only the property-changed handler; the timeout and
+                    // The video streamer gets only the property-changed handler; the timeout and
                     // message handlers are not attached to it.
+                    foreach (INetworkDevice device in networkDeviceList)
+                    {
+                        if (device is VideoStreamerDevice)
+                            throw new InvalidOperationException("Cannot add two video streamer devices to an TELVOTEC");
+                    }
                     if (VideoStreamer != null)
                     {
                         VideoStreamer.Dispose();
@@ -1422,11 +1426,6 @@ namespace ObneVex.Devices
                     }
                     VideoStreamer = new VideoStreamerDevice();
                     VideoStreamer.DevicePropertyChangedEvent += new DevicePropertyChangedHandler(videoStreamer_DevicePropertyChangedEvent);
-                    foreach (INetworkDevice device in networkDeviceList)
-                    {
-                        if (device is VideoStreamerDevice)
-                            throw new InvalidOperationException("Cannot add two video streamer devices to an TELVOTEC");
-                    }
                     networkDeviceList.Add(VideoStreamer);
                     HasVideoStreamer = true;
                     break;
@@ -2204,6 +2203,7 @@ namespace ObneVex.Devices
                     HasRouter = false;
                     HasAudioAmplifier = false;
                     DeviceDescription = DEFAULT_CUSTOM_TELVOTEC_DEVICE_DESCRIPTION;
+                    networkDeviceList = new List<NetworkDevice>();
                     break;
                 default:
                     Debugging.TRACE_EVENT(TraceEventType.Error, (int)EventIDs.Error, className + method);
@@ -2654,7 +2654,7 @@ namespace ObneVex.Devices
             }
 
             // Force volume levels upon connection
-            if (HasRouter && HasAudioStreamer)
+            if (HasRouter && HasAudioStreamer && AudioStreamer != null)
                 AudioStreamer.SetDefaultVolume();
         }
 
