@@ -476,7 +476,8 @@ namespace ObneVex.ToolStrips
             this.toolStripSeparator1,
             this.panTiltMoveToCoordinatesToolStripControlHost,
             this.toolStripSeparator2,
-            this.toolStripButtonReset} );
+            this.toolStripButtonReset,
+            this.toolStripButtonTools} );
             this.Text = CommonLibrary.Properties.Resources.StringPanTilt;
             this.ResumeLayout( false );
 
