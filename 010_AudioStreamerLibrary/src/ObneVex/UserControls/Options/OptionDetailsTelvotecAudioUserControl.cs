@@ -104,7 +104,7 @@ namespace ObneVex.UserControls.Options
     }
 
     /// <summary>
-    /// Loading, saving and restoring defaults each call the matching method on the amplifier panel.
+    /// Loading and saving call the matching method on both panels; restoring defaults only on the amplifier panel.
     /// </summary>
     public override void LoadOptionSettings()
     {
@@ -112,6 +112,7 @@ namespace ObneVex.UserControls.Options
       Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
       optionDetailsAudioAmplifierUserControl1.LoadOptionSettings();
+      optionDetailsAudioStreamerUserControl1.LoadOptionSettings();
     }
 
     public override void SaveOptionSettings()
@@ -120,6 +121,7 @@ namespace ObneVex.UserControls.Options
       Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
       optionDetailsAudioAmplifierUserControl1.SaveOptionSettings();
+      optionDetailsAudioStreamerUserControl1.SaveOptionSettings();
     }
 
     public override void RestoreDefaultOptionSettings()
