@@ -415,16 +415,19 @@ namespace ObneVex.UserControls
             PictureBoxImageList.Clear();
             PictureBoxImageList.Add( CommonLibrary.Properties.Resources.TELVOTEC_IMAGE_MEDIUM );
 
-            playCommandSent = false;
-            // The state is reset before amcStop. If amcStop finds playCommandSent false, it
-            // returns without touching the panel.
+            // The state is reset after amcStop, so a playing stream is stopped and hidden first.
             timer1.Enabled = false;
             mediaType = MediaTypeStringType.mjpeg;
 
             amcStop();
+            playCommandSent = false;
 
-            // These handlers are added every time initializeProperties runs, which includes each
-            // time the device is set to null.
+            // These handlers are removed and added again every time initializeProperties runs,
+            // which includes each time the device is set to null, so each is subscribed once.
+            videoPanelUserControl.DoubleClick -= videoPanelUserControl_OnDoubleClick;
+            videoPanelUserControl.MouseMove -= videoPanelUserControl_OnMouseMove;
+            videoPanelUserControl.MouseUp -= videoPanelUserControl_OnMouseUp;
+            videoPanelUserControl.Enter -= videoPanelUserControl_Enter;
             videoPanelUserControl.DoubleClick += videoPanelUserControl_OnDoubleClick;
             videoPanelUserControl.MouseMove += videoPanelUserControl_OnMouseMove;
             videoPanelUserControl.MouseUp += videoPanelUserControl_OnMouseUp;
@@ -642,9 +645,8 @@ namespace ObneVex.UserControls
             // Fire error event to subscribers
             if ( VideoPanelUserControlOnError != null )
             {
-                // Telvotec is read here even when the block above was skipped, so a null device at
-                // this point throws instead of raising the event.
-                VideoPanelUserControlOnError( Telvotec.VideoStreamer, e );
+                // With no device assigned the event is raised with a null sender.
+                VideoPanelUserControlOnError( Telvotec != null ? Telvotec.VideoStreamer : null, e );
             }
         }
         #endregion
