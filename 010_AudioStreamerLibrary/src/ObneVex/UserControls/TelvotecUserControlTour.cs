@@ -952,13 +952,18 @@ namespace ObneVex.UserControls
          SetControlEnableState( numericUpDownNumberOfCycles, 
             ! checkBoxInfinite.Checked ) ;
 
-         // Update the tour total cycle count if checking infinite.
+         // Update the tour total cycle count when checking or unchecking infinite.
          // If unchecking you must assign a value to value otherwise
          // the value gets reset to zero in the event handler
          if ( checkBoxInfinite.Checked )
          {
             // Infinite cycles are represented internally as zero
             tourController.TourTotalCycleCount = 0 ;
+         }
+         else
+         {
+            // Use the finite count currently shown in the spinner
+            tourController.TourTotalCycleCount = (int)numericUpDownNumberOfCycles.Value ;
          }
 
          // Set the modified flag
