@@ -419,7 +419,8 @@ namespace PanTiltLibrary.Components
             float pan  = (float)textBoxNumericInputPanAngle.Value;
    
             // Comparison is done in float, matching moveToCoordinates.
-            if ((float)PanTiltController.OffsetCoordinates.Pan == pan)
+            if (PanTiltController != null &&
+                (float)PanTiltController.OffsetCoordinates.Pan == pan)
             {
                 TextBoxPanAngleModified = false;
             }
@@ -438,7 +439,8 @@ namespace PanTiltLibrary.Components
             
             float tilt = (float)textBoxNumericInputTiltAngle.Value;
    
-            if ((float)PanTiltController.OffsetCoordinates.Tilt == tilt)
+            if (PanTiltController != null &&
+                (float)PanTiltController.OffsetCoordinates.Tilt == tilt)
             {
                 TextBoxTiltAngleModified  = false;
             }
