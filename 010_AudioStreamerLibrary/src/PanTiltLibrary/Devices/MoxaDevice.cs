@@ -551,6 +551,7 @@ namespace PanTiltLibrary.Devices
             Debugging.TRACE_EVENT(TraceEventType.Start, Debugging.EVENT_ACT,
                 className + mName + ": Deleting Moxa Configuration File");
 
+            firmwareUpdateResult = MoxaFirmwareUpdateResultType.Unknown_failure;
             backgroundWorkerFileDelete.RunWorkerAsync();
 
             // The progress length is 28000 / 1000 + 1 = 29 s.
@@ -2597,6 +2598,7 @@ namespace PanTiltLibrary.Devices
             Debugging.TRACE_EVENT(TraceEventType.Error, Debugging.EVENT_ERROR,
                 className + mName + message);
             e.Result = MoxaFirmwareUpdateResultType.FTP_failure;
+            firmwareUpdateResult = MoxaFirmwareUpdateResultType.FTP_failure;
             e.Cancel = true;
             return;
         }
@@ -2636,6 +2638,7 @@ namespace PanTiltLibrary.Devices
             Debugging.TRACE_EVENT(TraceEventType.Error, Debugging.EVENT_ERROR,
                 className + mName + message);
             e.Result = MoxaFirmwareUpdateResultType.Telnet_failure;
+            firmwareUpdateResult = MoxaFirmwareUpdateResultType.Telnet_failure;
             e.Cancel = true;
             return;
         }
@@ -2672,6 +2675,7 @@ namespace PanTiltLibrary.Devices
         if (this.NotConnected)
         {
             e.Result = MoxaFirmwareUpdateResultType.Reconnect_failure;
+            firmwareUpdateResult = MoxaFirmwareUpdateResultType.Reconnect_failure;
             e.Cancel = true;
             return;
         }
@@ -2694,7 +2698,10 @@ namespace PanTiltLibrary.Devices
 
         // Stores the worker's outcome in the field that UpdateFirmware reads after the progress
         // dialog closes.
-        firmwareUpdateResult = (MoxaFirmwareUpdateResultType)e.Result;
+        if (!e.Cancelled && e.Error == null)
+        {
+            firmwareUpdateResult = (MoxaFirmwareUpdateResultType)e.Result;
+        }
     }
     
     /// <summary>
@@ -2762,7 +2769,7 @@ namespace PanTiltLibrary.Devices
             e.Result = MoxaFirmwareUpdateResultType.Telnet_failure;
             e.Cancel = true;
             backgroundWorkerFileDelete_RunWorkerCompleted(this,
-                new RunWorkerCompletedEventArgs(e.Result, null, e.Cancel));
+                new RunWorkerCompletedEventArgs(e.Result, null, false));
             return;
         }
 
@@ -2795,7 +2802,7 @@ namespace PanTiltLibrary.Devices
             e.Result = MoxaFirmwareUpdateResultType.Reconnect_failure;
             e.Cancel = true;
             backgroundWorkerFileDelete_RunWorkerCompleted(this,
-                new RunWorkerCompletedEventArgs(e.Result, null, e.Cancel));
+                new RunWorkerCompletedEventArgs(e.Result, null, false));
             return;
         }
         
@@ -2821,7 +2828,10 @@ namespace PanTiltLibrary.Devices
 
         // The delete outcome is kept in the same field as the firmware update outcome, and
         // DeleteConfigFile reads it from there.
-        firmwareUpdateResult = (MoxaFirmwareUpdateResultType)e.Result;
+        if (!e.Cancelled && e.Error == null)
+        {
+            firmwareUpdateResult = (MoxaFirmwareUpdateResultType)e.Result;
+        }
     }
     #endregion
 }
