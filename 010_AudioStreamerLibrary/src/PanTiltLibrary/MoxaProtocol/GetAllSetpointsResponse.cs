@@ -43,9 +43,9 @@ namespace PanTiltLibrary.MoxaProtocol
                 CoordinatesFloatType setpoint;
                 try
                 {
-                    // Integer division drops the hundredths, so a raw value of 1234 becomes 12 and
-                    // -250 becomes -2.
-                    setpoint = new CoordinatesFloatType( rawPan / 100, rawTilt / 100 );
+                    // Floating-point division keeps the hundredths, so a raw value of 1234 becomes 12.34 and
+                    // -250 becomes -2.5.
+                    setpoint = new CoordinatesFloatType( rawPan / 100f, rawTilt / 100f );
                 }
                 catch (ArgumentOutOfRangeException ex)
                 {
