@@ -234,10 +234,10 @@ namespace PanTiltLibrary.MoxaProtocol
             string extendedTrace = "::createPanPropertyFromPanPercentage";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
             // Percent to machine value, rounded half up. For example, 40% of the range 0..250
-            // gives 0.4*250+0.5 = 100.5, which becomes 100. The minimum is not added back, so this
-            // matches the reverse conversion only when Minimum is 0.
+            // gives 0.4*250+0.5 = 100.5, which becomes 100. The minimum is added back, so this
+            // matches the reverse conversion for any Minimum.
             double value = ((int) this.PanPercent) / 100.0;
-            value = (value * (this.Pan.Maximum - this.Pan.Minimum)) + 0.5;
+            value = (value * (this.Pan.Maximum - this.Pan.Minimum)) + this.Pan.Minimum + 0.5;
             // The backing field is written directly so that the Pan setter does not recompute the
             // percentage and loop.
             this.pan = new ConstrainedIntegerType((int) value, this.Pan.Minimum, this.Pan.Maximum);
@@ -250,7 +250,7 @@ namespace PanTiltLibrary.MoxaProtocol
             string extendedTrace = "::createTiltPropertyFromTiltPercentage";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
             double value = ((int) this.TiltPercent) / 100.0;
-            value = (value * (this.Tilt.Maximum - this.Tilt.Minimum)) + 0.5;
+            value = (value * (this.Tilt.Maximum - this.Tilt.Minimum)) + this.Tilt.Minimum + 0.5;
             this.tilt = new ConstrainedIntegerType((int) value, this.Tilt.Minimum, this.Tilt.Maximum);
             Debugging.TRACE_EVENT(TraceEventType.Critical, 1, className + extendedTrace + ": tilt value: " + this.tilt.ToString() + ", percent: " + this.tiltPercent.ToString() + ", maximum: " + this.tilt.Maximum.ToString() + ", minimum: " + this.tilt.Minimum.ToString());
         }
