@@ -186,9 +186,9 @@ namespace PanTiltLibrary.MoxaProtocol
            // Tilt it sets.
            base.SetPercentages(panPercentValue, tiltPercentValue);
 
-           // Gives a fraction of the range, not user units. Example: Pan 125 on 0 to 250 gives
-           // 0.5. A zero-width range divides by zero.
-           float panSpeedFloat = (float)((int)Pan) / (float)(Pan.Maximum - Pan.Minimum);
+           // Scales to user units. Example: Pan 125 on 0 to 250 gives
+           // 30. A zero-width range divides by zero.
+           float panSpeedFloat = (float)((int)Pan) / (float)(Pan.Maximum - Pan.Minimum) * MAXIMUM_PAN_SPEED;
            // Reads PanSpeed.Minimum, so PanSpeed must already be set; after the int constructor it
            // is null.
            PanSpeed = new CommonLibrary.BaseTypes.ConstrainedFloatType(
@@ -197,7 +197,7 @@ namespace PanTiltLibrary.MoxaProtocol
                PanSpeed.Maximum
                );
 
-           float tiltSpeedFloat = (float)((int)Tilt) / (float)(Tilt.Maximum - Tilt.Minimum);
+           float tiltSpeedFloat = (float)((int)Tilt) / (float)(Tilt.Maximum - Tilt.Minimum) * MAXIMUM_TILT_SPEED;
            TiltSpeed = new CommonLibrary.BaseTypes.ConstrainedFloatType(
                tiltSpeedFloat,
                TiltSpeed.Minimum,
