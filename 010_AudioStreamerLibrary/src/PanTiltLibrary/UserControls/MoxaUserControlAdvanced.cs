@@ -365,6 +365,7 @@ namespace PanTiltLibrary.UserControls
 				Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error,
 					Debugging.TRACE_ID_EXCEPTION,
 					className + methodName + ": " + e2.ToString());
+				disposeTelnetProcess();
     		}
 		}
 		
