@@ -227,8 +227,8 @@ namespace PanTiltLibrary.UserControls
                         startInfo.Arguments = base.PanTiltController.RemoteIpAddress;
                         startInfo.FileName = filespec;
                         this.telnetProcess = new Process();
-                        // Exited is raised only when EnableRaisingEvents is set, and that event is
-                        // the only place the process reference is cleared.
+                        // Exited is raised only when EnableRaisingEvents is set, and that event
+                        // clears the process reference once a started process ends.
                         this.telnetProcess.EnableRaisingEvents = true;
                         this.telnetProcess.StartInfo = startInfo;
                         this.telnetProcess.Exited += new EventHandler(this.telnetProcess_Exited);
@@ -238,6 +238,7 @@ namespace PanTiltLibrary.UserControls
                     catch (Exception exception)
                     {
                         CommonLibrary.Debugging.TRACE_EVENT(TraceEventType.Error, 2, className + extendedTrace + ": " + exception.ToString());
+                        this.disposeTelnetProcess();
                     }
                 }
                 else
