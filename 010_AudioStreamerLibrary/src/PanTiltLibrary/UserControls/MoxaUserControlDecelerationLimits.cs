@@ -161,9 +161,8 @@ namespace PanTiltLibrary.UserControls
     {
       string methodName = className + "::textBoxNumericInputPan_Leave";
       Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.TraceEventVerboseType.Exiting_Method, methodName);
-      // Only the controller is checked; a connected controller with no deceleration limits yet
-      // will throw on the comparison below.
-      if (PanTiltController == null)
+      // Returns when there is no controller or it has not yet reported its deceleration limits.
+      if ((PanTiltController == null) || (PanTiltController.DecelerationLimits == null))
         return;
       float currentPan = (float)(float)textBoxNumericInputPan.Value;
       // An edit that returns the field to the device value clears the modified flag, so
@@ -175,7 +174,7 @@ namespace PanTiltLibrary.UserControls
     {
       string methodName = className + "::textBoxNumericInputTilt_Leave";
       Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.TraceEventVerboseType.Exiting_Method, methodName);
-      if (PanTiltController == null)
+      if ((PanTiltController == null) || (PanTiltController.DecelerationLimits == null))
         return;
       float currentTilt = (float)(float)textBoxNumericInputTilt.Value;
       if ((float)PanTiltController.DecelerationLimits.TiltAcceleration == currentTilt)
