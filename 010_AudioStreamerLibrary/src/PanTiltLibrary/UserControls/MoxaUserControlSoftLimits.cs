@@ -445,7 +445,8 @@ namespace PanTiltLibrary.UserControls
 
             CommonLibrary.Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)CommonLibrary.Debugging.Verbosities.MethodLevel, className + methodName);
 
-            if (this.PanTiltController == null)
+            if (this.PanTiltController == null ||
+                this.PanTiltController.SoftLimits == null || this.PanTiltController.SoftLimits.Count != 4)
                 return;
 
             float floatInput = (float)this.textBoxNumericInputPan.Value;
@@ -468,7 +469,8 @@ namespace PanTiltLibrary.UserControls
 
             CommonLibrary.Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)CommonLibrary.Debugging.Verbosities.MethodLevel, className + methodName);
 
-            if (this.PanTiltController == null)
+            if (this.PanTiltController == null ||
+                this.PanTiltController.SoftLimits == null || this.PanTiltController.SoftLimits.Count != 4)
                 return;
 
             float floatInput = (float)this.textBoxNumericInputTilt.Value;
@@ -489,7 +491,8 @@ namespace PanTiltLibrary.UserControls
 
             CommonLibrary.Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)CommonLibrary.Debugging.Verbosities.MethodLevel, className + methodName);
 
-            if (this.PanTiltController == null)
+            if (this.PanTiltController == null ||
+                this.PanTiltController.SoftLimits == null || this.PanTiltController.SoftLimits.Count != 4)
                 return;
 
             float floatInput = (float)this.textBoxNumericInputPanMin.Value;
@@ -540,7 +543,8 @@ namespace PanTiltLibrary.UserControls
 
             CommonLibrary.Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)CommonLibrary.Debugging.Verbosities.MethodLevel, className + methodName);
 
-            if (this.PanTiltController == null)
+            if (this.PanTiltController == null ||
+                this.PanTiltController.SoftLimits == null || this.PanTiltController.SoftLimits.Count != 4)
                 return;
 
             float floatInput = (float)this.textBoxNumericInputTiltMin.Value;
