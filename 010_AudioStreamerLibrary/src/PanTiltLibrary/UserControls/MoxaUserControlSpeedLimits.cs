@@ -198,8 +198,8 @@ namespace PanTiltLibrary.UserControls
 			{
 			const string methodName = "::textBoxNumericInputPan_Leave";
 			Debugging.TRACE_EVENT(TraceEventType.Verbose,	MoxaConstants.TRACE_MOXA_PING_CONTROL_DETAILS, className + methodName);
-			// SpeedLimits is not checked here, only the controller.
-			if (PanTiltController == null)
+			// Both the controller and its SpeedLimits are checked here.
+			if (PanTiltController == null || PanTiltController.SpeedLimits == null)
 				return;
 			float	val		=	(float) textBoxNumericInputPan.Value;
 			// If the typed value equals what the controller reports, the edit is dropped and Apply
@@ -225,7 +225,7 @@ namespace PanTiltLibrary.UserControls
 			const string methodName = "::textBoxNumericInputTilt_Leave";
 			Debugging.TRACE_EVENT(TraceEventType.Verbose,	MoxaConstants.TRACE_MOXA_PING_CONTROL_DETAILS, className + methodName);
 
-			if (PanTiltController == null)
+			if (PanTiltController == null || PanTiltController.SpeedLimits == null)
 				return;
 			float	val		=	(float) textBoxNumericInputTilt.Value;
 			// Same as for pan: typing the current value back clears the modified flag.
