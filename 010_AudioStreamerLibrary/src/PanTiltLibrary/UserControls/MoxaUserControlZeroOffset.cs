@@ -257,7 +257,12 @@ namespace PanTiltLibrary.UserControls
          Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)TraceId.PanTiltI,
                                classMethod);
 
-         // Unlike Use Current, PanTiltController is not checked for null here.
+         // As with Use Current, a missing controller is ignored.
+         if (PanTiltController == null)
+         {
+            return;
+         }
+
          PanTiltController.ClearOffsetCenter();
       }
 
@@ -269,7 +274,7 @@ namespace PanTiltLibrary.UserControls
          Debugging.TRACE_EVENT(TraceEventType.Verbose, (int) TraceId.PanTiltI,
                                classMethod);
 
-         if (PanTiltController == null)
+         if ((PanTiltController == null) || (PanTiltController.OffsetAngle == null))
          {
             return;
          }
@@ -279,7 +284,7 @@ namespace PanTiltLibrary.UserControls
          Single userValue = (Single) PanValue;
 
          // If the operator leaves the box holding the device value, the edit is dropped and
-         // refreshes resume; OffsetAngle is not checked for null.
+         // refreshes resume.
          if ((Single) PanTiltController.OffsetAngle.Pan == userValue)
          {
             // A changed value keeps the flag set until ApplyChanges or UndoChanges.
@@ -295,7 +300,7 @@ namespace PanTiltLibrary.UserControls
          Debugging.TRACE_EVENT(TraceEventType.Verbose, (int) TraceId.PanTiltI,
                                classMethod);
 
-         if (PanTiltController == null)
+         if ((PanTiltController == null) || (PanTiltController.OffsetAngle == null))
          {
             return;
          }
