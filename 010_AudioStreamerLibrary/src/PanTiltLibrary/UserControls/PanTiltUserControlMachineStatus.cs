@@ -990,7 +990,8 @@ public class PanTiltUserControlMachineStatus : NetworkDeviceUserControlStatus, I
         }
         else if( bit == PanTiltMachineStatusFieldType.Internal_IP_port_4_ping_response
                 || bit == PanTiltMachineStatusFieldType.Internal_IP_port_5_ping_response ) {
-            if( this.PanTiltController.PanTiltServoDrive == PanTiltServoDriveType.Amc ) {
+            if( this.PanTiltController.InternalIpPortPingResponseIsValid
+                    && this.PanTiltController.PanTiltServoDrive != PanTiltServoDriveType.Amc ) {
                 SetDataGridViewRowValue( (int)bit, message );
             }
             else {
