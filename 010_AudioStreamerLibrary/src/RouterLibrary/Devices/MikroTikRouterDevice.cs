@@ -787,6 +787,7 @@ namespace RouterLibrary.Devices
             this.backgroundWorkerFactoryDefaultsRestore.WorkerReportsProgress = true;
             this.backgroundWorkerFactoryDefaultsRestore.WorkerSupportsCancellation = true;
             this.backgroundWorkerFactoryDefaultsRestore.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerFactoryDefaultsRestore_DoWork);
+            this.backgroundWorkerFactoryDefaultsRestore.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerFactoryDefaultsRestore_RunWorkerCompleted);
 
             // The reset timer interval is the expected router boot time in milliseconds.
             this.DeviceResetTimerInterval = MikroTikRouterDevice.MIKROTIK_BOOT_TIME;
@@ -2031,6 +2032,24 @@ namespace RouterLibrary.Devices
             string logMessage = ": " + DateTime.Now.TimeOfDay;
             Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Stop, (int)System.Diagnostics.TraceEventType.Stop,
                 MikroTikRouterDevice.className + methodName + logMessage);
+        }
+
+        private void backgroundWorkerFactoryDefaultsRestore_RunWorkerCompleted(Object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null)
+            {
+                return;
+            }
+
+            if (this.progressForm != null)
+            {
+                this.progressForm.Close();
+            }
+
+            MessageDialog messageDialog = new MessageDialog("Restoring the router factory defaults failed: " + e.Error.Message,
+                "Restore Factory Defaults Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            messageDialog.StartPosition = FormStartPosition.CenterScreen;
+            messageDialog.ShowDialog();
         }
 
         /// <summary>
