@@ -98,6 +98,19 @@ namespace RouterLibrary.Tests
             Assert.Null(get(record, "Interface"));
         }
 
+        // A NAT rule whose byte counter has passed int.MaxValue is still read.
+        [Fact]
+        public void NatRuleWithLargeByteCounterIsRead()
+        {
+            byte[] data = sentences(new[] { "!re", "=.id=*3", "=bytes=3000000000", "=dst-port=21" }, new[] { "!done" });
+
+            object response = create("IpFirewallNatPrintResponse", data, 0, data.Length);
+
+            object record = ((IEnumerable)get(response, "IpFirewallNatPrintFieldsList")).Cast<object>().Single();
+            Assert.Equal("*3", get(record, "Id"));
+            Assert.Equal(21, get(record, "DstPort"));
+        }
+
         // An answer cut short is partial (nothing consumed); an error answer carries no records.
         [Fact]
         public void PartialAndErrorResponses()

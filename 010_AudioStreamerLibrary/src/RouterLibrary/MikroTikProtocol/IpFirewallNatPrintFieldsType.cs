@@ -119,9 +119,9 @@ namespace RouterLibrary.MikroTikProtocol
                         OutInterface = nameValue[2];
                         break;
                     case BYTES_FIELD:
-                        // Counters use int.Parse, so a value above int.MaxValue or text that is
-                        // not a number throws instead of giving 0.
-                        Bytes = int.Parse(nameValue[2]);
+                        // Bytes is capped at int.MaxValue; packets uses int.Parse, so a value
+                        // above int.MaxValue throws there.
+                        Bytes = (int)Math.Min(long.Parse(nameValue[2]), int.MaxValue);
                         break;
                     case PACKETS_FIELD:
                         Packets = int.Parse(nameValue[2]);
