@@ -110,6 +110,18 @@ namespace SpotlightLibrary.Tests
         }
 
         [Fact]
+        public void Zoom_AtTheProgrammedSpot_IsRestoredAfterPowerCycle()
+        {
+            powerOn();
+            spotlight.GoToFullProgrammedSpotPosition();
+            spotlight.PowerState = false;
+            Assert.True(WaitFor(() => !spotlight.PowerState), "power off");
+
+            spotlight.PowerState = true;
+            Assert.True(WaitFor(() => maxaBeam.Received.LastOrDefault() == "G99"), "zoom position restored");
+        }
+
+        [Fact]
         public void Zoom_OutOfRange_IsRefusedBeforeAnythingIsSent()
         {
             powerOn();

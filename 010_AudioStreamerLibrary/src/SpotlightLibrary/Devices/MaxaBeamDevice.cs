@@ -395,7 +395,7 @@ namespace SpotlightLibrary.Devices {
             AddCommandToTransmitQueue(command);
 
             // The cached position is set right away, without waiting for a reply from the device.
-            zoomPosition = 100;
+            zoomPosition = ZOOM_POSITION_MAXIMUM;
 
             PropertyChanged = true;
             SignalDevicePropertyChangedEvent();
@@ -515,7 +515,7 @@ namespace SpotlightLibrary.Devices {
 
             AddCommandToTransmitQueue(command);
 
-            zoomPosition = 100;
+            zoomPosition = ZOOM_POSITION_MAXIMUM;
 
             PropertyChanged = true;
             SignalDevicePropertyChangedEvent();
