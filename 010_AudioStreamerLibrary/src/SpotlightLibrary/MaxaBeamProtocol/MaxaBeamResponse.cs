@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 
 using CommonLibrary;
@@ -424,14 +425,14 @@ namespace SpotlightLibrary.MaxaBeamProtocol
 			// with "LRADLASER,V".
 			if (VersionString.Contains("Version"))
 			{
-				// float.Parse uses the current culture, so the decimal separator depends on the
-				// machine's settings.
-				Version = float.Parse(VersionString.Replace("Version ", ""));
+				// float.Parse uses the invariant culture, so the decimal separator is always a dot
+				// whatever the machine's settings.
+				Version = float.Parse(VersionString.Replace("Version ", ""), CultureInfo.InvariantCulture);
 				IsLaser = false;
 			}
 			else
 			{
-				Version = float.Parse(VersionString.Replace("LRADLASER,V", ""));
+				Version = float.Parse(VersionString.Replace("LRADLASER,V", ""), CultureInfo.InvariantCulture);
 				IsLaser = true;
 			}
 		}
