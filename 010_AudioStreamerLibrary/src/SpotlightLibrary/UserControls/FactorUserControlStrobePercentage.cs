@@ -91,6 +91,7 @@ namespace SpotlightLibrary.UserControls
 			SetControlEnableState(TextBoxNumericInputFactor, true);
 			SetControlEnableState(TrackBarFactor, true);
 			SetControlEnableState(LabelTitle, true);
+			SetControlEnableState(buttonStore, true);
 
 			// Storing needs a powered light, so the button stays disabled with no device or with
 			// power off, even though the slider remains usable.
