@@ -2731,7 +2731,7 @@ namespace VideoStreamerLibrary.Components
                     mediaUrl = "http://" + mediaUrl + "/axis-cgi/mjpg/video.cgi";
                     break;
                 case MediaTypeStringType.mpeg2_multicast:
-                    mediaUrl = "axsdp" + mediaUrl + "/axis-cgi/mpeg2/video.cgi";
+                    mediaUrl = "axsdp://" + mediaUrl + "/axis-cgi/mpeg2/video.cgi";
                     break;
                 case MediaTypeStringType.mpeg2_unicast:
                     mediaUrl = "http://" + mediaUrl + "/axis-cgi/mpeg2/video.cgi";
