@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
@@ -502,11 +503,11 @@ namespace VideoStreamerLibrary.Forms
 				{
 					radioButtonFullScreen.Checked = false;
 				}
-				else if (temp.Contains("+" + micString))
+				else if (temp.Contains("+" + micString) && !temp.Contains(micVolumeString))
 				{
 					radioButtonMic.Checked = true;
 				}
-				else if (temp.Contains("-" + micString))
+				else if (temp.Contains("-" + micString) && !temp.Contains(micVolumeString))
 				{
 					radioButtonMic.Checked = false;
 				}
@@ -558,19 +559,19 @@ namespace VideoStreamerLibrary.Forms
 				{
 					radioButtonSnapShot.Checked = false;
 				}
-				else if (temp.Contains("+" + talkString))
+				else if (temp.Contains("+" + talkString) && !temp.Contains(talkListenString) && !temp.Contains(talkPushString))
 				{
 					radioButtonTalk.Checked = true;
 				}
-				else if (temp.Contains("-" + talkString))
+				else if (temp.Contains("-" + talkString) && !temp.Contains(talkListenString) && !temp.Contains(talkPushString))
 				{
 					radioButtonTalk.Checked = false;
 				}
-				else if (temp.Contains("+" + talkListenString))
+				else if (temp.Contains("+" + talkListenString) && !temp.Contains(talkListenPushString))
 				{
 					radioButtonTalkListen.Checked = true;
 				}
-				else if (temp.Contains("-" + talkListenString))
+				else if (temp.Contains("-" + talkListenString) && !temp.Contains(talkListenPushString))
 				{
 					radioButtonTalkListen.Checked = false;
 				}
@@ -627,17 +628,17 @@ namespace VideoStreamerLibrary.Forms
 			// Remove all of these
 			if (toolbarConfiguration.Contains(add))
 			{
-				// Only the first occurrence is removed, because IndexOf finds a single position.
+				// Only the first matching entry is removed.
 				// Any other "+name" or "-name" left in the string stays where it is.
-				toolbarConfiguration = toolbarConfiguration.Remove(toolbarConfiguration.IndexOf(add), add.Length);
+				toolbarConfiguration = removeEntry(toolbarConfiguration, add);
 			}
 			if (toolbarConfiguration.Contains(remove))
 			{
-				toolbarConfiguration = toolbarConfiguration.Remove(toolbarConfiguration.IndexOf(remove), remove.Length);
+				toolbarConfiguration = removeEntry(toolbarConfiguration, remove);
 			}
 
 			// Format if necessary
-			if ((toolbarConfiguration != String.Empty) && (toolbarConfiguration[toolbarConfiguration.Length - 1] != ','))
+			if ((toolbarConfiguration != String.Empty) && (toolbarConfiguration[toolbarConfiguration.Length - 1] != ',') && (radioButton.Checked || toolbarConfiguration.Contains(defaultString)))
 			{
 				toolbarConfiguration += ",";
 			}
@@ -662,6 +663,23 @@ namespace VideoStreamerLibrary.Forms
 
 			// Update the text box
 			textBoxToolbarConfiguration.Text = toolbarConfiguration;
+		}
+
+		/// <summary>
+		/// Removes the first entry equal to the given one from the configuration.
+		/// </summary>
+		private static string removeEntry(string configuration, string entry)
+		{
+			List<string> entries = new List<string>(configuration.Split(','));
+			for (int i = 0; i < entries.Count; i++)
+			{
+				if (entries[i].Trim() == entry)
+				{
+					entries.RemoveAt(i);
+					break;
+				}
+			}
+			return String.Join(",", entries.ToArray());
 		}
 
 		#endregion
