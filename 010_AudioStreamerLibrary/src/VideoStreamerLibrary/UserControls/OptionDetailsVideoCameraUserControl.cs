@@ -180,7 +180,8 @@ namespace VideoStreamerLibrary.UserControls
                 // The media type is stored exactly as its list text reads, with no hyphen
                 // conversion.
                 VideoStreamerLibrary.Properties.Settings.Default.SettingMediaType = (string)this.comboBoxMediaType.SelectedItem;
-                // Only this settings object is saved here.
+                // Both settings objects are saved here.
+                CameraControllerLibrary.Properties.Settings.Default.Save();
                 VideoStreamerLibrary.Properties.Settings.Default.Save();
             }
             catch (Exception caughtException)
