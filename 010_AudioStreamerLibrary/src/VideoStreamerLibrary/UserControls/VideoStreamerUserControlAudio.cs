@@ -373,6 +373,11 @@ namespace VideoStreamerLibrary.UserControls
                 className + objectName);
             //----------------------------------------------------------------
 
+            if (VideoStreamer == null)
+            {
+                return;
+            }
+
             audioFields = VideoStreamer.AudioFields;
             // If the device has no audio fields, the edit is kept in the grid but not sent.
             if (audioFields == null)
