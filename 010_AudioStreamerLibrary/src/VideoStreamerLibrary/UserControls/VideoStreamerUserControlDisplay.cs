@@ -320,7 +320,7 @@ namespace VideoStreamerLibrary.UserControls
 					Popups = DisplayFieldsType.GetPopupsString(popups);
 					// Only the local copy of the fields is updated here; changing the cell text
 					// below raises CellValueChanged, which sends the new value to the device.
-					displayFields.Popups = popups;
+					if(displayFields != null) displayFields.Popups = popups;
 				}
 				// The dialog is disposed whatever the result, because a form shown with ShowDialog
 				// is not disposed when it closes.
@@ -337,7 +337,7 @@ namespace VideoStreamerLibrary.UserControls
 					ToolbarConfiguration = dialog.ToolbarConfiguration;
 					// Setting the cell text raises CellValueChanged, which sends the new toolbar
 					// configuration to the device.
-					displayFields.ToolbarConfiguration = ToolbarConfiguration;
+					if(displayFields != null) displayFields.ToolbarConfiguration = ToolbarConfiguration;
 				}
 				dialog.Dispose();
 				dialog = null;
