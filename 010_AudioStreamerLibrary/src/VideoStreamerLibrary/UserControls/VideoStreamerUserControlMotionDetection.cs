@@ -112,8 +112,13 @@ namespace VideoStreamerLibrary.UserControls
             // Logged at Warning level, so every edit that reaches the device shows in the trace.
             Debugging.TRACE_EVENT(TraceEventType.Warning, (int)Debugging.DiagnosticTraceEventType.UIUpdating, className + methodName);
 
-            // Runs with no null check on VideoStreamer; it relies on the handler only being
-            // attached while a connected device is set.
+            // The handler is attached at construction, before any device may be set, so
+            // VideoStreamer is checked for null first.
+            if (VideoStreamer == null)
+            {
+                return;
+            }
+
             motionDetectionFields = VideoStreamer.MotionDetectionFields;
 
             if (motionDetectionFields == null)
