@@ -173,7 +173,7 @@ namespace VideoStreamerLibrary.UserControls
             string localPath = "::dataGridViewMain_CellValueChanged";
             Common.Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, 4, className + localPath);
 
-            networkFields = VideoStreamer.NetworkFields;
+            networkFields = (VideoStreamer == null) ? null : VideoStreamer.NetworkFields;
 
             if (networkFields == null)
             {
