@@ -216,6 +216,10 @@ namespace VideoStreamerLibrary.UserControls
 
             // The current device fields are fetched again so the values are written onto the
             // device's latest copy.
+            if (VideoStreamer == null)
+            {
+                return;
+            }
             ptzFields = VideoStreamer.PtzFields;
 
             // If communication is not established => 
