@@ -271,6 +271,9 @@ namespace VideoStreamerLibrary.UserControls
                         // Rebuilding the rows resets every value cell to empty, so the status and
                         // frame rate stay blank until the next device property change refills
                         // them.
+
+                        // show the details button now that there are rows to view
+                        SetControlVisibleState(buttonDetails, true);
                         break;
                     }
                 // we are not connected
