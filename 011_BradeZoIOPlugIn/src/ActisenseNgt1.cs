@@ -26,7 +26,7 @@ namespace BradeZo.IOPlugIn
     internal ActisenseNgt1()
     {
       // Received messages are queued here by the native receive callback and drained by Read; with
-      // 4096 bytes and OverflowException, a slow reader makes Append throw inside the callback.
+      // 4096 bytes and OverflowException, a slow reader makes Append throw and the message is dropped.
       Buffer = new ThreadSafeBuffer(BUFFER_SIZE, ThreadSafeBufferOverflowBehavior.OverflowException);
       ActiHandle = INVALID_HANDLE_VALUE;
       _LocalAddress = null;
@@ -231,7 +231,14 @@ namespace BradeZo.IOPlugIn
         try
         {
           Marshal.Copy(handle.AddrOfPinnedObject(), managedMsgStructBuffer, 0, msgStructSize);
-          Buffer.Append(managedMsgStructBuffer, msgStructSize);
+          try
+          {
+            Buffer.Append(managedMsgStructBuffer, msgStructSize);
+          }
+          catch (OverflowException)
+          {
+            // The buffer is full; this message is dropped rather than failing on the driver thread.
+          }
         }
         finally
         {

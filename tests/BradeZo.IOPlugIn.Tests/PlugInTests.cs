@@ -82,6 +82,24 @@ namespace BradeZo.IOPlugIn.Tests
     }
 
     [Fact]
+    public void MessagesBeyondTheBufferAreDroppedWhileNoneIsRead()
+    {
+      using (var port = _PlugIn.CreateNew(_PlugIn.GetStrategies().Single().Id))
+      {
+        port.Open();
+        using (var bus = new UdpClient())
+        {
+          var lines = Encoding.ASCII.GetBytes(String.Concat(Enumerable.Repeat("0,2,127250,3,255,8,01,b8,7a,ff,7f,ff,7f,fc\n", 200)));
+          bus.Send(lines, lines.Length, "127.0.0.1", 29502);
+        }
+        System.Threading.Thread.Sleep(1000);
+        // 170 records of 24 bytes fit in the plug-in's 4096 bytes; the other 30 are dropped.
+        Assert.Equal(170 * 24, port.Read(new Byte[8192], 8192));
+        port.Close();
+      }
+    }
+
+    [Fact]
     public void OpenFailsWhenTheOnlyGatewayPortIsBusy()
     {
       var id = _PlugIn.GetStrategies().Single().Id;
