@@ -123,5 +123,16 @@ namespace GalmeLix.Tests
 
             Assert.Equal(new[] { "WinSetting: WSSetView(0)" }, trace);
         }
+
+        [Fact]
+        public void SettingsOnAFarUnitPassOverAFirstBackupWithoutEntries()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "data"));
+            Write("GalmeLix.xml", "HDD_PATH", "data/", "CONFIG1", "bk1.xml", "CONFIG2", "bk2.xml", "MESSAGE_DISPLAY", "disable");
+            Write("data/bk1.xml");
+            Write("data/bk2.xml", "IW_RESOLUTION", "X:1024, Y:768");
+
+            Assert.Equal(new[] { "WinSetting: WSSetView(0)" }, Run(""));
+        }
     }
 }

@@ -24,6 +24,7 @@ namespace GalmeLix
         public Hashtable GetHashTable()
         {
             Hashtable ht = new Hashtable();
+            if (this.elements == null) return ht;
             foreach (FARPathElement node in this.elements)
             {
                 ht.Add(node.Id, node.Path);
