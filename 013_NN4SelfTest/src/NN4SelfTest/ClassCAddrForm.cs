@@ -427,6 +427,8 @@ namespace NN4SelfTest
                     }
                     catch (System.Exception ex1)
                     {
+                        MessageBox.Show("Failed to save IP address range.\r\n" + ex1.Message, "",
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
 
