@@ -152,10 +152,10 @@ namespace NN4SelfTest
 
 			// The list is read as triples, with the address held in the middle slot of each; the
 			// return value is the triple number, not the array index.
-			for(int i=0;i<sourceList.Length;i=i+3)
+			for(int i=0;i+1<sourceList.Length;i=i+3)
 			{
-				// This reads i+1 with no bound check, so a list whose length is not a multiple of
-				// three can run past its end.
+				// The loop stops before i+1 would pass the end, so a list whose length is not a
+				// multiple of three cannot run past its end.
 				if(souceId == sourceList[i+1])
 				{
 					res = i/3;
@@ -1173,9 +1173,9 @@ namespace NN4SelfTest
 				}
 				else if(preVKCode == VK_LMENU)
 				{
-					// These are the virtual-key codes for N, M and Y, then H and J, matching the
+					// These are the virtual-key codes for N and M, then H, J and Y, matching the
 					// form's key handler.
-					if(e.KeyCode == 78 || e.KeyCode == 77 || e.KeyCode == 89)
+					if(e.KeyCode == 78 || e.KeyCode == 77)
 					{
 						if(KeyEnable == false)
 						{
@@ -1195,7 +1195,7 @@ namespace NN4SelfTest
 						    System.Windows.Forms.SendKeys.Send(" ");
 						}
 					}
-					else if(e.KeyCode == 72 || e.KeyCode == 74)
+					else if(e.KeyCode == 72 || e.KeyCode == 74 || e.KeyCode == 89)
 					{
 						if(KeyEnable == false)
 						{
