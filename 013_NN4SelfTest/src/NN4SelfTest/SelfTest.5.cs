@@ -301,10 +301,10 @@ namespace NN4SelfTest
             [MarshalAs(UnmanagedType.U2)]
             public short ButtonFlags; // 2 bytes
             /// <summary>
-            /// ButtonData shares offset 4 with ButtonFlags, so writing either overwrites the other;
-            /// they are alternative views of the same two bytes.
+            /// ButtonData follows ButtonFlags at offset 6 and holds the wheel delta or button data
+            /// for the packet.
             /// </summary>
-            [FieldOffset(4)]
+            [FieldOffset(6)]
             public short ButtonData;
 
             [FieldOffset(8)]
