@@ -720,6 +720,7 @@ namespace Nmea2kPortMonitor
                 case 130314:
                 case 130577:
                 case 130578:
+                case 130828:
                     return;
             }
 
