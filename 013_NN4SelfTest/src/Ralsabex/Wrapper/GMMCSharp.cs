@@ -126,6 +126,7 @@ namespace Ralsabex.Wrapper
 				xml.XmlResolver = null;
 				Marshal.Copy(pData, data, 0, (int)size);
 				ms.Write(data, 0, (int)size);
+				ms.Position = 0;
 
 				try
 				{
