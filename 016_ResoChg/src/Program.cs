@@ -492,7 +492,7 @@ namespace ResoChg
             dd.dmSize = (Int16)Marshal.SizeOf(dd);
             // 0x80 is ORed into the topology flag passed in (EXTERNAL or CLONE). Zero path and
             // mode counts ask for a stored topology instead of explicit arrays.
-            lRes = SetDisplayConfig(0, ref sdm, 0, ref dd, mode | 0x00000080);
+            lRes = unchecked((int)SetDisplayConfig(0, ref sdm, 0, ref dd, mode | 0x00000080));
             return lRes;
         }
 
