@@ -62,9 +62,9 @@ namespace BradeZo.ImportExport.Core.Kml
                 coord.Id = reader.Value;
             }
 
-            // Space, semicolon and comma all separate values; repeated separators create empty
-            // parts, which double.Parse rejects.
-            var coordString = reader.ReadString().Split(' ', ';', ',');
+            // Space, semicolon and comma all separate values; empty parts from repeated
+            // separators are dropped.
+            var coordString = reader.ReadString().Split(new[] { ' ', ';', ',' }, StringSplitOptions.RemoveEmptyEntries);
             // With fewer than two values longitude and latitude stay 0.
             if (coordString.Length > 1)
             {
