@@ -144,6 +144,18 @@ namespace BradeZo.ImportExport.Core.Tests
         }
 
         [Fact]
+        public void Import_TrackIdThatIsNoGuid_KeepsTheDefaultGuid()
+        {
+            var kml = Encoding.UTF8.GetBytes(@"<kml xmlns:gx=""http://www.google.com/kml/ext/2.2""><Document><Placemark><name>Other tool</name>
+<gx:Track id=""track1""><when>2010-05-28T02:02:09Z</when><gx:coord>-122.2 37.3</gx:coord></gx:Track></Placemark></Document></kml>");
+
+            var track = Assert.Single(Import(kml));
+
+            Assert.Equal("Other tool", track.Name);
+            Assert.Equal(Guid.Empty, track.Guid);
+        }
+
+        [Fact]
         public void Import_PlacemarkLeftOpen_ThrowsBadKmlFormatException()
         {
             // A self-closed Placemark gives the reader no closing tag before the end of input.

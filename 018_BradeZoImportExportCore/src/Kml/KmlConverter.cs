@@ -80,11 +80,12 @@ namespace BradeZo.ImportExport.Core.Kml
                 {
                     var track = new Track();
                     var trackGuid = gxTrack.Id;
-                    if (!string.IsNullOrEmpty(trackGuid))
+                    System.Guid parsedGuid;
+                    if (!string.IsNullOrEmpty(trackGuid) && System.Guid.TryParse(trackGuid, out parsedGuid))
                     {
-                        // A missing or empty id leaves the Guid at the Track default; a non-empty
-                        // id that is not a Guid makes the Guid constructor throw.
-                        track.Guid = new System.Guid(trackGuid);
+                        // A missing or empty id leaves the Guid at the Track default; so does a
+                        // non-empty id that is not a Guid.
+                        track.Guid = parsedGuid;
                     }
 
                     track.Name = placemark.Name;
