@@ -38,15 +38,18 @@ namespace BradeZo.ImportExport.Core.Kml
                 style.Id = reader.Value;
             }
 
-            // Reads until the matching end tag; each child element found replaces the line style,
+            // Reads until the matching end tag; each LineStyle found replaces the line style,
             // so the last one wins.
             while (reader.Read())
             {
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
-                        // Child element
-                        style.KmlLineStyle = LineStyle.Read(reader);
+                        // Child element; only a line style is read, other styles are passed over
+                        if (reader.Name.ToUpperInvariant() == "LINESTYLE")
+                        {
+                            style.KmlLineStyle = LineStyle.Read(reader);
+                        }
                         break;
 
                     case XmlNodeType.EndElement:
