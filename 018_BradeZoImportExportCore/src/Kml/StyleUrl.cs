@@ -11,7 +11,7 @@ namespace BradeZo.ImportExport.Core.Kml
 
         public new static string Tag
         {
-            get { return "StyleUrl"; }
+            get { return "styleUrl"; }
         }
         #endregion
 
