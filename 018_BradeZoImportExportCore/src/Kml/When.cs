@@ -37,7 +37,7 @@ namespace BradeZo.ImportExport.Core.Kml
             }
 
             // A timestamp that cannot be parsed throws FormatException and stops the import.
-            when.Date = DateTime.Parse(reader.ReadString(), CultureInfo.InvariantCulture);
+            when.Date = DateTime.Parse(reader.ReadString(), CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal);
             return when;
         }
     }
