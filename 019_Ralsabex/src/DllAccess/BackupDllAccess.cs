@@ -57,11 +57,19 @@ namespace DllAccess
         /// <returns>正常終了 0、異常終了 -1</returns>
         /// <remarks>int BkGetDefault(int *status);</remarks>
         /// <example>int ret = BkGetDefault(&status);</example>
-        // 引数 int *status   --> out short status
+        // 引数 int *status   --> out int status
         //                 *p --> p
         //                    &  消去
-        [DllImport(DllName)]
-        public static extern ReturnValue BkGetDefault(out short status);
+        [DllImport(DllName, EntryPoint = "BkGetDefault")]
+        private static extern ReturnValue BkGetDefaultNative(out int status);
+
+        public static ReturnValue BkGetDefault(out short status)
+        {
+            int work;
+            ReturnValue ret = BkGetDefaultNative(out work);
+            status = (short)work;
+            return ret;
+        }
 
         /// <summary>
         /// バックアップＤＬＬの終了処理（IOSによって終了される場合を除く）
@@ -343,13 +351,13 @@ namespace DllAccess
                 for (int i = 0; i < str.Length; i++)
                 {
                     // 指定されたパラメータを含んだ項目があるか
-                    if (str[i].IndexOf(paramId + "=") >= 0)
+                    if (str[i].TrimStart().StartsWith(paramId + "="))
                     {
                         // Splits on every '=', so only the text between the first and second '='
                         // is kept. "KEY=a=b" returns "a". An entry with no value, such as "KEY=",
                         // returns an empty string.
                         work = str[i].Split('=');
-                        // Works only when the matched entry contains '=' after paramId. IndexOf
+                        // Works only when the matched entry contains '=' after paramId. StartsWith
                         // already confirmed that paramId followed by '=' is present, so work has
                         // at least two elements and index 1 exists.
                         backup = work[1];
