@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 using System.Runtime.InteropServices;
 
@@ -27,7 +28,7 @@ namespace DllAccess
         private static extern void NavAuClose(int handle);
 
         [DllImport(DllName, EntryPoint = "NavAuVersion")]
-        private static extern string NavAuVersion();
+        private static extern IntPtr NavAuVersion();
 
         [DllImport(DllName, EntryPoint = "NavAuLastError")]
         private static extern int NavAuLastError();
@@ -78,13 +79,13 @@ namespace DllAccess
         private static extern int NavAuSetCategoryAttrib(int h, byte cat_id, NAV_AU_CH_ATTR attr, byte set);
 
         [DllImport(DllName, EntryPoint = "NavAuDiagLine")]
-        private static extern string NavAuDiagLine(int h, int offset, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 1410)] byte[] diagStr);
+        private static extern IntPtr NavAuDiagLine(int h, int offset, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 1410)] byte[] diagStr);
 
         [DllImport(DllName, EntryPoint = "NavAuDiagLineDesc")]
-        private static extern string NavAuDiagLineDesc(int handle, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 32)] byte[] desc, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 1410)] byte[] diagStr);
+        private static extern IntPtr NavAuDiagLineDesc(int handle, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 32)] byte[] desc, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 1410)] byte[] diagStr);
 
         [DllImport(DllName, EntryPoint = "NavAuDiagAll")]
-        private static extern string NavAuDiagAll(int handle, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 32)] byte[] sep, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 1410)] byte[] diagStr);
+        private static extern IntPtr NavAuDiagAll(int handle, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 32)] byte[] sep, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 1410)] byte[] diagStr);
 
         [DllImport(DllName, EntryPoint = "NavAuDataModule")]
         private static extern int NavAuDataModule(int handle, ref NAV_DATA_MOD datamod);
@@ -118,7 +119,7 @@ namespace DllAccess
         {
             // Encoding.Default is the machine's ANSI code page, so a non-ASCII host name can
             // become different bytes on different systems.
-            byte[] name = Encoding.Default.GetBytes(hostname);
+            byte[] name = Encoding.Default.GetBytes(hostname + "\0");
             return NavAuOpen(name, port);
         }
 
@@ -133,7 +134,7 @@ namespace DllAccess
         /// <returns>バージョン番号</returns>
         public static string SrNavAuGetVersion()
         {
-            return NavAuVersion();
+            return Marshal.PtrToStringAnsi(NavAuVersion());
         }
 
         /// <summary>DLLのGetLastErrorメソッドを実行します</summary>
@@ -337,7 +338,7 @@ namespace DllAccess
             string wk;
             byte[] diag_str = new byte[MAX_DIAG_STRING];
             // The returned string comes from the native return value, not from diag_str.
-            wk = NavAuDiagLine(h, offset, diag_str);
+            wk = Marshal.PtrToStringAnsi(NavAuDiagLine(h, offset, diag_str));
             System.Text.Encoding.ASCII.GetString(diag_str, 0, MAX_DIAG_STRING);
 
             return wk;
@@ -347,9 +348,9 @@ namespace DllAccess
         {
             string wk;
             byte[] diag_str = new byte[MAX_DIAG_STRING];
-            // The description is sent as ANSI bytes in an array sized to the input string.
-            byte[] buf = Encoding.Default.GetBytes(desc);
-            wk = NavAuDiagLineDesc(handle, buf, diag_str);
+            // The description is sent as ANSI bytes ending in a terminating zero.
+            byte[] buf = Encoding.Default.GetBytes(desc + "\0");
+            wk = Marshal.PtrToStringAnsi(NavAuDiagLineDesc(handle, buf, diag_str));
             System.Text.Encoding.ASCII.GetString(diag_str, 0, MAX_DIAG_STRING);
 
             return wk;
@@ -360,8 +361,8 @@ namespace DllAccess
             string wk;
             byte[] diag_str = new byte[MAX_DIAG_STRING];
             // The separator is encoded the same way as the description in SrNavAuDiagLineDesc.
-            byte[] buf = Encoding.Default.GetBytes(sep);
-            wk = NavAuDiagAll(handle, buf, diag_str);
+            byte[] buf = Encoding.Default.GetBytes(sep + "\0");
+            wk = Marshal.PtrToStringAnsi(NavAuDiagAll(handle, buf, diag_str));
             System.Text.Encoding.ASCII.GetString(diag_str, 0, MAX_DIAG_STRING);
 
             return wk;
@@ -381,7 +382,7 @@ namespace DllAccess
         public static int SrNavAuLog(string logname)
         {
             // The log name is encoded with the ANSI code page, as the host name is in SrNavAuOpen.
-            byte[] name = Encoding.Default.GetBytes(logname);
+            byte[] name = Encoding.Default.GetBytes(logname + "\0");
             return NavAuLog(name);
         }
 
@@ -399,7 +400,7 @@ namespace DllAccess
         public static int SrNavDiagLog(string logname)
         {
             // This uses the same encoding as SrNavAuLog but calls a different native entry point.
-            byte[] name = Encoding.Default.GetBytes(logname);
+            byte[] name = Encoding.Default.GetBytes(logname + "\0");
             return NavDiagLog(name);
         }
     }
