@@ -535,9 +535,11 @@ namespace DllAccess
             // zero-filled.
             RX_INIT init = new RX_INIT();
             init.tsk_lvl = (short)3;
-            // The result of InitRxModule is discarded; RxInitNmea0183Module always returns OK
-            // regardless of what the native initialisation reports.
-            InitRxModule(ref init);
+            // If InitRxModule reports a failure, RxInitNmea0183Module returns NG.
+            if (InitRxModule(ref init) != ReturnValue.OK)
+            {
+                return ReturnValue.NG;
+            }
 
             // The start flag is raised after InitRxModule, so the receive module is initialised
             // before it is told it may start.
@@ -565,9 +567,11 @@ namespace DllAccess
             // null pointers for open, close, write, status and buffer-size on channel 0; the
             // default struct built on the line above is overwritten here and serves no purpose.
             objCbk = new N1_IO_CALLBACK(0, 0, null, null, cbk, null, null, null, null);
-            // Registers the callbacks for channel 0 only; the return value is ignored, so this
-            // method reports OK even when registration fails.
-            N1_SetFunc(0, ref objCbk);
+            // Registers the callbacks for channel 0 only; NG is returned if registration fails.
+            if (N1_SetFunc(0, ref objCbk) != Ret_N1_SetFuncs.OK)
+            {
+                return ReturnValue.NG;
+            }
 
             return ReturnValue.OK;
         }
