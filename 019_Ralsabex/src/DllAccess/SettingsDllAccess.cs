@@ -156,9 +156,9 @@ namespace DllAccess
                 bool check = false;
                 for (int  i = 0; i < buf.Length; i++)
                 {
-                    // This is a substring test, not an exact key match, so paramId "Vol" also
-                    // matches "MaxVol=3". The first matching segment wins.
-                    if (buf[i].IndexOf(paramId + "=" ) >= 0 )
+                    // The segment must begin with the key, so paramId "Vol" does not match
+                    // "MaxVol=3". The first matching segment wins.
+                    if (buf[i].TrimStart().StartsWith(paramId + "=", StringComparison.Ordinal))
                     {
                         // Only the text between the first and second '=' is kept. Example: "K=x=y"
                         // gives "x".
