@@ -667,7 +667,7 @@ namespace DllAccess
         static public ReturnValue SrInitSirius(ref SIRIUS_INIT para, byte[] ipaddr, int port)
         {
             ReturnValue retVal;
-            byte[] mztablepath = Encoding.ASCII.GetBytes(AppDomain.CurrentDomain.BaseDirectory);
+            byte[] mztablepath = Encoding.ASCII.GetBytes(AppDomain.CurrentDomain.BaseDirectory + "\0");
             retVal = smInitSirius(ref para, ipaddr, port, mztablepath);
             return retVal;
         }
