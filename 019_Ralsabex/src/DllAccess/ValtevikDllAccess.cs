@@ -901,8 +901,21 @@ namespace DllAccess
     /// <summary>
     /// The host name of the sender on the given index is returned directly as a byte array.
     /// </summary>
-    [DllImport(DllName)]
-    public static extern byte[] NcGmmClientGetServerName(int index);
+    public static byte[] NcGmmClientGetServerName(int index)
+    {
+        // 8 name bytes and a terminator, as in the other host-name buffers.
+        byte[] name = new byte[HostNameLength + 1];
+        IntPtr ptr = NcGmmClientGetServerNamePtr(index);
+        for (int i = 0; ptr != IntPtr.Zero && i < HostNameLength; i++)
+        {
+            name[i] = Marshal.ReadByte(ptr, i);
+            if (name[i] == 0) break;
+        }
+        return name;
+    }
+
+    [DllImport(DllName, EntryPoint = "NcGmmClientGetServerName")]
+    private static extern IntPtr NcGmmClientGetServerNamePtr(int index);
 #endregion
 
 #region 受信側NCP・特定ホストとの接続を開始する
