@@ -379,9 +379,8 @@ namespace DllAccess
 
         public static uint QueryInterfaceEx(out WLAN_INTERFACE_STATE state, out DOT11_BSS_TYPE bssType, out DOT11_PHY_TYPE phyType, out DOT11_CIPHER_ALGORITHM cipher, out string ssid)
         {
-            // 32 bytes hold at most 16 UTF-16 characters, so an SSID returned as UTF-16 is cut at
-            // 16 characters.
-            Byte[] bSsid = new Byte[32];
+            // 64 bytes hold 32 UTF-16 characters, the same SSID size the profile getters use.
+            Byte[] bSsid = new Byte[64];
             uint ret = QueryInterface(out state, out bssType, out phyType, out cipher, bSsid);
             ssid = Encoding.Unicode.GetString(bSsid).TrimEnd(new char[] { '\0' });
             return ret;
