@@ -300,6 +300,7 @@ namespace NAVnet4
 
             strlist = Ralsabex.FarApi.Api.GetSensor("EtrSourceList");
             String[] list = strlist.Split(';');
+            if(list.Length > etrhost.Length) Array.Resize(ref etrhost, list.Length);
             for(int i = 0; i < list.Length; i++) {
                 // Each list entry is compared with the cached copy, so the combo boxes are rebuilt
                 // only when the host list changes; otherwise a pick the user is making would be
