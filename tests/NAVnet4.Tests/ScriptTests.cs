@@ -84,6 +84,17 @@ namespace NAVnet4.Tests
         }
 
         [Fact]
+        public void GetWithoutTimeoutFailsOnAnotherValue()
+        {
+            string output = RunScript(
+                "Initialize Config=FAR",
+                "SetSensor Id=GainAManualValue Param=7",
+                "GetSensor Id=GainAManualValue Expected=8 Timeout=0");
+
+            Assert.Contains("GetSensor Id=GainAManualValue Expected=8 Timeout=0\n FAILED: Unexpected Value\n", output);
+        }
+
+        [Fact]
         public void ScriptThatInitializesTheUnitWithItsBoardEndsAfterItsReport()
         {
             // The front-panel board stand-in on a socat pseudo-terminal pair, as README 019 starts it.

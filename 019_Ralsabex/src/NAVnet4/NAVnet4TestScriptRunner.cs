@@ -463,6 +463,7 @@ namespace NAVnet4
         private string GetCommand(NAVnet4TestSRCommand options)
         {
             bool noExpected = false;
+            bool matched = false;
             bool timeout = false;
             string result = "";
             string cbResult = "";
@@ -507,6 +508,7 @@ namespace NAVnet4
                     if (options.IsMatchExpected(val))
                     {
                         checkFailLoop = false;
+                        matched = true;
                     }
                     string reply = options.Id + "=" + val;
                     options.UpdateExpectedReplyMatches(reply);
@@ -530,6 +532,10 @@ namespace NAVnet4
             // cbResult is reset to empty on every pass and never filled, so this adds nothing to
             // the result.
             result = AppendErrorText(result, cbResult);
+            if (!noExpected && !matched && !timeout)
+            {
+                result = AppendErrorText(result, "Unexpected Value");
+            }
             if (timeout)
             {
                 result = AppendErrorText(result, "Timeout");
