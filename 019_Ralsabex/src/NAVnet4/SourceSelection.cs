@@ -86,12 +86,11 @@ namespace NAVnet4
 					if ( Ralsabex.FarApi.Api.KindOfSource[i].sourceType != null )
 					{
 						// Only a notification whose id starts with this entry's sourceType is
-						// handled here; the first entry that does not match ends the search, so an
-						// id for a later entry is ignored unless every earlier non-null entry also
-						// matches.
+						// handled here; an entry that does not match is skipped and the search
+						// goes on to the later entries.
 						if ( _eventMsg.IndexOf(Ralsabex.FarApi.Api.KindOfSource[i].sourceType) != 0 )
 						{
-							break;
+							continue;
 						}
 						
 						index = i+1 ;
