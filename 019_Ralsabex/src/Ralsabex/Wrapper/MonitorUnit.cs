@@ -111,8 +111,8 @@ namespace Ralsabex.Wrapper
                     {
                         connectId = openMonitorConnection(i, com[i]);
                         // openMonitorConnection returns -1 both on failure and when the port is
-                        // already open, so both cases still resend and mark the slot as done.
-                        if (connectId > 0 || connectId == -1)
+                        // already open, so the port state decides whether to resend and mark the slot.
+                        if (connectId > 0 || serial[i].IsOpen)
                         {
                             setBrightness(i, brightness);
                             bConnect[i] = true;
@@ -380,7 +380,10 @@ namespace Ralsabex.Wrapper
                 }
                 while ((rc != 1) || (readCount < 9));
 
-                bright = getBrightnessData(sentense, readCount);
+                int data = getBrightnessData(sentense, readCount);
+                if (data < 0)
+                    return data;
+                bright = data;
                 month = 0;
             }
             return month;
