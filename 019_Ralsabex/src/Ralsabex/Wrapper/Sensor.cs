@@ -718,9 +718,10 @@ namespace Ralsabex.Wrapper
             {
                 SensorTableID.Add(SensorTable[idx].Id, idx);
             }
+            IWSensorTableID = new Dictionary<String, int>();
             for (int idx = 0; idx < IWSensorTable.Length; idx++)
             {
-                SensorTableID.Add(IWSensorTable[idx].Id, idx);
+                IWSensorTableID.Add(IWSensorTable[idx].Id, idx);
             }
 
             _radType = radType;
@@ -886,7 +887,7 @@ namespace Ralsabex.Wrapper
             // whose check passes. A failing check ends the search.
             for (int actIdx = 0; actIdx < Action.ActionTable.Length; actIdx++)
             {
-                if (((int)id == Action.ActionTable[actIdx].comId) && (SensorTable[actIdx].sensorType == SensorType.Radar) && (_sensorCallback != null)
+                if (((int)id == Action.ActionTable[actIdx].comId) && (Action.ActionTable[actIdx].sensorType == Action.SensorType.Radar) && (_sensorCallback != null)
                     && (radarNo == (short)Action.ActionTable[actIdx].sensorNo))
                 {
                     if ((Action.ActionTable[actIdx].func != null) && (!Action.ActionTable[actIdx].func(Action.ActionTable[actIdx])))
@@ -927,7 +928,7 @@ namespace Ralsabex.Wrapper
                     {
                         for (int snsIdxTemp = snsIdx; snsIdxTemp < SensorTable.Length; snsIdxTemp++)
                         {
-                            if (((int)id == SensorTable[snsIdxTemp].comId) && (SensorTable[snsIdx].sensorType == SensorType.Etr))
+                            if (((int)id == SensorTable[snsIdxTemp].comId) && (SensorTable[snsIdxTemp].sensorType == SensorType.Etr))
                             {
                                 if ((SensorTable[snsIdxTemp].func == null) || (SensorTable[snsIdxTemp].func(SensorTable[snsIdxTemp])))
                                 {
@@ -987,7 +988,7 @@ namespace Ralsabex.Wrapper
 
             for (int actIdx = 0; actIdx < Action.ActionTable.Length; actIdx++)
             {
-                if (((int)id == Action.ActionTable[actIdx].comId) && (SensorTable[actIdx].sensorType == SensorType.Etr) && (_sensorCallback != null)
+                if (((int)id == Action.ActionTable[actIdx].comId) && (Action.ActionTable[actIdx].sensorType == Action.SensorType.Etr) && (_sensorCallback != null)
                     && (etrNo == (short)Action.ActionTable[actIdx].sensorNo))
                 {
                     if ((Action.ActionTable[actIdx].func != null) && (!Action.ActionTable[actIdx].func(Action.ActionTable[actIdx])))
