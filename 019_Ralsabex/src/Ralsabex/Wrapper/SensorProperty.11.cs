@@ -684,13 +684,12 @@ namespace Ralsabex.Wrapper
                     double result;
                     double result1;
 
-                    // The value must contain a ';'. Without a second part, indexing splitString[1]
-                    // throws.
+                    // The value must contain a ';'. Without a second part, nothing is written.
                     string[] splitString = value.Split(';');
                     if (splitString[0] != null)
                     {
                         blRet = double.TryParse(splitString[0], out result);
-                        if (blRet && splitString[1] != null)
+                        if (blRet && splitString.Length > 1 && splitString[1] != null)
                         {
                             blRet = double.TryParse(splitString[1], out result1);
                             if (blRet)
@@ -836,12 +835,12 @@ namespace Ralsabex.Wrapper
                     double result1;
 
                     // Like the fish alarm range, this needs "start;end". A missing second part
-                    // throws.
+                    // writes nothing.
                     string[] splitString = value.Split(';');
                     if (splitString[0] != null)
                     {
                         blRet = double.TryParse(splitString[0], out result);
-                        if (blRet && splitString[1] != null)
+                        if (blRet && splitString.Length > 1 && splitString[1] != null)
                         {
                             blRet = double.TryParse(splitString[1], out result1);
                             if (blRet)
