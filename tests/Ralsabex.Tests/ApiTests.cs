@@ -103,6 +103,13 @@ namespace Ralsabex.Tests
         }
 
         [Fact]
+        public void RadarSourceWithoutSectorThrowsNothing()
+        {
+            // "host" without ";sector": nothing is sent to the radar, and the setter does not throw.
+            Assert.Null(Record.Exception(() => Api.SetSensor("RadarSourceA", "RADAR1")));
+        }
+
+        [Fact]
         public void ImportSettingCopiesFolderIntoBackup()
         {
             string dir = Path.Combine(Path.GetTempPath(), "ralsabex_import_" + Guid.NewGuid().ToString("N"));

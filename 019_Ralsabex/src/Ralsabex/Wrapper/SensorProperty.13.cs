@@ -930,7 +930,7 @@ namespace Ralsabex.Wrapper
                     // sent to the radar.
                     _RadarHostNameA = radarHostName;
                 }
-                if (_tmp[(short)RadarNumIndex.RADAR_1] != null)
+                if ((_tmp.Length > (short)RadarNumIndex.RADAR_1) && (_tmp[(short)RadarNumIndex.RADAR_1] != null))
                 {
                     result = int.TryParse(_tmp[(short)RadarNumIndex.RADAR_1], out radarSector);
                 }
@@ -986,7 +986,7 @@ namespace Ralsabex.Wrapper
                     radarHostName = _tmp[(short)RadarNumIndex.RADAR_0];
                     _RadarHostNameB = radarHostName;
                 }
-                if (_tmp[(short)RadarNumIndex.RADAR_1] != null)
+                if ((_tmp.Length > (short)RadarNumIndex.RADAR_1) && (_tmp[(short)RadarNumIndex.RADAR_1] != null))
                 {
                     result = int.TryParse(_tmp[(short)RadarNumIndex.RADAR_1], out radarSector);
                 }
