@@ -645,13 +645,13 @@ namespace Ralsabex.Wrapper {
                 string[] temps = null;
                 if (value == "OFF") {
                     // The current values are saved as "direction;width" in the backup store before
-                    // zeroing, so that ON can restore them. Sector 1 is rewritten from the cached
-                    // _dir1 and _sector1.
+                    // zeroing, so that ON can restore them. Sector 1 is rewritten with the values
+                    // just read.
                     Blind0SectorBackup = f_direction2.ToString() + ";" + f_flag2.ToString();
                     f_direction2 = 0;
                     f_flag2 = 0;
                     // Flag 0 is sent even when sector 1 is still active.
-                    DllAccess.RadarDllAccess.RmcSetBlindSector(0, 0, f_direction2, _dir1, f_flag2, _sector1);
+                    DllAccess.RadarDllAccess.RmcSetBlindSector(0, 0, f_direction2, f_direction3, f_flag2, f_sector2);
                 }
                 if (value == "ON") {
                     // Restoring assumes the backup holds at least two ';'-separated parts. Missing
@@ -660,7 +660,7 @@ namespace Ralsabex.Wrapper {
                     if ((!string.IsNullOrEmpty(temps[0])) && (!string.IsNullOrEmpty(temps[1]))) {
                         if (ushort.TryParse(temps[0], out f_direction2)) {
                             if (ushort.TryParse(temps[1], out f_flag2)) {
-                                DllAccess.RadarDllAccess.RmcSetBlindSector(0, 0, f_direction2, _dir1, f_flag2, _sector1);
+                                DllAccess.RadarDllAccess.RmcSetBlindSector(0, 0, f_direction2, f_direction3, f_flag2, f_sector2);
                             }
                         }
                     }
@@ -731,16 +731,15 @@ namespace Ralsabex.Wrapper {
                     Blind1SectorBackup = f_direction3.ToString() + ";" + f_sector2.ToString();
                     f_direction3 = 0;
                     f_sector2 = 0;
-                    // Sector 0 is rewritten from the cached _dir0 and _sector0, which may be out
-                    // of date if sector 0 has not been read first.
-                    DllAccess.RadarDllAccess.RmcSetBlindSector(0, 0, _dir0, f_direction3, _sector0, f_sector2);
+                    // Sector 0 is rewritten with the values just read.
+                    DllAccess.RadarDllAccess.RmcSetBlindSector(0, 0, f_direction2, f_direction3, f_flag2, f_sector2);
                 }
                 if (value == "ON") {
                     temps = Blind1SectorBackup.Split(';');
                     if ((!string.IsNullOrEmpty(temps[0])) && (!string.IsNullOrEmpty(temps[1]))) {
                         if (ushort.TryParse(temps[0], out f_direction3)) {
                             if (ushort.TryParse(temps[1], out f_sector2)) {
-                                DllAccess.RadarDllAccess.RmcSetBlindSector(0, 0, _dir0, f_direction3, _sector0, f_sector2);
+                                DllAccess.RadarDllAccess.RmcSetBlindSector(0, 0, f_direction2, f_direction3, f_flag2, f_sector2);
                             }
                         }
                     }
@@ -782,7 +781,7 @@ namespace Ralsabex.Wrapper {
 
         /// <summary>
         /// Parameters are "direction;width" in radians, and an empty part keeps the current value.
-        /// The other sector's values are taken from the radar or from the cache. Both caches are
+        /// The other sector's values are taken from the radar. Both caches are
         /// updated, and the enable flag is 1 whenever any value is nonzero.
         /// </summary>
         private static void SetBlind(int sectorNo, string parameters) {
@@ -806,9 +805,7 @@ namespace Ralsabex.Wrapper {
                 }
                 else {
                     f_direction3 = (ushort)(ChangeUnit.changeRadianToDegree(d_value) + 0.5);
-                    // Writing sector 1 takes sector 0 from the cache instead of the value just
-                    // read.
-                    f_direction2 = _dir0;
+                    // Writing sector 1 keeps sector 0 as just read.
                 }
                 _dir0 = f_direction2;
                 _dir1 = f_direction3;
@@ -820,7 +817,6 @@ namespace Ralsabex.Wrapper {
                 }
                 else {
                     f_sector2 = (ushort)(ChangeUnit.changeRadianToDegree(d_value) + 0.5);
-                    f_flag2 = _sector0;
                 }
                 _sector0 = f_flag2;
                 _sector1 = f_sector2;
