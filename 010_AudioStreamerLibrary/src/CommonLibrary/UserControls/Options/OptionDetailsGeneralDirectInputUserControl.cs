@@ -312,8 +312,8 @@ namespace CommonLibrary.UserControls.Options
 		}
 		
 		/// <summary>
-		/// Resets the application settings store, then reloads through the manager so the controls
-		/// show the defaults.
+		/// Restores the joystick settings of this page, then reloads through the manager so the
+		/// controls show the defaults.
 		/// </summary>
 		public override void RestoreDefaultOptionSettings()
 		{
@@ -323,7 +323,12 @@ namespace CommonLibrary.UserControls.Options
 			try
 			{
 				// Failures are logged, not rethrown, so a failed reset leaves the page as it was.
-				CommonLibrary.Properties.Settings.Default.Reset();
+				CommonLibrary.Properties.Settings settings = CommonLibrary.Properties.Settings.Default;
+				settings.SettingDirectInputDeviceInstanceGuid = new Guid((string)settings.Properties["SettingDirectInputDeviceInstanceGuid"].DefaultValue);
+				settings.SettingDirectInputDevicePollRate = Convert.ToDouble(settings.Properties["SettingDirectInputDevicePollRate"].DefaultValue, System.Globalization.CultureInfo.InvariantCulture);
+				settings.SettingDirectInputDeviceDeadZone = Convert.ToInt32(settings.Properties["SettingDirectInputDeviceDeadZone"].DefaultValue, System.Globalization.CultureInfo.InvariantCulture);
+				settings.SettingDirectInputInvertTiltAxis = Convert.ToBoolean(settings.Properties["SettingDirectInputInvertTiltAxis"].DefaultValue);
+				settings.Save();
 				LoadOptionSettings();
 			}
 			catch (Exception exception)

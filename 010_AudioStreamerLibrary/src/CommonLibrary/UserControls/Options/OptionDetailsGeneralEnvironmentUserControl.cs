@@ -243,9 +243,11 @@ namespace CommonLibrary.UserControls.Options
 
       try
       {
-        // Reset restores every setting in Settings.Default, not only the two on this page, and
-        // persists them. Reloading then shows the defaults in the checkboxes.
-        Settings.Default.Reset();
+        // Restores only the two settings on this page and persists them. Reloading then shows
+        // the defaults in the checkboxes.
+        Settings.Default.SettingShowWarningWhenClosing          = Convert.ToBoolean(Settings.Default.Properties["SettingShowWarningWhenClosing"].DefaultValue);
+        Settings.Default.SettingShowWarningWhenDisconnecting    = Convert.ToBoolean(Settings.Default.Properties["SettingShowWarningWhenDisconnecting"].DefaultValue);
+        Settings.Default.Save();
 
         this.LoadOptionSettings();
       }

@@ -163,9 +163,10 @@ namespace CommonLibrary.UserControls.Options
 
             try
             {
-                // Reset affects every setting in Properties.Settings.Default, not only units and
-                // coordinate format, so other option pages lose their saved values as well.
-                Properties.Settings.Default.Reset();
+                // Restores only the distance units and coordinate format and saves them.
+                Properties.Settings.Default.SettingDefaultDistanceUnits = (string)Properties.Settings.Default.Properties["SettingDefaultDistanceUnits"].DefaultValue;
+                Properties.Settings.Default.SettingDefaultCoordinateFormat = (string)Properties.Settings.Default.Properties["SettingDefaultCoordinateFormat"].DefaultValue;
+                Properties.Settings.Default.Save();
 
                 // Reloading after the reset shows the default values in the child controls;
                 // without it they keep the old values until the page is loaded again.
