@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Linq;
 using CommonLibrary;
@@ -109,7 +110,7 @@ namespace RouterLibrary.MikroTikProtocol
                         float version;
                         // The TryParse result is ignored, so text that does not parse leaves the
                         // property at 0 rather than throwing.
-                        float.TryParse(nameValue[2], out version);
+                        float.TryParse(nameValue[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out version);
                         Version = version;
                         break;
                     case FREEMEMORY_FIELD:
