@@ -267,6 +267,10 @@ namespace VideoStreamerLibrary.UserControls
 			Debugging.TRACE_EVENT(TraceEventType.Warning, 4, MethodName);
 			// The device's current fields are fetched afresh and every row is copied into them, so
 			// one changed cell sends the complete set of display fields.
+			if(VideoStreamer == null)
+			{
+				return;
+			}
 			displayFields = VideoStreamer.DisplayFields;
 			if(displayFields == null)
 			{

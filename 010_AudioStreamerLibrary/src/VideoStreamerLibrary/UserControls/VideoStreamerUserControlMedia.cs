@@ -171,6 +171,10 @@ namespace VideoStreamerLibrary.UserControls
             const String MethodName = className + "::dataGridViewMain_CellValueChanged";
             Debugging.TRACE_EVENT(TraceEventType.Warning, 4, MethodName);
 
+            if (VideoStreamer == null)
+            {
+                return;
+            }
             mediaFields = VideoStreamer.MediaFields;
             if (mediaFields == null)
             {
