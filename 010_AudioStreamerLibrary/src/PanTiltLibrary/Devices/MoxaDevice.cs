@@ -2195,9 +2195,9 @@ namespace PanTiltLibrary.Devices
                 & MachineStatus.InternalIpPort2PingResponseOk
                 & MachineStatus.InternalIpPort3PingResponseOk;
 
-            if (PanTiltServoDrive == PanTiltServoDriveType.Amc)
+            if (PanTiltServoDrive != PanTiltServoDriveType.Amc)
             {
-                tempRedTemp |= MachineStatus.InternalIpPort4PingResponseOk
+                tempRedTemp &= MachineStatus.InternalIpPort4PingResponseOk
                 & MachineStatus.InternalIpPort5PingResponseOk;
             }
 
