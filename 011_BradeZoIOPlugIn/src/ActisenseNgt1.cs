@@ -231,14 +231,11 @@ namespace BradeZo.IOPlugIn
         try
         {
           Marshal.Copy(handle.AddrOfPinnedObject(), managedMsgStructBuffer, 0, msgStructSize);
-          try
-          {
-            Buffer.Append(managedMsgStructBuffer, msgStructSize);
-          }
-          catch (OverflowException)
-          {
-            // The buffer is full; this message is dropped rather than failing on the driver thread.
-          }
+          Buffer.Append(managedMsgStructBuffer, msgStructSize);
+        }
+        catch (OverflowException)
+        {
+          // The buffer is full; this message is dropped rather than failing on the driver thread.
         }
         finally
         {

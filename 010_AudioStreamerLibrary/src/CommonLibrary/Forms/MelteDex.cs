@@ -556,11 +556,7 @@ namespace CommonLibrary.Devices
             {
                 Debugging.TRACE_EVENT(TraceEventType.Error, 2,
                                         className + method + "EXC in RequestCallback(): " + e.ToString());
-                WebRequestState state = asyncResult.AsyncState as WebRequestState;
-                if (state != null && state.RunWorkerCompleted != null)
-                {
-                    state.RunWorkerCompleted(state, new RunWorkerCompletedEventArgs(null, e, false));
-                }
+                completeWithError(asyncResult, e);
             }
         }
         // ***********************************************************************
@@ -676,11 +672,7 @@ namespace CommonLibrary.Devices
                 Debugging.TRACE_EVENT(TraceEventType.Error, 2,
                                         className + method + "EXC in RespCallback(): "+e.ToString());
                 MessageBox.Show(String.Format("EXC in RespCallback(): {0}", e.Message));
-                WebRequestState state = asyncResult.AsyncState as WebRequestState;
-                if (state != null && state.RunWorkerCompleted != null)
-                {
-                    state.RunWorkerCompleted(state, new RunWorkerCompletedEventArgs(null, e, false));
-                }
+                completeWithError(asyncResult, e);
             }
         }
 
@@ -759,11 +751,20 @@ namespace CommonLibrary.Devices
                 Debugging.TRACE_EVENT(TraceEventType.Error, 2,
                                         className + method+"EXC in ReadCallback(): " + e.ToString());
                 MessageBox.Show(String.Format("EXC in ReadCallback(): {0}", e.Message));
-                WebRequestState state = asyncResult.AsyncState as WebRequestState;
-                if (state != null && state.RunWorkerCompleted != null)
-                {
-                    state.RunWorkerCompleted(state, new RunWorkerCompletedEventArgs(null, e, false));
-                }
+                completeWithError(asyncResult, e);
+            }
+        }
+
+        /// <summary>
+        /// Ends a failed transfer by raising the completion event with the error, so the next
+        /// transfer can start.
+        /// </summary>
+        private static void completeWithError(IAsyncResult asyncResult, Exception e)
+        {
+            WebRequestState state = asyncResult.AsyncState as WebRequestState;
+            if (state != null && state.RunWorkerCompleted != null)
+            {
+                state.RunWorkerCompleted(state, new RunWorkerCompletedEventArgs(null, e, false));
             }
         }
 
