@@ -1033,8 +1033,10 @@ namespace AudioStreamerLibrary.Devices
             }
             catch (SocketException ioe)
             {
-                // This runs on the sending thread itself, so the modal dialog holds further sends
-                // while it is open; stopping the thread here would abort this very call.
+                // The sending thread is stopped before the dialog is shown. The dialog is modal,
+                // and further sends would otherwise keep failing while it is open.
+                audioStreamProcess.StopThread();
+
                 string warningText = "SocketException occurred during socket write:"
                     + System.Environment.NewLine + ioe.ToString();
 
@@ -1058,17 +1060,12 @@ namespace AudioStreamerLibrary.Devices
                 if (dialogResult == DialogResult.OK)
                 {
                     // OK reconnects only the multicast sockets that are currently not connected;
-                    // sockets that are still up are left alone, and streaming carries on. Cancel
-                    // reconnects nothing and stops the stream.
+                    // sockets that are still up are left alone. Cancel reconnects nothing.
                     foreach (NetworkStreamDevice device in this.MulticastSocketList)
                     {
                         if (device.NotConnected)
                             device.Connect();
                     }
-                }
-                else
-                {
-                    audioStreamProcess.Stop();
                 }
 
                 // The UI is told about the new state whichever button was pressed.
