@@ -80,14 +80,14 @@ namespace Ralsabex.Wrapper
                     {
                         // TryParse leaves 0 in the slot when a field does not parse, so a bad
                         // field becomes a point at 0 rather than aborting the write. It parses
-                        // with the current culture, while the getter writes invariant text.
-                        double.TryParse(startEnd[i * 2], out startDist[i]);
+                        // with the invariant culture, matching the text the getter writes.
+                        double.TryParse(startEnd[i * 2], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out startDist[i]);
                         // This is the reverse of the getter's scaling: radians to degrees, then ×
                         // 60 × 10000. For example, 0.017453 rad is 1.0°, which gives 600000. The
                         // cast truncates toward zero.
                         intStratDist[i] = (int)((ChangeUnit.changeRadianToDegree(startDist[i]) * 60 * 10000));
 
-                        double.TryParse(startEnd[i * 2 + 1], out endDist[i]);
+                        double.TryParse(startEnd[i * 2 + 1], System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out endDist[i]);
                         intEndDist[i] = (int)((ChangeUnit.changeRadianToDegree(endDist[i]) * 60 * 10000));
                     }
                 }
@@ -1399,7 +1399,7 @@ namespace Ralsabex.Wrapper
                 uint status;
                 ushort ramStatus, romStatus, errData;
 
-                RadarDllAccess.ReturnValue rt = RadarDllAccess.RmcGetNN3Command(0, ref startNo, out status, out ramStatus, out romStatus, out errData);
+                RadarDllAccess.ReturnValue rt = RadarDllAccess.RmcGetNN3Command(0, ref startNo, out status, out romStatus, out ramStatus, out errData);
                 if (rt != RadarDllAccess.ReturnValue.Success)
                 {
                     return string.Empty;
