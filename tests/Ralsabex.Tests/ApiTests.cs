@@ -110,6 +110,13 @@ namespace Ralsabex.Tests
         }
 
         [Fact]
+        public void RadarPositionWithoutSeparatorThrowsNothing()
+        {
+            // "port" without ";main": nothing is sent to the radar, and the setter does not throw.
+            Assert.Null(Record.Exception(() => Api.SetSensor("RadarAPositionMainBowPort", "5")));
+        }
+
+        [Fact]
         public void ImportSettingCopiesFolderIntoBackup()
         {
             string dir = Path.Combine(Path.GetTempPath(), "ralsabex_import_" + Guid.NewGuid().ToString("N"));

@@ -141,15 +141,15 @@ namespace Ralsabex.Wrapper {
                 //順方向の返還に失敗するため取得はしない
                 return string.Empty;
             }
-            // Expects "port;main". Fewer than two parts throws. An unparsable part becomes 0
-            // rather than being rejected.
+            // Expects "port;main". Fewer than two parts, or a part that does not parse, writes
+            // nothing.
             set {
                 string[] strs = value.Split(new char[] { ';' });
                 ushort port;
-                ushort.TryParse(strs[0], out port);
                 ushort main;
-                ushort.TryParse(strs[1], out main);
-                DllAccess.RadarDllAccess.RmcSetRadarPosition((int)DllAccess.RadarDllAccess.SensorNo.radarA, (int)DllAccess.RadarDllAccess.PositionType.main, port, main);
+                if (strs.Length > 1 && ushort.TryParse(strs[0], out port) && ushort.TryParse(strs[1], out main)) {
+                    DllAccess.RadarDllAccess.RmcSetRadarPosition((int)DllAccess.RadarDllAccess.SensorNo.radarA, (int)DllAccess.RadarDllAccess.PositionType.main, port, main);
+                }
             }
         }
 
@@ -161,10 +161,10 @@ namespace Ralsabex.Wrapper {
             set {
                 string[] strs = value.Split(new char[] { ';' });
                 ushort port;
-                ushort.TryParse(strs[0], out port);
                 ushort main;
-                ushort.TryParse(strs[1], out main);
-                DllAccess.RadarDllAccess.RmcSetRadarPosition((int)DllAccess.RadarDllAccess.SensorNo.radarA, (int)DllAccess.RadarDllAccess.PositionType.sub, port, main);
+                if (strs.Length > 1 && ushort.TryParse(strs[0], out port) && ushort.TryParse(strs[1], out main)) {
+                    DllAccess.RadarDllAccess.RmcSetRadarPosition((int)DllAccess.RadarDllAccess.SensorNo.radarA, (int)DllAccess.RadarDllAccess.PositionType.sub, port, main);
+                }
             }
         }
 
@@ -176,10 +176,10 @@ namespace Ralsabex.Wrapper {
             set {
                 string[] strs = value.Split(new char[] { ';' });
                 ushort port;
-                ushort.TryParse(strs[0], out port);
                 ushort main;
-                ushort.TryParse(strs[1], out main);
-                DllAccess.RadarDllAccess.RmcSetRadarPosition((int)DllAccess.RadarDllAccess.SensorNo.radarB, (int)DllAccess.RadarDllAccess.PositionType.main, port, main);
+                if (strs.Length > 1 && ushort.TryParse(strs[0], out port) && ushort.TryParse(strs[1], out main)) {
+                    DllAccess.RadarDllAccess.RmcSetRadarPosition((int)DllAccess.RadarDllAccess.SensorNo.radarB, (int)DllAccess.RadarDllAccess.PositionType.main, port, main);
+                }
             }
         }
 
@@ -191,10 +191,10 @@ namespace Ralsabex.Wrapper {
             set {
                 string[] strs = value.Split(new char[] { ';' });
                 ushort port;
-                ushort.TryParse(strs[0], out port);
                 ushort main;
-                ushort.TryParse(strs[1], out main);
-                DllAccess.RadarDllAccess.RmcSetRadarPosition((int)DllAccess.RadarDllAccess.SensorNo.radarB, (int)DllAccess.RadarDllAccess.PositionType.sub, port, main);
+                if (strs.Length > 1 && ushort.TryParse(strs[0], out port) && ushort.TryParse(strs[1], out main)) {
+                    DllAccess.RadarDllAccess.RmcSetRadarPosition((int)DllAccess.RadarDllAccess.SensorNo.radarB, (int)DllAccess.RadarDllAccess.PositionType.sub, port, main);
+                }
             }
         }
 
