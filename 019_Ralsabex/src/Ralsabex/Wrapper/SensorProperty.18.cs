@@ -557,9 +557,9 @@ namespace Ralsabex.Wrapper
 
 			#endregion set elements
 
-			// ifGet only reflects the last numeric field that was present. If fields 5, 7, 8 and 9
-			// are all empty, it stays false and none of the enumerated fields above are written
-			// either. A non-numeric field 9 also blocks the whole write.
+			// The preset is written whether or not numeric fields were present. A numeric field
+			// that is empty or non-numeric keeps its current value.
+			ifGet = true;
 			if(ifGet)
 			{
 				for(int dataNo = 0; dataNo < 26; dataNo++)
@@ -1109,8 +1109,8 @@ namespace Ralsabex.Wrapper
 				ushort acqMode, dispMode, refVecMode, maxAcqInx, numAcq, sleepTime;
 
 				// The other display-mode fields are read first so that only the acquisition mode
-				// changes when the set is written back. A failed read is not checked here.
-				RadarDllAccess.RmcGetArpaDispMode(n, out acqMode, out dispMode, out refVecMode, out numAcq, out maxAcqInx, out sleepTime);
+				// changes when the set is written back. If the read fails, nothing is written.
+				if ((int)RadarDllAccess.RmcGetArpaDispMode(n, out acqMode, out dispMode, out refVecMode, out numAcq, out maxAcqInx, out sleepTime) != 0) { return; }
 
 				foreach (string str in AcqStatusString)
 				{
