@@ -729,7 +729,7 @@ namespace Ralsabex.Wrapper
       15,
       17,
       19,
-      POWER_2KW,
+      20,
       21,
       16,
       18,
@@ -1271,7 +1271,7 @@ namespace Ralsabex.Wrapper
       11,   // 2
       14,   // 3
       17,   // 4
-      POWER_2KW,   // 5
+      20,   // 5
       23,  // 6
       26,  // 7
       29,  // 8
