@@ -117,6 +117,13 @@ namespace Ralsabex.Tests
         }
 
         [Fact]
+        public void SelfTestRowsShowTheirOwnEntry()
+        {
+            // "title;row;name;value;comment;": row 27 is the second monitor name, not row 26's first.
+            Assert.Contains(";27;Monitor Name2;", Api.GetSensor("NN4_TZTSelfTestItem27"));
+        }
+
+        [Fact]
         public void ImportSettingCopiesFolderIntoBackup()
         {
             string dir = Path.Combine(Path.GetTempPath(), "ralsabex_import_" + Guid.NewGuid().ToString("N"));

@@ -1091,9 +1091,8 @@ namespace Ralsabex.Wrapper
         {
             get
             {
-                // The getter works on table index 26, sharing its counter and display with the
-                // item above. The setter writes index 27.
-                Int32 itemNo = 26;
+                // The getter works on table index 27, the same entry the setter writes.
+                Int32 itemNo = 27;
                 if (NN4_TZTSelfTestTable[itemNo].requestPeriod <= NN4_TZTSelfTestTable[itemNo].requestCounter)
                 {
                     NN4_TZTSelfTestTable[itemNo].display = "";
