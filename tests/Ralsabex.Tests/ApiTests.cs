@@ -121,6 +121,12 @@ namespace Ralsabex.Tests
         {
             // "title;row;name;value;comment;": row 27 is the second monitor name, not row 26's first.
             Assert.Contains(";27;Monitor Name2;", Api.GetSensor("NN4_TZTSelfTestItem27"));
+
+            // Row 31 takes the cached USB NMEA RAM result when its period is reached; its setter
+            // brings the period forward.
+            Api.SetSensor("UsbNmeaRAMTest", "OK");
+            Api.SetSensor("NN4_TZTSelfTestItem31", "");
+            Assert.Contains(";31;RAM;OK;", Api.GetSensor("NN4_TZTSelfTestItem31"));
         }
 
         [Fact]

@@ -112,7 +112,7 @@ namespace Ralsabex.Wrapper
                     {
                         // This "NG" check is a latch: once the checked display is "NG", later
                         // results are ignored until a setter writes a new value.
-                        if (NN4_RadarSelfTestTable[itemIndex].display != "NG")
+                        if (NN4_TZTSelfTestTable[itemIndex].display != "NG")
                         {
                             NN4_TZTSelfTestTable[itemIndex].display = progNoWithMetadata;
                         }
@@ -155,7 +155,7 @@ namespace Ralsabex.Wrapper
                     {
                         // Latch: an "NG" display blocks later results until a setter overwrites
                         // it.
-                        if (NN4_RadarSelfTestTable[itemIndex].display != "NG")
+                        if (NN4_TZTSelfTestTable[itemIndex].display != "NG")
                         {
                             NN4_TZTSelfTestTable[itemIndex].display = progNoWithMetadata;
                         }
