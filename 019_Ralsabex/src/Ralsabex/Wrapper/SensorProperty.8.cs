@@ -93,11 +93,11 @@ namespace Ralsabex.Wrapper
                     if (DllAccess.RadarDllAccess.RmcGetNN3Command(DllAccess.RadarDllAccess.RADARKIND.RADAR1, ref argKind, out argResult, out argTemp, out argPress, out argCurr) == 0)
                     {
                         // The radar reports the voltage as hundredths, so a raw 1234 shows as
-                        // "12.34V". The fraction is not zero-padded, so a raw 1205 shows as
-                        // "12.5V", not "12.05V".
+                        // "12.34V". The fraction is zero-padded, so a raw 1205 shows as
+                        // "12.05V".
                         int Result100 = (int)(argResult / 100);
                         int Result10 = (int)(argResult % 100);
-                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString() + "V";
+                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString("00") + "V";
                     }
                 }
                 return createSelfTestString(RadarMonitorTable[n].title, n, RadarMonitorTable[n].name, RadarMonitorTable[n].def, RadarMonitorTable[n].display, RadarMonitorTable[n].comment);
@@ -133,7 +133,7 @@ namespace Ralsabex.Wrapper
                     {
                         int Result100 = (int)(argResult / 100);
                         int Result10 = (int)(argResult % 100);
-                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString() + "V";
+                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString("00") + "V";
                     }
                 }
                 return createSelfTestString(RadarMonitorTable[n].title, n, RadarMonitorTable[n].name, RadarMonitorTable[n].def, RadarMonitorTable[n].display, RadarMonitorTable[n].comment);
@@ -169,7 +169,7 @@ namespace Ralsabex.Wrapper
                     {
                         int Result100 = (int)(argResult / 100);
                         int Result10 = (int)(argResult % 100);
-                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString() + "V";
+                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString("00") + "V";
                     }
                 }
                 return createSelfTestString(RadarMonitorTable[n].title, n, RadarMonitorTable[n].name, RadarMonitorTable[n].def, RadarMonitorTable[n].display, RadarMonitorTable[n].comment);
@@ -205,7 +205,7 @@ namespace Ralsabex.Wrapper
                     {
                         int Result100 = (int)(argResult / 100);
                         int Result10 = (int)(argResult % 100);
-                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString() + "V";
+                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString("00") + "V";
                     }
                 }
                 return createSelfTestString(RadarMonitorTable[n].title, n, RadarMonitorTable[n].name, RadarMonitorTable[n].def, RadarMonitorTable[n].display, RadarMonitorTable[n].comment);
@@ -241,7 +241,7 @@ namespace Ralsabex.Wrapper
                     {
                         int Result100 = (int)(argResult / 100);
                         int Result10 = (int)(argResult % 100);
-                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString() + "V";
+                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString("00") + "V";
                     }
                 }
                 return createSelfTestString(RadarMonitorTable[n].title, n, RadarMonitorTable[n].name, RadarMonitorTable[n].def, RadarMonitorTable[n].display, RadarMonitorTable[n].comment);
@@ -277,7 +277,7 @@ namespace Ralsabex.Wrapper
                     {
                         int Result100 = (int)(argResult / 100);
                         int Result10 = (int)(argResult % 100);
-                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString() + "V";
+                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString("00") + "V";
                     }
                 }
                 return createSelfTestString(RadarMonitorTable[n].title, n, RadarMonitorTable[n].name, RadarMonitorTable[n].def, RadarMonitorTable[n].display, RadarMonitorTable[n].comment);
@@ -313,7 +313,7 @@ namespace Ralsabex.Wrapper
                     {
                         int Result100 = (int)(argResult / 100);
                         int Result10 = (int)(argResult % 100);
-                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString() + "V";
+                        RadarMonitorTable[n].display = Result100.ToString() + "." + Result10.ToString("00") + "V";
                     }
                 }
                 return createSelfTestString(RadarMonitorTable[n].title, n, RadarMonitorTable[n].name, RadarMonitorTable[n].def, RadarMonitorTable[n].display, RadarMonitorTable[n].comment);
