@@ -591,12 +591,12 @@ namespace Ralsabex.Wrapper
                 }
                 if (flag)
                 {
-                    // For the first three sensor types, plain mode 1 is written with a zero gain
-                    // word. For other sensor types, mode 3 is written, and the auto-range bit is
+                    // For the first three sensor types, the string's position is written as the
+                    // mode with a zero gain word. For other sensor types, mode 3 is written, and the auto-range bit is
                     // combined with the auto-gain bits cached in _autoGain.
                     if (type == EtrSensorTypeStatus[0] || type == EtrSensorTypeStatus[1] || type == EtrSensorTypeStatus[2])
                     {
-                        EtrDllAccess.EscSetAuto((int)etrNo, 1, tvg, 0);
+                        EtrDllAccess.EscSetAuto((int)etrNo, num, tvg, 0);
                     }
                     else
                     {
