@@ -378,12 +378,13 @@ namespace Ralsabex.Wrapper
                                                  SelfTestTable[index].comment);
             }
 
-            // The setter for row 14 stores its value in Booter1VersionNo, while the getter parses
-            // BooterVersionNo. Both update the display and the counter for row 14.
+            // The setter for row 14 stores its value in Booter1VersionNo and in BooterVersionNo,
+            // which the getter parses. Both update the display and the counter for row 14.
             set
             {
                 int index = 14;
                 this.Booter1VersionNo = value;
+                this.BooterVersionNo = value;
                 SelfTestTable[index].display = value;
                 SelfTestTable[index].requestCounter = SelfTestTable[index].requestPeriod;
             }
