@@ -274,10 +274,9 @@ namespace Ralsabex.Wrapper
                 if (NN4_TZTSelfTestTable[itemNo].requestPeriod <= NN4_TZTSelfTestTable[itemNo].requestCounter)
                 {
                     string version = NMEA2KTest;
-                    // The version is applied only when it is non-empty and the display text at
-                    // this index in NN4_RadarSelfTestTable is not "NG". Otherwise the previous
-                    // text stays.
-                    if ((version != string.Empty) && (NN4_RadarSelfTestTable[itemNo].display != "NG"))
+                    // The version is applied only when it is non-empty and the display text of
+                    // this row is not "NG". Otherwise the previous text stays.
+                    if ((version != string.Empty) && (NN4_TZTSelfTestTable[itemNo].display != "NG"))
                     {
                         NN4_TZTSelfTestTable[itemNo].display = version;
                     }
