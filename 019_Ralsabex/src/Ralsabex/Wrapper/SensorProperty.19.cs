@@ -1057,7 +1057,7 @@ namespace Ralsabex.Wrapper
                         break;
                 }
 
-                return val.ToString();
+                return val.ToString(CultureInfo.InvariantCulture);
             }
             set
             {
