@@ -229,18 +229,7 @@ namespace AudioStreamerLibrary.UserControls
             {
                 if (control.ControlType == MixerControlType.Volume)
                 {
-                    string target = waveInLine.TargetName;
-                    // "Line In" is checked first, so a name containing both texts becomes "Line
-                    // In".
-                    if (target.Contains("Line In"))
-                    {
-                        target = "Line In";
-                    }
-                    else if(target.Contains("Microphone"))
-                    {
-                        target = "Microphone";
-                    }
-                    audioInput = target;
+                    audioInput = shortenTargetName(waveInLine.TargetName);
                     comboBoxAudioInput.Items.Add(audioInput);
 
                     Debugging.TRACE_EVENT(TraceEventType.Information, Debugging.TRACE_LEVEL_INFORM, className + method + ": " + control.ToString());
@@ -344,6 +333,9 @@ namespace AudioStreamerLibrary.UserControls
             }
         }
 
+        /// <summary>
+        /// "Line In" is checked first, so a name containing both texts becomes "Line In".
+        /// </summary>
         private static string shortenTargetName(string target)
         {
             if (target.Contains("Line In"))
