@@ -559,26 +559,22 @@ namespace Ralsabex.Wrapper
 
 			// The preset is written whether or not numeric fields were present. A numeric field
 			// that is empty or non-numeric keeps its current value.
-			ifGet = true;
-			if(ifGet)
+			for(int dataNo = 0; dataNo < 26; dataNo++)
 			{
-				for(int dataNo = 0; dataNo < 26; dataNo++)
+				// Only slots flagged in CustomFunctionUsedFlag are sent. The other slots keep
+				// whatever the radar already holds, even though they were read into
+				// currentCustom.
+				if (CustomFunctionUsedFlag[dataNo])
 				{
-					// Only slots flagged in CustomFunctionUsedFlag are sent. The other slots keep
-					// whatever the radar already holds, even though they were read into
-					// currentCustom.
-					if (CustomFunctionUsedFlag[dataNo])
-					{
-						RadarDllAccess.RmcSetCustomPicture(radarNo, no, dataNo, currentCustom.data[dataNo]);
-					}
+					RadarDllAccess.RmcSetCustomPicture(radarNo, no, dataNo, currentCustom.data[dataNo]);
 				}
 			}
 
 			#region range setting
 
-			// The pulse width for each of the 22 ranges is set whether or not the preset write
-			// above happened. Text field 10+distance belongs to range index distance, so field 10
-			// is range 0 and field 31 is range 21.
+			// The pulse width for each of the 22 ranges is set after the preset write above. Text
+			// field 10+distance belongs to range index distance, so field 10 is range 0 and field 31
+			// is range 21.
 			for (short distance = 0; distance < 22; distance++)
 			{
 				SetPulseWidth(distance, split[10+distance], (ushort)radarNo);
