@@ -103,16 +103,11 @@ namespace Ralsabex.Tests
         }
 
         [Fact]
-        public void RadarSourceWithoutSectorThrowsNothing()
+        public void RadarSettersWithoutTheirSecondPartThrowNothing()
         {
-            // "host" without ";sector": nothing is sent to the radar, and the setter does not throw.
+            // "host" without ";sector", "port" without ";main": nothing is sent to the radar, and
+            // the setters do not throw.
             Assert.Null(Record.Exception(() => Api.SetSensor("RadarSourceA", "RADAR1")));
-        }
-
-        [Fact]
-        public void RadarPositionWithoutSeparatorThrowsNothing()
-        {
-            // "port" without ";main": nothing is sent to the radar, and the setter does not throw.
             Assert.Null(Record.Exception(() => Api.SetSensor("RadarAPositionMainBowPort", "5")));
         }
 
