@@ -610,7 +610,7 @@ namespace BradeZo.QualityAnalyzer
 
             int justified;
             int unjustified;
-            QppendAssemblyLevelAttributes(assembly, libraryDetails, librarySummary, out justified, out unjustified);
+            AppendAssemblyLevelAttributes(assembly, libraryDetails, librarySummary, out justified, out unjustified);
 
             int justifiedInCode;
             int unjustifiedInCode;
@@ -624,7 +624,7 @@ namespace BradeZo.QualityAnalyzer
         /// Justified suppressions are grouped per rule with their justification texts; temporary
         /// ones only count per rule.
         /// </summary>
-        private static void QppendAssemblyLevelAttributes(AssemblyData assemblyData, XElement libraryDetails, XElement librarySummary, out int justifiedCount, out int unjustifiedCount)
+        private static void AppendAssemblyLevelAttributes(AssemblyData assemblyData, XElement libraryDetails, XElement librarySummary, out int justifiedCount, out int unjustifiedCount)
         {
             justifiedCount = 0;
             unjustifiedCount = 0;

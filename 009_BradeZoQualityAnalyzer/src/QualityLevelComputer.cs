@@ -17,7 +17,7 @@ namespace BradeZo.QualityAnalyzer
         /// We consider that 500 error messages are enough to ruin an assembly quality.
         /// Do not change this value unless having a strong justification.
         /// </summary>
-        private const int _Y = 500;
+        private const int _MaxBadPoints = 500;
 
         private const int _Z = 25;
 
@@ -114,17 +114,17 @@ namespace BradeZo.QualityAnalyzer
             double rsum = qualities.Sum(q => q.RulesetQuality);
             double asum = qualities.Sum(q => q.AssemblyQuality);
             // The filtered query is enumerated again by each Sum and by Count.
-            double c = qualities.Count();
-            if (c == 0)
+            double count = qualities.Count();
+            if (count == 0)
             {
                 return Quality.Empty;
             }
 
-            double newRuleset0 = rsum / c;
-            double newAssembly0 = asum / c;
-            double newRuleset = ForceInRange(Truncate(newRuleset0, 1), 0, 100); // Ensures the result is in the right range.
+            double rulesetMean = rsum / count;
+            double assemblyMean = asum / count;
+            double newRuleset = ForceInRange(Truncate(rulesetMean, 1), 0, 100); // Ensures the result is in the right range.
             // Capped by the ruleset mean, as in the size-weighted average.
-            double newAssembly = ForceInRange(Truncate(newAssembly0, 1), 0, newRuleset); // Ensures the result is in the right range.
+            double newAssembly = ForceInRange(Truncate(assemblyMean, 1), 0, newRuleset); // Ensures the result is in the right range.
             return new Quality(newRuleset, newAssembly);
         }
 
@@ -153,10 +153,10 @@ namespace BradeZo.QualityAnalyzer
                 }
             }
 
-            // Both ratios reach 1 at _Y points, so each kind of suppression can at most cancel its
-            // own share of the score.
-            double justifiedBadRatio = justifiedBadPoints / (double)_Y;
-            double unjustifiedBadRatio = unjustifiedBadPoints / (double)_Y;
+            // Both ratios reach 1 at _MaxBadPoints points, so each kind of suppression can at most
+            // cancel its own share of the score.
+            double justifiedBadRatio = justifiedBadPoints / (double)_MaxBadPoints;
+            double unjustifiedBadRatio = unjustifiedBadPoints / (double)_MaxBadPoints;
             justifiedBadRatio = ForceInRange(justifiedBadRatio, 0, 1);
             unjustifiedBadRatio = ForceInRange(unjustifiedBadRatio, 0, 1);
             // Justified suppressions can cost at most a quarter of the rule set score, unjustified

@@ -9,12 +9,11 @@ namespace BradeZo.QualityAnalyzer
         #region Fields
 
         /// <summary>
-        /// _Cr holds '\n' and _Lf holds '\r', the reverse of their names, so newlines become "."
-        /// and carriage returns " ".
+        /// Newlines become "." and carriage returns " ".
         /// </summary>
-        private static readonly string _Cr = new string('\n', 1);
+        private static readonly string _Lf = new string('\n', 1);
 
-        private static readonly string _Lf = new string('\r', 1);
+        private static readonly string _Cr = new string('\r', 1);
 
         #endregion
 
@@ -114,8 +113,8 @@ namespace BradeZo.QualityAnalyzer
             instance = instance.Replace("\"", "&quot;");
             instance = instance.Replace("<", "&lt;");
             instance = instance.Replace(">", "&gt;");
-            instance = instance.Replace(_Cr, ".");
-            instance = instance.Replace(_Lf, " ");
+            instance = instance.Replace(_Lf, ".");
+            instance = instance.Replace(_Cr, " ");
             return instance;
         }
 
