@@ -532,13 +532,13 @@ namespace ResoChg
                     // Stretch output is tried first. If the driver rejects it in a test, the
                     // DisplayFixedOutput field bit is dropped and the mode is tested again with
                     // the driver's default scaling.
-                    devMode.dmFields = (DM)devMode.dmFields | DM.DisplayFixedOutput;
+                    devMode.dmFields = devMode.dmFields | DM.DisplayFixedOutput;
                     devMode.dmDisplayFixedOutput = DMDO_STRETCH;
 
                     res = (int)ChangeDisplaySettings(ref devMode, CDS_TEST);
                     if (res != DISP_CHANGE_SUCCESSFUL)
                     {
-                        devMode.dmFields = (DM)devMode.dmFields & ~DM.DisplayFixedOutput;
+                        devMode.dmFields = devMode.dmFields & ~DM.DisplayFixedOutput;
                     }
                     res = (int)ChangeDisplaySettings(ref devMode, CDS_TEST);
                  
