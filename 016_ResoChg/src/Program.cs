@@ -21,7 +21,7 @@ namespace ResoChg
             public const int CCHDEVICENAME = 32;
             public const int CCHFORMNAME = 32;
             [FieldOffset(0)]
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = CCHDEVICENAME)]
             public string dmDeviceName;
             [FieldOffset(32)]
             public Int16 dmSpecVersion;
