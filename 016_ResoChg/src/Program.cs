@@ -380,25 +380,25 @@ namespace ResoChg
                     if ((dRatio >= 1.5) && (dRatio <= 1.6))
                     {
                         // 16:10
-                        lStsFrg = ChgDispMode(1280, 800, CDS_VIDEOPARAMETERS);
+                        lStsFrg = ChgDispMode(1280, 800, 32);
                         lCheckReso = RES_WXGA;
                     }
                     else if (dRatio > 1.6)
                     {
                         // 16:9
-                        lStsFrg = ChgDispMode(1280, 720, CDS_VIDEOPARAMETERS);
+                        lStsFrg = ChgDispMode(1280, 720, 32);
                         lCheckReso = RES_FWXGA;
                     }
                     else if ((dRatio < 1.5) && (dRatio > 1.25))
                     {
                         // 4 : 3
-                        lStsFrg = ChgDispMode(1280, 960, CDS_VIDEOPARAMETERS);
+                        lStsFrg = ChgDispMode(1280, 960, 32);
                         lCheckReso = RES_QVGA;
                     }
                     else
                     {
                         // 5 : 4
-                        lStsFrg = ChgDispMode(1280, 1024, CDS_VIDEOPARAMETERS);
+                        lStsFrg = ChgDispMode(1280, 1024, 32);
                         lCheckReso = RES_SXGA;
                     }
 
@@ -445,11 +445,11 @@ namespace ResoChg
                 // resolution.
                 if (typeStr == "TZT9")
                 {
-                    ChgDispMode(800, 480, CDS_VIDEOPARAMETERS);
+                    ChgDispMode(800, 480, 32);
                 }
                 else if (typeStr == "TZT14")
                 {
-                    ChgDispMode(1280, 800, CDS_VIDEOPARAMETERS);
+                    ChgDispMode(1280, 800, 32);
                 }
 
                 Thread.Sleep(100);
@@ -511,8 +511,7 @@ namespace ResoChg
 
 
         /// <summary>
-        /// The third argument is compared with dmBitsPerPel, so callers passing CDS_VIDEOPARAMETERS
-        /// (0x20) ask for a 32 bits-per-pixel mode.
+        /// The third argument is the colour depth in bits per pixel, compared with dmBitsPerPel.
         /// </summary>
         private static bool ChgDispMode(int dwWidth, int dwHeight, int dwBpp)
         {
@@ -551,21 +550,21 @@ namespace ResoChg
                         {
                             devMode.dmPelsWidth = 1280;
                             devMode.dmPelsHeight = 720;
-                            devMode.dmBitsPerPel = CDS_VIDEOPARAMETERS;
+                            devMode.dmBitsPerPel = 32;
                             ChangeDisplaySettings(ref devMode, CDS_FULLSCREEN);
                         }  
                         else if(typeStr == "TZT9")
                         {
                             devMode.dmPelsWidth = 800;
                             devMode.dmPelsHeight = 480;
-                            devMode.dmBitsPerPel = CDS_VIDEOPARAMETERS;
+                            devMode.dmBitsPerPel = 32;
                             ChangeDisplaySettings(ref devMode, CDS_FULLSCREEN);
                         }
                         else if (typeStr == "TZT14")
                         {
                             devMode.dmPelsWidth = 1280;
                             devMode.dmPelsHeight = 800;
-                            devMode.dmBitsPerPel = CDS_VIDEOPARAMETERS;
+                            devMode.dmBitsPerPel = 32;
                             ChangeDisplaySettings(ref devMode, CDS_FULLSCREEN);
                         }
                         
