@@ -199,7 +199,7 @@ namespace RcuTestTool
 
 			// Two devices are registered for WM_INPUT on this window. The first is usage page 1,
 			// usage 2 (generic desktop mouse). The second is page 13, usage 4 (digitizer touch
-			// screen). WH_KEYBOARD_LL is reused only for its value of 13.
+			// screen).
 			int RawDevice_SIZE = Marshal.SizeOf(typeof(RawInputDevice));
 			RawInputDevice[] rids = new RawInputDevice[2];
 			rids[0].UsagePage = 1;
@@ -208,12 +208,12 @@ namespace RcuTestTool
 			// 0x100 is the value of RIDEV_INPUTSINK. It delivers input to this window even when
 			// the window is not in the foreground, so the clicks on the touch program are still
 			// seen.
-			rids[0].Flags = WM_KEYDOWN;				// RIDEV_INPUTSINK
+			rids[0].Flags = 0x100;				// RIDEV_INPUTSINK
 
-			rids[1].UsagePage = WH_KEYBOARD_LL;
+			rids[1].UsagePage = 13;
 			rids[1].Usage = 4;
 			rids[1].Target = Handle;
-			rids[1].Flags = WM_KEYDOWN;				// RIDEV_INPUTSINK
+			rids[1].Flags = 0x100;				// RIDEV_INPUTSINK
 
 			RegisterRawInputDevices(rids, 2, RawDevice_SIZE);
 
@@ -303,7 +303,7 @@ namespace RcuTestTool
 			int ret = 0;
 			int[] t_CA;
 			int[] SoundType = new int[6]
-								{VK_2, 0, 0, 0, 0, 0 };
+								{50, 0, 0, 0, 0, 0 };
 			t_CA = SoundType;
 			// The result of the interface call is discarded, and this method always returns 0.
 			ret = V850interface.V850interface.SetKeyBeep(2, t_CA);
@@ -493,7 +493,7 @@ namespace RcuTestTool
 			bt.interval = new int[6];				//  個々の効果音は、最大6音までの周波数と鳴動時間までを定義可能
 			bt.soundType = 2;
 			bt.pitch = 0;
-			bt.interval[0] = 0; bt.interval[1] = VK_2; bt.interval[2] = VK_2; bt.interval[3] = 400;
+			bt.interval[0] = 0; bt.interval[1] = 50; bt.interval[2] = 50; bt.interval[3] = 400;
 			bt.interval[4] = 0; bt.interval[5] = 0;
 			// Only types 0 and 1 send the beep setting. Any other type builds the settings and
 			// does nothing with them.
