@@ -269,19 +269,19 @@ namespace RcuTestTool
 		public bool ViewPicture(Label lb, ref bool flg, bool ctrl)
 		{
 			bool ret = false;
-			bool flg2 = false;
+			bool toggleAllowed = false;
 			if (ctrl == true)
 			{
 				if (_control == true)
 				{
-					flg2 = true;
+					toggleAllowed = true;
 				}
 			}
 			else
 			{
-				flg2 = true;
+				toggleAllowed = true;
 			}
-			if (flg2 == true)
+			if (toggleAllowed == true)
 			{
 				if (flg == false)
 				{
