@@ -46,26 +46,26 @@ namespace BradeZo.RenroVik
 		{
 			// False only when an InvalidOperationException is thrown; any other exception
 			// propagates.
-			bool b = false;
+			bool subscribed = false;
 			try
 			{
 				UnsafeSubscribeDuplexChannelClient(serviceInterfaceType,client,serviceConfiguration);
-				b = true;
+				subscribed = true;
 			}
 			catch (InvalidOperationException) {}
-			return b;
+			return subscribed;
 		}
 
 		internal static bool SafeSubscribeDuplexChannelClient<T>(object client, ServiceConfiguration serviceConfiguration)
 		{
-			bool b = false;
+			bool subscribed = false;
 			try
 			{
 				UnsafeSubscribeDuplexChannelClient<T>(client,serviceConfiguration);
-				b = true;
+				subscribed = true;
 			}
 			catch (InvalidOperationException) {}
-			return b;
+			return subscribed;
 		}
 
 		internal static void UnsafeSubscribeDuplexChannelClient(Type serviceInterfaceType, object client, ServiceConfiguration serviceConfiguration)
@@ -80,26 +80,26 @@ namespace BradeZo.RenroVik
 
 		internal static bool SafeUnsubscribeDuplexChannelClient(Type serviceInterfaceType, object client, ServiceConfiguration serviceConfiguration)
 		{
-			bool b = false;
+			bool unsubscribed = false;
 			try
 			{
 				UnsafeUnsubscribeDuplexChannelClient(serviceInterfaceType,client,serviceConfiguration);
-				b = true;
+				unsubscribed = true;
 			}
 			catch (InvalidOperationException) {}
-			return b;
+			return unsubscribed;
 		}
 
 		internal static bool SafeUnsubscribeDuplexChannelClient<T>(object client, ServiceConfiguration serviceConfiguration)
 		{
-			bool b = false;
+			bool unsubscribed = false;
 			try
 			{
 				UnsafeUnsubscribeDuplexChannelClient<T>(client,serviceConfiguration);
-				b = true;
+				unsubscribed = true;
 			}
 			catch (InvalidOperationException) {}
-			return b;
+			return unsubscribed;
 		}
 
 		internal static void UnsafeUnsubscribeDuplexChannelClient(Type serviceInterfaceType, object client, ServiceConfiguration serviceConfiguration)
