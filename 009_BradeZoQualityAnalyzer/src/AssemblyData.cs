@@ -153,8 +153,7 @@ namespace BradeZo.QualityAnalyzer
                 quality = QualityLevelComputer.Compute(ruleset, assemblyAttributes.Union(localAttributes.Cast<GlobalAttributeData>()));
             }
 
-            var data = new AssemblyData(absolutePathName, relativePathName, ignoreReason, assemblyAttributes, localAttributes, quality, ruleset);
-            return data;
+            return new AssemblyData(absolutePathName, relativePathName, ignoreReason, assemblyAttributes, localAttributes, quality, ruleset);
         }
 
         /// <exception cref="BadImageFormatException">

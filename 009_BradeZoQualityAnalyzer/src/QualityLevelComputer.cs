@@ -34,8 +34,7 @@ namespace BradeZo.QualityAnalyzer
             int allowedJustifiedBadPoints;
             double ruleSetQuality = Compute(set, out allowedJustifiedBadPoints);
             double assemblyQuality = Compute(ruleSetQuality, allowedJustifiedBadPoints, suppressions);
-            var quality = new Quality(ruleSetQuality, assemblyQuality);
-            return quality;
+            return new Quality(ruleSetQuality, assemblyQuality);
         }
 
         /// <summary>
