@@ -142,8 +142,7 @@ namespace BradeZo.Framework.CrashHang
 		private static string BuildTimeStamp()
 		{
 			var dateTime = DateTime.Now;
-			var timeStamp = string.Format(CultureInfo.InvariantCulture, "{0:0000}{1:00}{2:00}_{3:00}{4:00}{5:00}", dateTime.Year, dateTime.Month, dateTime.Day, dateTime.Hour, dateTime.Minute, dateTime.Second);
-			return timeStamp;
+			return string.Format(CultureInfo.InvariantCulture, "{0:0000}{1:00}{2:00}_{3:00}{4:00}{5:00}", dateTime.Year, dateTime.Month, dateTime.Day, dateTime.Hour, dateTime.Minute, dateTime.Second);
 		}
 	}
 }
