@@ -34,12 +34,8 @@ namespace BradeZo.RenroVik
             if (serviceInterfaceType == null)
                 throw new ArgumentNullException("serviceInterfaceType");
 
-            bool registered = false;
-
-            registered = SafeRegisterNewServiceConfiguration(
+            return SafeRegisterNewServiceConfiguration(
                     ServiceClientType.BaseClient, serviceName, serviceInterfaceType);
-
-            return registered;
         }
         
         public bool AddNewDuplexClientServiceConfiguration(string serviceName, Type serviceInterfaceType, object instance)
