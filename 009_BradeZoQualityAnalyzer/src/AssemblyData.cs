@@ -409,8 +409,7 @@ namespace BradeZo.QualityAnalyzer
 
             List<GlobalAttributeData> cast = attributes.Cast<GlobalAttributeData>().ToList();
             List<GlobalAttributeData> filtered = Filter(cast, ruleSet, filterCAMistakeJustifications, filterCA2000FalsePositive);
-            List<LocalAttributeData> filteredCast = filtered.Cast<LocalAttributeData>().ToList();
-            return filteredCast;
+            return filtered.Cast<LocalAttributeData>().ToList();
         }
 
         private static List<GlobalAttributeData> Filter(List<GlobalAttributeData> attributes, RuleSet ruleSet, bool filterCAMistakeJustifications, bool filterCA2000FalsePositive)

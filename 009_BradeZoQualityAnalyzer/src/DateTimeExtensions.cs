@@ -11,7 +11,7 @@ namespace BradeZo.QualityAnalyzer
         {
             // Fixed-width fields in invariant culture make text order equal to time order, e.g.
             // 20240305_091502.
-            string result = string.Format(
+            return string.Format(
                 CultureInfo.InvariantCulture,
                 "{0:0000}{1:00}{2:00}_{3:00}{4:00}{5:00}",
                 instance.Year,
@@ -20,7 +20,6 @@ namespace BradeZo.QualityAnalyzer
                 instance.Hour,
                 instance.Minute,
                 instance.Second);
-            return result;
         }
 
         #endregion
