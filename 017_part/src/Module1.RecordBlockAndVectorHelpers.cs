@@ -3,117 +3,117 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-  internal unsafe static bradezo.nw10.ASTERIXItem_I240_041* eeh(bradezo.nw10.ASTERIXRecord240* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I240_041* GetI240_041(bradezo.nw10.ASTERIXRecord240* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I240_041**)((byte*)self + 40);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I240_048* eei(bradezo.nw10.ASTERIXRecord240* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I240_048* GetI240_048(bradezo.nw10.ASTERIXRecord240* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I240_048**)((byte*)self + 44);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I240_049* eej(bradezo.nw10.ASTERIXRecord240* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I240_049* GetI240_049(bradezo.nw10.ASTERIXRecord240* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I240_049**)((byte*)self + 48);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I240_050* eek(bradezo.nw10.ASTERIXRecord240* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I240_050* GetI240_050(bradezo.nw10.ASTERIXRecord240* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I240_050**)((byte*)self + 52);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I240_051* eel(bradezo.nw10.ASTERIXRecord240* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I240_051* GetI240_051(bradezo.nw10.ASTERIXRecord240* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I240_051**)((byte*)self + 56);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I240_052* eem(bradezo.nw10.ASTERIXRecord240* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I240_052* GetI240_052(bradezo.nw10.ASTERIXRecord240* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I240_052**)((byte*)self + 60);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I240_140* een(bradezo.nw10.ASTERIXRecord240* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I240_140* GetI240_140(bradezo.nw10.ASTERIXRecord240* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I240_140**)((byte*)self + 64);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I240_998* eeo(bradezo.nw10.ASTERIXRecord240* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I240_998* GetI240_998(bradezo.nw10.ASTERIXRecord240* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I240_998**)((byte*)self + 68);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I240_999* eep(bradezo.nw10.ASTERIXRecord240* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I240_999* GetI240_999(bradezo.nw10.ASTERIXRecord240* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I240_999**)((byte*)self + 72);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_010* eeu(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_010* GetI253_010(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_010**)((byte*)self + 20);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_015* eev(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_015* GetI253_015(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_015**)((byte*)self + 24);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_020* eew(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_020* GetI253_020(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_020**)((byte*)self + 28);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_025* eex(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_025* GetI253_025(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_025**)((byte*)self + 32);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_030* eey(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_030* GetI253_030(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_030**)((byte*)self + 36);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_035* eez(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_035* GetI253_035(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_035**)((byte*)self + 40);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_040* efa(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_040* GetI253_040(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_040**)((byte*)self + 44);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_050* efb(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_050* GetI253_050(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_050**)((byte*)self + 48);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_060* efc(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_060* GetI253_060(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_060**)((byte*)self + 52);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_070* efd(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_070* GetI253_070(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_070**)((byte*)self + 56);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_080* efe(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_080* GetI253_080(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_080**)((byte*)self + 60);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_090* eff(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_090* GetI253_090(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_090**)((byte*)self + 64);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_100* efg(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_100* GetI253_100(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_100**)((byte*)self + 68);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXItem_I253_110* efh(bradezo.nw10.ASTERIXRecord253* self)
+  internal unsafe static bradezo.nw10.ASTERIXItem_I253_110* GetI253_110(bradezo.nw10.ASTERIXRecord253* self)
   {
     return *(bradezo.nw10.ASTERIXItem_I253_110**)((byte*)self + 72);
   }
