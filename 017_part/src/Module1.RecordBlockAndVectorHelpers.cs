@@ -133,7 +133,7 @@ internal partial class Module1
     return *(int*)((byte*)self + 32);
   }
 
-  internal unsafe static int efp(byte* startPosition)
+  internal unsafe static int DecodeBlockLength(byte* startPosition)
   {
     return *(startPosition + 1) * 256 + *(startPosition + 2);
   }
@@ -703,7 +703,7 @@ internal partial class Module1
     return (bradezo.nw10.ASTERIXRecord**)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
   }
 
-  internal static int eid(int input, int inS)
+  internal static int ConvertFrom2sComplement(int input, int inS)
   {
     int signBit = 1 << inS - 1;
     int result;
@@ -820,24 +820,24 @@ internal partial class Module1
     }
   }
 
-  internal unsafe static int eim(bradezo.nw10.ASTERIXRecord* self)
+  internal unsafe static int RecordGetLength(bradezo.nw10.ASTERIXRecord* self)
   {
     return *(int*)((byte*)self + 8);
   }
 
-  internal unsafe static int eir(byte* data, int start)
+  internal unsafe static int ReadInt32BigEndian(byte* data, int start)
   {
     return ((data[start + 1] | data[start] << 8) << 8 | data[start + 2]) << 8 | data[start + 3];
   }
 
-  internal unsafe static int eis(byte* data, int start)
+  internal unsafe static int ReadInt24BigEndian(byte* data, int start)
   {
     return (data[start + 1] | data[start] << 8) << 8 | data[start + 2];
   }
 
-  internal unsafe static short eit(byte* data, int start)
+  internal unsafe static short ReadInt14BigEndian(byte* data, int start)
   {
-    return (short)eid((data[start] & 63) << 8 | data[start + 1], 14);
+    return (short)ConvertFrom2sComplement((data[start] & 63) << 8 | data[start + 1], 14);
   }
 
   internal unsafe static byte eiu(byte* data, int start)
@@ -845,61 +845,61 @@ internal partial class Module1
     return (byte)((data[start] & 64) >> 6);
   }
 
-  internal unsafe static byte* eiv(bradezo.nw10.ASTERIXItem* self)
+  internal unsafe static byte* ItemGetBytes(bradezo.nw10.ASTERIXItem* self)
   {
     return *(byte**)((byte*)self + 4);
   }
 
-  internal unsafe static void eiw(bradezo.nw10.ASTERIXBlock* self, byte flag)
+  internal unsafe static void BlockSetFlag(bradezo.nw10.ASTERIXBlock* self, byte flag)
   {
     *((byte*)self + 36) = (byte)(flag | *((byte*)self + 36));
   }
 
-  internal unsafe static void eix(bradezo.nw10.ASTERIXBlock* self, byte flag)
+  internal unsafe static void BlockClearFlag(bradezo.nw10.ASTERIXBlock* self, byte flag)
   {
     *((byte*)self + 36) = (byte)(~flag & *((byte*)self + 36));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool eiy(bradezo.nw10.ASTERIXBlock* self, byte flag)
+  internal unsafe static bool BlockHasFlag(bradezo.nw10.ASTERIXBlock* self, byte flag)
   {
     return 0 != (byte)(*((byte*)self + 36) & flag);
   }
 
-  internal unsafe static byte eiz(bradezo.nw10.ASTERIXBlock* self)
+  internal unsafe static byte BlockGetFlags(bradezo.nw10.ASTERIXBlock* self)
   {
     return *((byte*)self + 36);
   }
 
-  internal unsafe static byte* eja(bradezo.nw10.ASTERIXRecord* self)
+  internal unsafe static byte* RecordGetBytes(bradezo.nw10.ASTERIXRecord* self)
   {
     return *(byte**)((byte*)self + 4);
   }
 
-  internal unsafe static void ejb(bradezo.nw10.ASTERIXRecord* self, byte flag)
+  internal unsafe static void RecordSetFlag(bradezo.nw10.ASTERIXRecord* self, byte flag)
   {
     *((byte*)self + 17) = (byte)(flag | *((byte*)self + 17));
   }
 
-  internal unsafe static void ejc(bradezo.nw10.ASTERIXRecord* self, byte flag)
+  internal unsafe static void RecordClearFlag(bradezo.nw10.ASTERIXRecord* self, byte flag)
   {
     *((byte*)self + 17) = (byte)(~flag & *((byte*)self + 17));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool ejd(bradezo.nw10.ASTERIXRecord* self, byte flag)
+  internal unsafe static bool RecordHasFlag(bradezo.nw10.ASTERIXRecord* self, byte flag)
   {
     return 0 != (byte)(*((byte*)self + 17) & flag);
   }
 
-  internal unsafe static byte eje(bradezo.nw10.ASTERIXRecord* self)
+  internal unsafe static byte RecordGetFlags(bradezo.nw10.ASTERIXRecord* self)
   {
     return *((byte*)self + 17);
   }
 
   internal static int CSharp_ASTERIXItem_convertFrom2sComplement(int jarg1, int jarg2)
   {
-    return eid(jarg1, jarg2);
+    return ConvertFrom2sComplement(jarg1, jarg2);
   }
 
   internal unsafe static void* CSharp_ASTERIXItem_getBytes(void* jarg1)
