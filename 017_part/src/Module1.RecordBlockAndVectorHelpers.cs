@@ -251,7 +251,7 @@ internal partial class Module1
     return 255;
   }
 
-  internal unsafe static std.fx* efv(std.fx* self)
+  internal unsafe static std.fx* RecordVectorConstruct(std.fx* self)
   {
     *(int*)self = 0;
     *(int*)((byte*)self + 4) = 0;
@@ -259,7 +259,7 @@ internal partial class Module1
     return self;
   }
 
-  internal unsafe static void efw(std.fx* self)
+  internal unsafe static void RecordVectorDestruct(std.fx* self)
   {
     if (*(int*)self != 0)
     {
@@ -272,19 +272,19 @@ internal partial class Module1
     *(int*)((byte*)self + 8) = 0;
   }
 
-  internal unsafe static std.fy* efx(std.fx* self, std.fy* result)
+  internal unsafe static std.fy* RecordVectorBegin(std.fx* self, std.fy* result)
   {
     *(int*)result = *(int*)self;
     return result;
   }
 
-  internal unsafe static std.fy* efy(std.fx* self, std.fy* result)
+  internal unsafe static std.fy* RecordVectorEnd(std.fx* self, std.fy* result)
   {
     *(int*)result = *(int*)((byte*)self + 4);
     return result;
   }
 
-  internal unsafe static void ega(std.fx* self, bradezo.nw10.ASTERIXRecord** _Val)
+  internal unsafe static void RecordVectorPushBack(std.fx* self, bradezo.nw10.ASTERIXRecord** _Val)
   {
     uint last = *(uint*)((byte*)self + 4);
     bool inside = !((uint)_Val >= last) && !(*(uint*)self > (uint)_Val);
@@ -351,35 +351,35 @@ internal partial class Module1
     }
   }
 
-  internal unsafe static std.fy* egc(std.fy* self)
+  internal unsafe static std.fy* RecordIteratorConstruct(std.fy* self)
   {
     *(int*)self = 0;
     return self;
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXRecord** egd(std.fy* self)
+  internal unsafe static bradezo.nw10.ASTERIXRecord** RecordIteratorDereference(std.fy* self)
   {
     return *(bradezo.nw10.ASTERIXRecord***)self;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool egf(std.fw* self, std.fw* _Right)
+  internal unsafe static bool RecordConstIteratorLess(std.fw* self, std.fw* _Right)
   {
     return *(uint*)self < *(uint*)_Right;
   }
 
-  internal unsafe static uint egg(std.fx* self)
+  internal unsafe static uint RecordVectorSize(std.fx* self)
   {
     return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 2);
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool egi(std.fx* self, bradezo.nw10.ASTERIXRecord** _Ptr)
+  internal unsafe static bool RecordVectorInside(std.fx* self, bradezo.nw10.ASTERIXRecord** _Ptr)
   {
     return !((uint)_Ptr >= *(uint*)((byte*)self + 4)) && !(*(uint*)self > (uint)_Ptr);
   }
 
-  internal unsafe static void egk(std.fx* self)
+  internal unsafe static void RecordVectorTidy(std.fx* self)
   {
     if (*(int*)self != 0)
     {
@@ -396,7 +396,7 @@ internal partial class Module1
   {
   }
 
-  internal unsafe static std.gb* egn(std.gb* self, std.fz* _Al)
+  internal unsafe static std.gb* RecordVectorValConstruct(std.gb* self, std.fz* _Al)
   {
     *(int*)self = 0;
     *(int*)((byte*)self + 4) = 0;
@@ -404,40 +404,40 @@ internal partial class Module1
     return self;
   }
 
-  internal unsafe static void ego(std.gb* self)
+  internal unsafe static void RecordVectorValDestruct(std.gb* self)
   {
   }
 
-  internal unsafe static std.fz* egp(std.fz* self)
+  internal unsafe static std.fz* RecordAllocatorConstruct(std.fz* self)
   {
     return self;
   }
 
   [SpecialName]
-  internal unsafe static std.fz* egp(std.fz* self, std.fz* other)
+  internal unsafe static std.fz* RecordAllocatorConstruct(std.fz* self, std.fz* other)
   {
     return self;
   }
 
-  internal unsafe static std.fy* egc(std.fy* self, bradezo.nw10.ASTERIXRecord** _Parg, std._Container_base0* _Pvector)
+  internal unsafe static std.fy* RecordIteratorConstruct(std.fy* self, bradezo.nw10.ASTERIXRecord** _Parg, std._Container_base0* _Pvector)
   {
     *(bradezo.nw10.ASTERIXRecord***)self = _Parg;
     return self;
   }
 
-  internal unsafe static std.fy* ege(std.fy* self)
+  internal unsafe static std.fy* RecordIteratorIncrement(std.fy* self)
   {
     *(int*)self = *(int*)self + 4;
     return self;
   }
 
-  internal unsafe static std.fw* egq(std.fw* self)
+  internal unsafe static std.fw* RecordConstIteratorConstruct(std.fw* self)
   {
     *(int*)self = 0;
     return self;
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXRecord** egr(std.fw* self)
+  internal unsafe static bradezo.nw10.ASTERIXRecord** RecordConstIteratorDereference(std.fw* self)
   {
     return *(bradezo.nw10.ASTERIXRecord***)self;
   }
@@ -446,12 +446,12 @@ internal partial class Module1
   {
   }
 
-  internal unsafe static uint egu(std.fx* self)
+  internal unsafe static uint RecordVectorCapacity(std.fx* self)
   {
     return (uint)(*(int*)((byte*)self + 8) - *(int*)self >> 2);
   }
 
-  internal unsafe static uint egw(std.fx* self)
+  internal unsafe static uint RecordVectorMaxSize(std.fx* self)
   {
     return 1073741823u;
   }
@@ -460,7 +460,7 @@ internal partial class Module1
   {
   }
 
-  internal unsafe static uint egy(std.fx* self, uint _Count)
+  internal unsafe static uint RecordVectorGrowTo(std.fx* self, uint _Count)
   {
     uint grown;
     uint capacity = (uint)(*(int*)((byte*)self + 8) - *(int*)self >> 2), half = capacity >> 1;
@@ -482,41 +482,41 @@ internal partial class Module1
     return result;
   }
 
-  internal unsafe static void eha(std.fz* self, bradezo.nw10.ASTERIXRecord** _Ptr, uint count)
+  internal unsafe static void RecordAllocatorDeallocate(std.fz* self, bradezo.nw10.ASTERIXRecord** _Ptr, uint count)
   {
     delete(_Ptr);
   }
 
-  internal unsafe static std.fw* egq(std.fw* self, bradezo.nw10.ASTERIXRecord** _Parg, std._Container_base0* _Pvector)
+  internal unsafe static std.fw* RecordConstIteratorConstruct(std.fw* self, bradezo.nw10.ASTERIXRecord** _Parg, std._Container_base0* _Pvector)
   {
     *(bradezo.nw10.ASTERIXRecord***)self = _Parg;
     return self;
   }
 
-  internal unsafe static std.fw* ehb(std.fw* self)
+  internal unsafe static std.fw* RecordConstIteratorIncrement(std.fw* self)
   {
     *(int*)self = *(int*)self + 4;
     return self;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool ehc(std.fw* self, std.fw* _Right)
+  internal unsafe static bool RecordConstIteratorNotEquals(std.fw* self, std.fw* _Right)
   {
     return !(*(int*)self == *(int*)_Right);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXRecord** ehd(std.fz* self, uint _Count)
+  internal unsafe static bradezo.nw10.ASTERIXRecord** RecordAllocatorAllocate(std.fz* self, uint _Count)
   {
     return ehm(_Count, null);
   }
 
-  internal unsafe static uint ehe(std.fz* self)
+  internal unsafe static uint RecordAllocatorMaxSize(std.fz* self)
   {
     return 1073741823u;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool ehf(std.fw* self, std.fw* _Right)
+  internal unsafe static bool RecordConstIteratorEquals(std.fw* self, std.fw* _Right)
   {
     return *(int*)self == *(int*)_Right;
   }
