@@ -916,7 +916,7 @@ internal partial class Module1
     {
       if (item != null)
       {
-        result = cdv(item, (byte*)jarg1);
+        result = ASTERIXCompoundSubItem034OSATT_Construct(item, (byte*)jarg1);
       }
       else
       {
@@ -938,22 +938,22 @@ internal partial class Module1
 
   internal unsafe static short CSharp_ASTERIXCompoundSubItem034OSATT_getOSROLL(void* jarg1)
   {
-    return ceb((bradezo.nw10.ASTERIXCompoundSubItem034OSATT*)jarg1);
+    return ASTERIXCompoundSubItem034OSATT_getOSROLL((bradezo.nw10.ASTERIXCompoundSubItem034OSATT*)jarg1);
   }
 
   internal unsafe static uint CSharp_ASTERIXCompoundSubItem034OSATT_hasOSROLL(void* jarg1)
   {
-    return ced((bradezo.nw10.ASTERIXCompoundSubItem034OSATT*)jarg1) ? 1u : 0u;
+    return ASTERIXCompoundSubItem034OSATT_hasOSROLL((bradezo.nw10.ASTERIXCompoundSubItem034OSATT*)jarg1) ? 1u : 0u;
   }
 
   internal unsafe static short CSharp_ASTERIXCompoundSubItem034OSATT_getOSPITCH(void* jarg1)
   {
-    return cec((bradezo.nw10.ASTERIXCompoundSubItem034OSATT*)jarg1);
+    return ASTERIXCompoundSubItem034OSATT_getOSPITCH((bradezo.nw10.ASTERIXCompoundSubItem034OSATT*)jarg1);
   }
 
   internal unsafe static uint CSharp_ASTERIXCompoundSubItem034OSATT_hasOSPITCH(void* jarg1)
   {
-    return cee((bradezo.nw10.ASTERIXCompoundSubItem034OSATT*)jarg1) ? 1u : 0u;
+    return ASTERIXCompoundSubItem034OSATT_hasOSPITCH((bradezo.nw10.ASTERIXCompoundSubItem034OSATT*)jarg1) ? 1u : 0u;
   }
 
   internal unsafe static void* CSharp_new_ASTERIXCompoundSubItem034OSCOG(void* jarg1)
@@ -965,7 +965,7 @@ internal partial class Module1
     {
       if (item != null)
       {
-        result = cej(item, (byte*)jarg1);
+        result = ASTERIXCompoundSubItem034OSCOG_Construct(item, (byte*)jarg1);
       }
       else
       {
@@ -987,11 +987,11 @@ internal partial class Module1
 
   internal unsafe static ushort CSharp_ASTERIXCompoundSubItem034OSCOG_getOSCOG(void* jarg1)
   {
-    return cep((bradezo.nw10.ASTERIXCompoundSubItem034OSCOG*)jarg1);
+    return ASTERIXCompoundSubItem034OSCOG_getOSCOG((bradezo.nw10.ASTERIXCompoundSubItem034OSCOG*)jarg1);
   }
 
   internal unsafe static uint CSharp_ASTERIXCompoundSubItem034OSCOG_hasOSCOG(void* jarg1)
   {
-    return ceq((bradezo.nw10.ASTERIXCompoundSubItem034OSCOG*)jarg1) ? 1u : 0u;
+    return ASTERIXCompoundSubItem034OSCOG_hasOSCOG((bradezo.nw10.ASTERIXCompoundSubItem034OSCOG*)jarg1) ? 1u : 0u;
   }
 }

@@ -11,13 +11,13 @@ internal partial class Module1 {
         bool constructed = false;
         bradezo.nw10.ASTERIXCompoundSubItem034OSPOS* result;
         try {
-            // If the allocation yields null, the two-letter call is skipped and null goes back to
+            // If the allocation yields null, the constructor call is skipped and null goes back to
             // the caller. Callers must therefore treat a null handle as "no item" and never pass
             // it to the getters below, which do not check for null.
             if (item != null) {
                 // The caller gets this call's return value, not item directly. Ownership of the
                 // block passes with it, and once this method returns it no longer frees anything.
-                result = cev(item, (byte*) jarg1);
+                result = ASTERIXCompoundSubItem034OSPOS_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -47,7 +47,7 @@ internal partial class Module1 {
     {
         // The value is passed through as a signed 32-bit integer with no scaling applied here. Any
         // conversion to physical units is left to the caller.
-        return cfb((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1);
+        return ASTERIXCompoundSubItem034OSPOS_getOSLAT((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1);
     }
 
     /// <summary>
@@ -56,7 +56,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe uint CSharp_ASTERIXCompoundSubItem034OSPOS_hasOSLAT(void* jarg1)
     {
-        return cfd((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1) ? 1u : 0u;
+        return ASTERIXCompoundSubItem034OSPOS_hasOSLAT((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1) ? 1u : 0u;
     }
 
     /// <summary>
@@ -65,7 +65,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe uint CSharp_ASTERIXCompoundSubItem034OSPOS_OSLATIsValid(void* jarg1)
     {
-        return cff((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1) ? 1u : 0u;
+        return ASTERIXCompoundSubItem034OSPOS_OSLATIsValid((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1) ? 1u : 0u;
     }
 
     /// <summary>
@@ -74,16 +74,16 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe int CSharp_ASTERIXCompoundSubItem034OSPOS_getOSLONG(void* jarg1)
     {
-        return cfc((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1);
+        return ASTERIXCompoundSubItem034OSPOS_getOSLONG((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXCompoundSubItem034OSPOS_hasOSLONG(void* jarg1)
     {
-        return cfe((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1) ? 1u : 0u;
+        return ASTERIXCompoundSubItem034OSPOS_hasOSLONG((bradezo.nw10.ASTERIXCompoundSubItem034OSPOS*) jarg1) ? 1u : 0u;
     }
 
     /// <summary>
-    /// Same construction and cleanup contract as the OSPOS constructor above; only the two-letter
+    /// Same construction and cleanup contract as the OSPOS constructor above; only the native
     /// constructor call differs.
     /// </summary>
     internal static unsafe void* CSharp_new_ASTERIXCompoundSubItem034OSROT(void* jarg1)
@@ -93,7 +93,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXCompoundSubItem034OSROT* result;
         try {
             if (item != null) {
-                result = cfk(item, (byte*) jarg1);
+                result = ASTERIXCompoundSubItem034OSROT_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -113,12 +113,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe short CSharp_ASTERIXCompoundSubItem034OSROT_getOSROT(void* jarg1)
     {
-        return cfq((bradezo.nw10.ASTERIXCompoundSubItem034OSROT*) jarg1);
+        return ASTERIXCompoundSubItem034OSROT_getOSROT((bradezo.nw10.ASTERIXCompoundSubItem034OSROT*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXCompoundSubItem034OSROT_hasOSROT(void* jarg1)
     {
-        return cfr((bradezo.nw10.ASTERIXCompoundSubItem034OSROT*) jarg1) ? 1u : 0u;
+        return ASTERIXCompoundSubItem034OSROT_hasOSROT((bradezo.nw10.ASTERIXCompoundSubItem034OSROT*) jarg1) ? 1u : 0u;
     }
 
     /// <summary>
@@ -131,7 +131,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXCompoundSubItem034OSSOG* result;
         try {
             if (item != null) {
-                result = cfw(item, (byte*) jarg1);
+                result = ASTERIXCompoundSubItem034OSSOG_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -151,12 +151,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe ushort CSharp_ASTERIXCompoundSubItem034OSSOG_getOSSOG(void* jarg1)
     {
-        return cgc((bradezo.nw10.ASTERIXCompoundSubItem034OSSOG*) jarg1);
+        return ASTERIXCompoundSubItem034OSSOG_getOSSOG((bradezo.nw10.ASTERIXCompoundSubItem034OSSOG*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXCompoundSubItem034OSSOG_hasOSSOG(void* jarg1)
     {
-        return cgd((bradezo.nw10.ASTERIXCompoundSubItem034OSSOG*) jarg1) ? 1u : 0u;
+        return ASTERIXCompoundSubItem034OSSOG_hasOSSOG((bradezo.nw10.ASTERIXCompoundSubItem034OSSOG*) jarg1) ? 1u : 0u;
     }
 
     /// <summary>
@@ -169,7 +169,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXCompoundSubItem034OSTH* result;
         try {
             if (item != null) {
-                result = cgi(item, (byte*) jarg1);
+                result = ASTERIXCompoundSubItem034OSTH_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -185,12 +185,12 @@ internal partial class Module1 {
 
     internal static unsafe ushort CSharp_ASTERIXCompoundSubItem034OSTH_getOSTH(void* jarg1)
     {
-        return cgo((bradezo.nw10.ASTERIXCompoundSubItem034OSTH*) jarg1);
+        return ASTERIXCompoundSubItem034OSTH_getOSTH((bradezo.nw10.ASTERIXCompoundSubItem034OSTH*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXCompoundSubItem034OSTH_hasOSTH(void* jarg1)
     {
-        return cgp((bradezo.nw10.ASTERIXCompoundSubItem034OSTH*) jarg1) ? 1u : 0u;
+        return ASTERIXCompoundSubItem034OSTH_hasOSTH((bradezo.nw10.ASTERIXCompoundSubItem034OSTH*) jarg1) ? 1u : 0u;
     }
 
     /// <summary>
@@ -355,7 +355,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_000* result;
         try {
             if (item != null) {
-                result = cmi(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_000_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -375,12 +375,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe byte CSharp_ASTERIXItem_I010_000_getMSGTYPE(void* jarg1)
     {
-        return cmo((bradezo.nw10.ASTERIXItem_I010_000*) jarg1);
+        return ASTERIXItem_I010_000_getMSGTYPE((bradezo.nw10.ASTERIXItem_I010_000*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_000_hasMSGTYPE(void* jarg1)
     {
-        return cmp((bradezo.nw10.ASTERIXItem_I010_000*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_000_hasMSGTYPE((bradezo.nw10.ASTERIXItem_I010_000*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_010(void* jarg1)
@@ -390,7 +390,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_010* result;
         try {
             if (item != null) {
-                result = cmu(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_010_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -411,22 +411,22 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe byte CSharp_ASTERIXItem_I010_010_getSAC(void* jarg1)
     {
-        return cna((bradezo.nw10.ASTERIXItem_I010_010*) jarg1);
+        return ASTERIXItem_I010_010_getSAC((bradezo.nw10.ASTERIXItem_I010_010*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_010_hasSAC(void* jarg1)
     {
-        return cnc((bradezo.nw10.ASTERIXItem_I010_010*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_010_hasSAC((bradezo.nw10.ASTERIXItem_I010_010*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_010_getSIC(void* jarg1)
     {
-        return cnb((bradezo.nw10.ASTERIXItem_I010_010*) jarg1);
+        return ASTERIXItem_I010_010_getSIC((bradezo.nw10.ASTERIXItem_I010_010*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_010_hasSIC(void* jarg1)
     {
-        return cnd((bradezo.nw10.ASTERIXItem_I010_010*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_010_hasSIC((bradezo.nw10.ASTERIXItem_I010_010*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_020(void* jarg1)
@@ -436,7 +436,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_020* result;
         try {
             if (item != null) {
-                result = cni(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_020_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -456,102 +456,102 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getTYP(void* jarg1)
     {
-        return cno((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getTYP((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasTYP(void* jarg1)
     {
-        return cny((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasTYP((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getDCR(void* jarg1)
     {
-        return cnp((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getDCR((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasDCR(void* jarg1)
     {
-        return cnz((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasDCR((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getCHN(void* jarg1)
     {
-        return cnq((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getCHN((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasCHN(void* jarg1)
     {
-        return coa((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasCHN((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getGBS(void* jarg1)
     {
-        return cnr((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getGBS((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasGBS(void* jarg1)
     {
-        return cob((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasGBS((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getCRT(void* jarg1)
     {
-        return cns((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getCRT((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasCRT(void* jarg1)
     {
-        return coc((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasCRT((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getSIM(void* jarg1)
     {
-        return cnt((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getSIM((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasSIM(void* jarg1)
     {
-        return cod((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasSIM((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getTST(void* jarg1)
     {
-        return cnu((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getTST((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasTST(void* jarg1)
     {
-        return coe((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasTST((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getRAB(void* jarg1)
     {
-        return cnv((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getRAB((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasRAB(void* jarg1)
     {
-        return cof((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasRAB((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getLOP(void* jarg1)
     {
-        return cnw((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getLOP((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasLOP(void* jarg1)
     {
-        return cog((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasLOP((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_020_getTOT(void* jarg1)
     {
-        return cnx((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
+        return ASTERIXItem_I010_020_getTOT((bradezo.nw10.ASTERIXItem_I010_020*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_020_hasTOT(void* jarg1)
     {
-        return coh((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_020_hasTOT((bradezo.nw10.ASTERIXItem_I010_020*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_040(void* jarg1)
@@ -561,7 +561,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_040* result;
         try {
             if (item != null) {
-                result = com(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_040_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -581,22 +581,22 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe ushort CSharp_ASTERIXItem_I010_040_getRHO(void* jarg1)
     {
-        return cos((bradezo.nw10.ASTERIXItem_I010_040*) jarg1);
+        return ASTERIXItem_I010_040_getRHO((bradezo.nw10.ASTERIXItem_I010_040*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_040_hasRHO(void* jarg1)
     {
-        return cou((bradezo.nw10.ASTERIXItem_I010_040*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_040_hasRHO((bradezo.nw10.ASTERIXItem_I010_040*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe ushort CSharp_ASTERIXItem_I010_040_getTHETA(void* jarg1)
     {
-        return cot((bradezo.nw10.ASTERIXItem_I010_040*) jarg1);
+        return ASTERIXItem_I010_040_getTHETA((bradezo.nw10.ASTERIXItem_I010_040*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_040_hasTHETA(void* jarg1)
     {
-        return cov((bradezo.nw10.ASTERIXItem_I010_040*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_040_hasTHETA((bradezo.nw10.ASTERIXItem_I010_040*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_041(void* jarg1)
@@ -606,7 +606,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_041* result;
         try {
             if (item != null) {
-                result = cpa(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_041_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -625,27 +625,27 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe int CSharp_ASTERIXItem_I010_041_getLATITUDE(void* jarg1)
     {
-        return cpg((bradezo.nw10.ASTERIXItem_I010_041*) jarg1);
+        return ASTERIXItem_I010_041_getLATITUDE((bradezo.nw10.ASTERIXItem_I010_041*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_041_hasLATITUDE(void* jarg1)
     {
-        return cpi((bradezo.nw10.ASTERIXItem_I010_041*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_041_hasLATITUDE((bradezo.nw10.ASTERIXItem_I010_041*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_041_LATITUDEIsValid(void* jarg1)
     {
-        return cpk((bradezo.nw10.ASTERIXItem_I010_041*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_041_LATITUDEIsValid((bradezo.nw10.ASTERIXItem_I010_041*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe int CSharp_ASTERIXItem_I010_041_getLONGITUDE(void* jarg1)
     {
-        return cph((bradezo.nw10.ASTERIXItem_I010_041*) jarg1);
+        return ASTERIXItem_I010_041_getLONGITUDE((bradezo.nw10.ASTERIXItem_I010_041*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_041_hasLONGITUDE(void* jarg1)
     {
-        return cpj((bradezo.nw10.ASTERIXItem_I010_041*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_041_hasLONGITUDE((bradezo.nw10.ASTERIXItem_I010_041*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_042(void* jarg1)
@@ -655,7 +655,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_042* result;
         try {
             if (item != null) {
-                result = cpp(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_042_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -675,22 +675,22 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe short CSharp_ASTERIXItem_I010_042_getXCOMPONENT(void* jarg1)
     {
-        return cpv((bradezo.nw10.ASTERIXItem_I010_042*) jarg1);
+        return ASTERIXItem_I010_042_getXCOMPONENT((bradezo.nw10.ASTERIXItem_I010_042*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_042_hasXCOMPONENT(void* jarg1)
     {
-        return cpx((bradezo.nw10.ASTERIXItem_I010_042*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_042_hasXCOMPONENT((bradezo.nw10.ASTERIXItem_I010_042*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe short CSharp_ASTERIXItem_I010_042_getYCOMPONENT(void* jarg1)
     {
-        return cpw((bradezo.nw10.ASTERIXItem_I010_042*) jarg1);
+        return ASTERIXItem_I010_042_getYCOMPONENT((bradezo.nw10.ASTERIXItem_I010_042*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_042_hasYCOMPONENT(void* jarg1)
     {
-        return cpy((bradezo.nw10.ASTERIXItem_I010_042*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_042_hasYCOMPONENT((bradezo.nw10.ASTERIXItem_I010_042*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_060(void* jarg1)
@@ -700,7 +700,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_060* result;
         try {
             if (item != null) {
-                result = cqd(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_060_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -716,32 +716,32 @@ internal partial class Module1 {
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_060_getVAL(void* jarg1)
     {
-        return cqj((bradezo.nw10.ASTERIXItem_I010_060*) jarg1);
+        return ASTERIXItem_I010_060_getVAL((bradezo.nw10.ASTERIXItem_I010_060*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_060_hasVAL(void* jarg1)
     {
-        return cqn((bradezo.nw10.ASTERIXItem_I010_060*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_060_hasVAL((bradezo.nw10.ASTERIXItem_I010_060*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_060_getG(void* jarg1)
     {
-        return cqk((bradezo.nw10.ASTERIXItem_I010_060*) jarg1);
+        return ASTERIXItem_I010_060_getG((bradezo.nw10.ASTERIXItem_I010_060*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_060_hasG(void* jarg1)
     {
-        return cqo((bradezo.nw10.ASTERIXItem_I010_060*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_060_hasG((bradezo.nw10.ASTERIXItem_I010_060*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_060_getL(void* jarg1)
     {
-        return cql((bradezo.nw10.ASTERIXItem_I010_060*) jarg1);
+        return ASTERIXItem_I010_060_getL((bradezo.nw10.ASTERIXItem_I010_060*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_060_hasL(void* jarg1)
     {
-        return cqp((bradezo.nw10.ASTERIXItem_I010_060*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_060_hasL((bradezo.nw10.ASTERIXItem_I010_060*) jarg1) ? 1u : 0u;
     }
 
     /// <summary>
@@ -750,12 +750,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe ushort CSharp_ASTERIXItem_I010_060_getMODECODE(void* jarg1)
     {
-        return cqm((bradezo.nw10.ASTERIXItem_I010_060*) jarg1);
+        return ASTERIXItem_I010_060_getMODECODE((bradezo.nw10.ASTERIXItem_I010_060*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_060_hasMODECODE(void* jarg1)
     {
-        return cqq((bradezo.nw10.ASTERIXItem_I010_060*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_060_hasMODECODE((bradezo.nw10.ASTERIXItem_I010_060*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_090(void* jarg1)
@@ -765,7 +765,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_090* result;
         try {
             if (item != null) {
-                result = cqv(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_090_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -781,22 +781,22 @@ internal partial class Module1 {
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_090_getVAL(void* jarg1)
     {
-        return crb((bradezo.nw10.ASTERIXItem_I010_090*) jarg1);
+        return ASTERIXItem_I010_090_getVAL((bradezo.nw10.ASTERIXItem_I010_090*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_090_hasVAL(void* jarg1)
     {
-        return cre((bradezo.nw10.ASTERIXItem_I010_090*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_090_hasVAL((bradezo.nw10.ASTERIXItem_I010_090*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_090_getG(void* jarg1)
     {
-        return crc((bradezo.nw10.ASTERIXItem_I010_090*) jarg1);
+        return ASTERIXItem_I010_090_getG((bradezo.nw10.ASTERIXItem_I010_090*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_090_hasG(void* jarg1)
     {
-        return crf((bradezo.nw10.ASTERIXItem_I010_090*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_090_hasG((bradezo.nw10.ASTERIXItem_I010_090*) jarg1) ? 1u : 0u;
     }
 
     /// <summary>
@@ -804,17 +804,17 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe short CSharp_ASTERIXItem_I010_090_getFL(void* jarg1)
     {
-        return crd((bradezo.nw10.ASTERIXItem_I010_090*) jarg1);
+        return ASTERIXItem_I010_090_getFL((bradezo.nw10.ASTERIXItem_I010_090*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_090_hasFL(void* jarg1)
     {
-        return crg((bradezo.nw10.ASTERIXItem_I010_090*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_090_hasFL((bradezo.nw10.ASTERIXItem_I010_090*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_090_FLIsValid(void* jarg1)
     {
-        return crh((bradezo.nw10.ASTERIXItem_I010_090*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_090_FLIsValid((bradezo.nw10.ASTERIXItem_I010_090*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_091(void* jarg1)
@@ -824,7 +824,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_091* result;
         try {
             if (item != null) {
-                result = crm(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_091_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -843,12 +843,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe short CSharp_ASTERIXItem_I010_091_getHEIGHT(void* jarg1)
     {
-        return crs((bradezo.nw10.ASTERIXItem_I010_091*) jarg1);
+        return ASTERIXItem_I010_091_getHEIGHT((bradezo.nw10.ASTERIXItem_I010_091*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_091_hasHEIGHT(void* jarg1)
     {
-        return crt((bradezo.nw10.ASTERIXItem_I010_091*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_091_hasHEIGHT((bradezo.nw10.ASTERIXItem_I010_091*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_131(void* jarg1)
@@ -858,7 +858,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_131* result;
         try {
             if (item != null) {
-                result = cry(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_131_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -874,12 +874,12 @@ internal partial class Module1 {
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_131_getPAM(void* jarg1)
     {
-        return cse((bradezo.nw10.ASTERIXItem_I010_131*) jarg1);
+        return ASTERIXItem_I010_131_getPAM((bradezo.nw10.ASTERIXItem_I010_131*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_131_hasPAM(void* jarg1)
     {
-        return csf((bradezo.nw10.ASTERIXItem_I010_131*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_131_hasPAM((bradezo.nw10.ASTERIXItem_I010_131*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_140(void* jarg1)
@@ -889,7 +889,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_140* result;
         try {
             if (item != null) {
-                result = csk(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_140_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -909,12 +909,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe uint CSharp_ASTERIXItem_I010_140_getTIME(void* jarg1)
     {
-        return csq((bradezo.nw10.ASTERIXItem_I010_140*) jarg1);
+        return ASTERIXItem_I010_140_getTIME((bradezo.nw10.ASTERIXItem_I010_140*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_140_hasTIME(void* jarg1)
     {
-        return csr((bradezo.nw10.ASTERIXItem_I010_140*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_140_hasTIME((bradezo.nw10.ASTERIXItem_I010_140*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_161(void* jarg1)
@@ -924,7 +924,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_161* result;
         try {
             if (item != null) {
-                result = csw(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_161_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -943,12 +943,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe ushort CSharp_ASTERIXItem_I010_161_getTRACKNB(void* jarg1)
     {
-        return ctc((bradezo.nw10.ASTERIXItem_I010_161*) jarg1);
+        return ASTERIXItem_I010_161_getTRACKNB((bradezo.nw10.ASTERIXItem_I010_161*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_161_hasTRACKNB(void* jarg1)
     {
-        return ctd((bradezo.nw10.ASTERIXItem_I010_161*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_161_hasTRACKNB((bradezo.nw10.ASTERIXItem_I010_161*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe void* CSharp_new_ASTERIXItem_I010_170(void* jarg1)
@@ -958,7 +958,7 @@ internal partial class Module1 {
         bradezo.nw10.ASTERIXItem_I010_170* result;
         try {
             if (item != null) {
-                result = cti(item, (byte*) jarg1);
+                result = ASTERIXItem_I010_170_Construct(item, (byte*) jarg1);
             } else {
                 result = null;
             }
@@ -978,61 +978,61 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe byte CSharp_ASTERIXItem_I010_170_getCNF(void* jarg1)
     {
-        return cto((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
+        return ASTERIXItem_I010_170_getCNF((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_170_hasCNF(void* jarg1)
     {
-        return ctx((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_170_hasCNF((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_170_getTRE(void* jarg1)
     {
-        return ctp((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
+        return ASTERIXItem_I010_170_getTRE((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_170_hasTRE(void* jarg1)
     {
-        return cty((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_170_hasTRE((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_170_getCST(void* jarg1)
     {
-        return ctq((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
+        return ASTERIXItem_I010_170_getCST((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_170_hasCST(void* jarg1)
     {
-        return ctz((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_170_hasCST((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_170_getMAH(void* jarg1)
     {
-        return ctr((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
+        return ASTERIXItem_I010_170_getMAH((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_170_hasMAH(void* jarg1)
     {
-        return cua((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_170_hasMAH((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_170_getTCC(void* jarg1)
     {
-        return cts((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
+        return ASTERIXItem_I010_170_getTCC((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_170_hasTCC(void* jarg1)
     {
-        return cub((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_170_hasTCC((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
     }
 
     internal static unsafe byte CSharp_ASTERIXItem_I010_170_getSTH(void* jarg1)
     {
-        return ctt((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
+        return ASTERIXItem_I010_170_getSTH((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
     }
 
     internal static unsafe uint CSharp_ASTERIXItem_I010_170_hasSTH(void* jarg1)
     {
-        return cuc((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
+        return ASTERIXItem_I010_170_hasSTH((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1u : 0u;
     }
 }

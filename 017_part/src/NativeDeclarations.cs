@@ -52,443 +52,443 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXCompoundSubItem034OSATT* cdv(ASTERIXCompoundSubItem034OSATT* p0, byte* p1);
+	internal static extern ASTERIXCompoundSubItem034OSATT* ASTERIXCompoundSubItem034OSATT_Construct(ASTERIXCompoundSubItem034OSATT* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern short ceb(ASTERIXCompoundSubItem034OSATT* p0);
+	internal static extern short ASTERIXCompoundSubItem034OSATT_getOSROLL(ASTERIXCompoundSubItem034OSATT* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool ced(ASTERIXCompoundSubItem034OSATT* p0);
+	internal static extern bool ASTERIXCompoundSubItem034OSATT_hasOSROLL(ASTERIXCompoundSubItem034OSATT* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern short cec(ASTERIXCompoundSubItem034OSATT* p0);
+	internal static extern short ASTERIXCompoundSubItem034OSATT_getOSPITCH(ASTERIXCompoundSubItem034OSATT* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cee(ASTERIXCompoundSubItem034OSATT* p0);
+	internal static extern bool ASTERIXCompoundSubItem034OSATT_hasOSPITCH(ASTERIXCompoundSubItem034OSATT* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXCompoundSubItem034OSCOG* cej(ASTERIXCompoundSubItem034OSCOG* p0, byte* p1);
+	internal static extern ASTERIXCompoundSubItem034OSCOG* ASTERIXCompoundSubItem034OSCOG_Construct(ASTERIXCompoundSubItem034OSCOG* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort cep(ASTERIXCompoundSubItem034OSCOG* p0);
+	internal static extern ushort ASTERIXCompoundSubItem034OSCOG_getOSCOG(ASTERIXCompoundSubItem034OSCOG* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool ceq(ASTERIXCompoundSubItem034OSCOG* p0);
+	internal static extern bool ASTERIXCompoundSubItem034OSCOG_hasOSCOG(ASTERIXCompoundSubItem034OSCOG* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXCompoundSubItem034OSPOS* cev(ASTERIXCompoundSubItem034OSPOS* p0, byte* p1);
+	internal static extern ASTERIXCompoundSubItem034OSPOS* ASTERIXCompoundSubItem034OSPOS_Construct(ASTERIXCompoundSubItem034OSPOS* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int cfb(ASTERIXCompoundSubItem034OSPOS* p0);
+	internal static extern int ASTERIXCompoundSubItem034OSPOS_getOSLAT(ASTERIXCompoundSubItem034OSPOS* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cfd(ASTERIXCompoundSubItem034OSPOS* p0);
+	internal static extern bool ASTERIXCompoundSubItem034OSPOS_hasOSLAT(ASTERIXCompoundSubItem034OSPOS* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cff(ASTERIXCompoundSubItem034OSPOS* p0);
+	internal static extern bool ASTERIXCompoundSubItem034OSPOS_OSLATIsValid(ASTERIXCompoundSubItem034OSPOS* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int cfc(ASTERIXCompoundSubItem034OSPOS* p0);
+	internal static extern int ASTERIXCompoundSubItem034OSPOS_getOSLONG(ASTERIXCompoundSubItem034OSPOS* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cfe(ASTERIXCompoundSubItem034OSPOS* p0);
+	internal static extern bool ASTERIXCompoundSubItem034OSPOS_hasOSLONG(ASTERIXCompoundSubItem034OSPOS* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXCompoundSubItem034OSROT* cfk(ASTERIXCompoundSubItem034OSROT* p0, byte* p1);
+	internal static extern ASTERIXCompoundSubItem034OSROT* ASTERIXCompoundSubItem034OSROT_Construct(ASTERIXCompoundSubItem034OSROT* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern short cfq(ASTERIXCompoundSubItem034OSROT* p0);
+	internal static extern short ASTERIXCompoundSubItem034OSROT_getOSROT(ASTERIXCompoundSubItem034OSROT* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cfr(ASTERIXCompoundSubItem034OSROT* p0);
+	internal static extern bool ASTERIXCompoundSubItem034OSROT_hasOSROT(ASTERIXCompoundSubItem034OSROT* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXCompoundSubItem034OSSOG* cfw(ASTERIXCompoundSubItem034OSSOG* p0, byte* p1);
+	internal static extern ASTERIXCompoundSubItem034OSSOG* ASTERIXCompoundSubItem034OSSOG_Construct(ASTERIXCompoundSubItem034OSSOG* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort cgc(ASTERIXCompoundSubItem034OSSOG* p0);
+	internal static extern ushort ASTERIXCompoundSubItem034OSSOG_getOSSOG(ASTERIXCompoundSubItem034OSSOG* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cgd(ASTERIXCompoundSubItem034OSSOG* p0);
+	internal static extern bool ASTERIXCompoundSubItem034OSSOG_hasOSSOG(ASTERIXCompoundSubItem034OSSOG* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXCompoundSubItem034OSTH* cgi(ASTERIXCompoundSubItem034OSTH* p0, byte* p1);
+	internal static extern ASTERIXCompoundSubItem034OSTH* ASTERIXCompoundSubItem034OSTH_Construct(ASTERIXCompoundSubItem034OSTH* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort cgo(ASTERIXCompoundSubItem034OSTH* p0);
+	internal static extern ushort ASTERIXCompoundSubItem034OSTH_getOSTH(ASTERIXCompoundSubItem034OSTH* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cgp(ASTERIXCompoundSubItem034OSTH* p0);
+	internal static extern bool ASTERIXCompoundSubItem034OSTH_hasOSTH(ASTERIXCompoundSubItem034OSTH* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_000* cmi(ASTERIXItem_I010_000* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_000* ASTERIXItem_I010_000_Construct(ASTERIXItem_I010_000* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cmo(ASTERIXItem_I010_000* p0);
+	internal static extern byte ASTERIXItem_I010_000_getMSGTYPE(ASTERIXItem_I010_000* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cmp(ASTERIXItem_I010_000* p0);
+	internal static extern bool ASTERIXItem_I010_000_hasMSGTYPE(ASTERIXItem_I010_000* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_010* cmu(ASTERIXItem_I010_010* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_010* ASTERIXItem_I010_010_Construct(ASTERIXItem_I010_010* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cna(ASTERIXItem_I010_010* p0);
+	internal static extern byte ASTERIXItem_I010_010_getSAC(ASTERIXItem_I010_010* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cnc(ASTERIXItem_I010_010* p0);
+	internal static extern bool ASTERIXItem_I010_010_hasSAC(ASTERIXItem_I010_010* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cnb(ASTERIXItem_I010_010* p0);
+	internal static extern byte ASTERIXItem_I010_010_getSIC(ASTERIXItem_I010_010* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cnd(ASTERIXItem_I010_010* p0);
+	internal static extern bool ASTERIXItem_I010_010_hasSIC(ASTERIXItem_I010_010* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_020* cni(ASTERIXItem_I010_020* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_020* ASTERIXItem_I010_020_Construct(ASTERIXItem_I010_020* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cno(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getTYP(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cny(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasTYP(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cnp(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getDCR(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cnz(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasDCR(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cnq(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getCHN(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool coa(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasCHN(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cnr(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getGBS(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cob(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasGBS(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cns(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getCRT(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool coc(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasCRT(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cnt(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getSIM(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cod(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasSIM(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cnu(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getTST(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool coe(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasTST(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cnv(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getRAB(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cof(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasRAB(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cnw(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getLOP(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cog(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasLOP(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cnx(ASTERIXItem_I010_020* p0);
+	internal static extern byte ASTERIXItem_I010_020_getTOT(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool coh(ASTERIXItem_I010_020* p0);
+	internal static extern bool ASTERIXItem_I010_020_hasTOT(ASTERIXItem_I010_020* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_040* com(ASTERIXItem_I010_040* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_040* ASTERIXItem_I010_040_Construct(ASTERIXItem_I010_040* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort cos(ASTERIXItem_I010_040* p0);
+	internal static extern ushort ASTERIXItem_I010_040_getRHO(ASTERIXItem_I010_040* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cou(ASTERIXItem_I010_040* p0);
+	internal static extern bool ASTERIXItem_I010_040_hasRHO(ASTERIXItem_I010_040* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort cot(ASTERIXItem_I010_040* p0);
+	internal static extern ushort ASTERIXItem_I010_040_getTHETA(ASTERIXItem_I010_040* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cov(ASTERIXItem_I010_040* p0);
+	internal static extern bool ASTERIXItem_I010_040_hasTHETA(ASTERIXItem_I010_040* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_041* cpa(ASTERIXItem_I010_041* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_041* ASTERIXItem_I010_041_Construct(ASTERIXItem_I010_041* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int cpg(ASTERIXItem_I010_041* p0);
+	internal static extern int ASTERIXItem_I010_041_getLATITUDE(ASTERIXItem_I010_041* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cpi(ASTERIXItem_I010_041* p0);
+	internal static extern bool ASTERIXItem_I010_041_hasLATITUDE(ASTERIXItem_I010_041* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cpk(ASTERIXItem_I010_041* p0);
+	internal static extern bool ASTERIXItem_I010_041_LATITUDEIsValid(ASTERIXItem_I010_041* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int cph(ASTERIXItem_I010_041* p0);
+	internal static extern int ASTERIXItem_I010_041_getLONGITUDE(ASTERIXItem_I010_041* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cpj(ASTERIXItem_I010_041* p0);
+	internal static extern bool ASTERIXItem_I010_041_hasLONGITUDE(ASTERIXItem_I010_041* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_042* cpp(ASTERIXItem_I010_042* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_042* ASTERIXItem_I010_042_Construct(ASTERIXItem_I010_042* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern short cpv(ASTERIXItem_I010_042* p0);
+	internal static extern short ASTERIXItem_I010_042_getXCOMPONENT(ASTERIXItem_I010_042* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cpx(ASTERIXItem_I010_042* p0);
+	internal static extern bool ASTERIXItem_I010_042_hasXCOMPONENT(ASTERIXItem_I010_042* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern short cpw(ASTERIXItem_I010_042* p0);
+	internal static extern short ASTERIXItem_I010_042_getYCOMPONENT(ASTERIXItem_I010_042* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cpy(ASTERIXItem_I010_042* p0);
+	internal static extern bool ASTERIXItem_I010_042_hasYCOMPONENT(ASTERIXItem_I010_042* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_060* cqd(ASTERIXItem_I010_060* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_060* ASTERIXItem_I010_060_Construct(ASTERIXItem_I010_060* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cqj(ASTERIXItem_I010_060* p0);
+	internal static extern byte ASTERIXItem_I010_060_getVAL(ASTERIXItem_I010_060* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cqn(ASTERIXItem_I010_060* p0);
+	internal static extern bool ASTERIXItem_I010_060_hasVAL(ASTERIXItem_I010_060* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cqk(ASTERIXItem_I010_060* p0);
+	internal static extern byte ASTERIXItem_I010_060_getG(ASTERIXItem_I010_060* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cqo(ASTERIXItem_I010_060* p0);
+	internal static extern bool ASTERIXItem_I010_060_hasG(ASTERIXItem_I010_060* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cql(ASTERIXItem_I010_060* p0);
+	internal static extern byte ASTERIXItem_I010_060_getL(ASTERIXItem_I010_060* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cqp(ASTERIXItem_I010_060* p0);
+	internal static extern bool ASTERIXItem_I010_060_hasL(ASTERIXItem_I010_060* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort cqm(ASTERIXItem_I010_060* p0);
+	internal static extern ushort ASTERIXItem_I010_060_getMODECODE(ASTERIXItem_I010_060* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cqq(ASTERIXItem_I010_060* p0);
+	internal static extern bool ASTERIXItem_I010_060_hasMODECODE(ASTERIXItem_I010_060* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_090* cqv(ASTERIXItem_I010_090* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_090* ASTERIXItem_I010_090_Construct(ASTERIXItem_I010_090* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte crb(ASTERIXItem_I010_090* p0);
+	internal static extern byte ASTERIXItem_I010_090_getVAL(ASTERIXItem_I010_090* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cre(ASTERIXItem_I010_090* p0);
+	internal static extern bool ASTERIXItem_I010_090_hasVAL(ASTERIXItem_I010_090* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte crc(ASTERIXItem_I010_090* p0);
+	internal static extern byte ASTERIXItem_I010_090_getG(ASTERIXItem_I010_090* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool crf(ASTERIXItem_I010_090* p0);
+	internal static extern bool ASTERIXItem_I010_090_hasG(ASTERIXItem_I010_090* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern short crd(ASTERIXItem_I010_090* p0);
+	internal static extern short ASTERIXItem_I010_090_getFL(ASTERIXItem_I010_090* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool crg(ASTERIXItem_I010_090* p0);
+	internal static extern bool ASTERIXItem_I010_090_hasFL(ASTERIXItem_I010_090* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool crh(ASTERIXItem_I010_090* p0);
+	internal static extern bool ASTERIXItem_I010_090_FLIsValid(ASTERIXItem_I010_090* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_091* crm(ASTERIXItem_I010_091* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_091* ASTERIXItem_I010_091_Construct(ASTERIXItem_I010_091* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern short crs(ASTERIXItem_I010_091* p0);
+	internal static extern short ASTERIXItem_I010_091_getHEIGHT(ASTERIXItem_I010_091* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool crt(ASTERIXItem_I010_091* p0);
+	internal static extern bool ASTERIXItem_I010_091_hasHEIGHT(ASTERIXItem_I010_091* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_131* cry(ASTERIXItem_I010_131* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_131* ASTERIXItem_I010_131_Construct(ASTERIXItem_I010_131* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cse(ASTERIXItem_I010_131* p0);
+	internal static extern byte ASTERIXItem_I010_131_getPAM(ASTERIXItem_I010_131* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool csf(ASTERIXItem_I010_131* p0);
+	internal static extern bool ASTERIXItem_I010_131_hasPAM(ASTERIXItem_I010_131* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_140* csk(ASTERIXItem_I010_140* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_140* ASTERIXItem_I010_140_Construct(ASTERIXItem_I010_140* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint csq(ASTERIXItem_I010_140* p0);
+	internal static extern uint ASTERIXItem_I010_140_getTIME(ASTERIXItem_I010_140* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool csr(ASTERIXItem_I010_140* p0);
+	internal static extern bool ASTERIXItem_I010_140_hasTIME(ASTERIXItem_I010_140* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_161* csw(ASTERIXItem_I010_161* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_161* ASTERIXItem_I010_161_Construct(ASTERIXItem_I010_161* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ushort ctc(ASTERIXItem_I010_161* p0);
+	internal static extern ushort ASTERIXItem_I010_161_getTRACKNB(ASTERIXItem_I010_161* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool ctd(ASTERIXItem_I010_161* p0);
+	internal static extern bool ASTERIXItem_I010_161_hasTRACKNB(ASTERIXItem_I010_161* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXItem_I010_170* cti(ASTERIXItem_I010_170* p0, byte* p1);
+	internal static extern ASTERIXItem_I010_170* ASTERIXItem_I010_170_Construct(ASTERIXItem_I010_170* p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cto(ASTERIXItem_I010_170* p0);
+	internal static extern byte ASTERIXItem_I010_170_getCNF(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool ctx(ASTERIXItem_I010_170* p0);
+	internal static extern bool ASTERIXItem_I010_170_hasCNF(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte ctp(ASTERIXItem_I010_170* p0);
+	internal static extern byte ASTERIXItem_I010_170_getTRE(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cty(ASTERIXItem_I010_170* p0);
+	internal static extern bool ASTERIXItem_I010_170_hasTRE(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte ctq(ASTERIXItem_I010_170* p0);
+	internal static extern byte ASTERIXItem_I010_170_getCST(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool ctz(ASTERIXItem_I010_170* p0);
+	internal static extern bool ASTERIXItem_I010_170_hasCST(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte ctr(ASTERIXItem_I010_170* p0);
+	internal static extern byte ASTERIXItem_I010_170_getMAH(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cua(ASTERIXItem_I010_170* p0);
+	internal static extern bool ASTERIXItem_I010_170_hasMAH(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte cts(ASTERIXItem_I010_170* p0);
+	internal static extern byte ASTERIXItem_I010_170_getTCC(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cub(ASTERIXItem_I010_170* p0);
+	internal static extern bool ASTERIXItem_I010_170_hasTCC(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern byte ctt(ASTERIXItem_I010_170* p0);
+	internal static extern byte ASTERIXItem_I010_170_getSTH(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool cuc(ASTERIXItem_I010_170* p0);
+	internal static extern bool ASTERIXItem_I010_170_hasSTH(ASTERIXItem_I010_170* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
