@@ -524,7 +524,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void Splice(std.fb* list, std.ez where, std.fb* right, std.ez first, std.ez last, uint count) {
-        dea(list, where, right, first, last, count);
+        SpliceRange(list, where, right, first, last, count);
     }
 
     /// <summary>
@@ -541,7 +541,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void Deallocate(std.fj* allocator, std.fi._Node* node, uint count) { delete((void*)node); }
 
-    internal static unsafe std.fi._Node* Allocate(std.fj* allocator, uint count) { return den(count, 0); }
+    internal static unsafe std.fi._Node* Allocate(std.fj* allocator, uint count) { return AllocateNodes(count, 0); }
 
     internal static unsafe std.ez* InitIterator(std.ez* iterator, std.fi._Node* node, std.fh* list) {
         *(std.fi._Node**)iterator = node;
@@ -582,7 +582,7 @@ internal partial class Module1 {
     /// owns that iterator storage.
     /// </summary>
     internal static unsafe std.fd* Insert(std.fb* list, std.fd* result, std.ez where, bool* value) {
-        deq(list, result, where, value);
+        InsertNode(list, result, where, value);
         return result;
     }
 

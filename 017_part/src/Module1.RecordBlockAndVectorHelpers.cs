@@ -263,7 +263,7 @@ internal partial class Module1
   {
     if (*(int*)self != 0)
     {
-      emj((std._Container_base0*)self);
+      OrphanAllIterators((std._Container_base0*)self);
       delete(*(void**)self);
     }
 
@@ -294,7 +294,7 @@ internal partial class Module1
       int index = ((int)_Val - *(int*)self) >> 2;
       if ((int)last == *(int*)((byte*)self + 8))
       {
-        egj(self, 1u);
+        RecordVectorReserve(self, 1u);
       }
 
       bradezo.nw10.ASTERIXRecord** source = *(bradezo.nw10.ASTERIXRecord***)self + index;
@@ -324,7 +324,7 @@ internal partial class Module1
     {
       if ((int)last == *(int*)((byte*)self + 8))
       {
-        egj(self, 1u);
+        RecordVectorReserve(self, 1u);
       }
 
       void* slot = *(void**)((byte*)self + 4);
@@ -383,7 +383,7 @@ internal partial class Module1
   {
     if (*(int*)self != 0)
     {
-      emj((std._Container_base0*)self);
+      OrphanAllIterators((std._Container_base0*)self);
       delete(*(void**)self);
     }
 
@@ -507,7 +507,7 @@ internal partial class Module1
 
   internal unsafe static bradezo.nw10.ASTERIXRecord** RecordAllocatorAllocate(std.fz* self, uint _Count)
   {
-    return ehm(_Count, null);
+    return AllocateRecordPointers(_Count, null);
   }
 
   internal unsafe static uint RecordAllocatorMaxSize(std.fz* self)

@@ -29,7 +29,7 @@ internal partial class Module1
 	/// <summary>
 	/// Offset 20 holds the capacity and offset 16 the length. While the capacity is 15, the
 	/// characters sit inline at offset 0; from 16 upward, offset 0 holds a heap pointer instead.
-	/// Resetting to an empty inline string first gives blk a valid target to copy into.
+	/// Resetting to an empty inline string first gives StringAssign a valid target to copy into.
 	/// </summary>
 	[SpecialName]
 	internal unsafe static std.ax* StringConstruct(std.ax* self, std.ax* _Right) {
@@ -38,7 +38,7 @@ internal partial class Module1
 		*((sbyte*)self) = 0;
 		// Position 0 with a count of uint.MaxValue copies the whole of _Right, whatever its
 		// length.
-		blk(self, _Right, 0u, uint.MaxValue);
+		StringAssign(self, _Right, 0u, uint.MaxValue);
 		return self;
 	}
 
@@ -63,7 +63,7 @@ internal partial class Module1
 		// The length excludes the terminator. For "abc", end stops at _Ptr + 3, so 3 bytes are
 		// copied.
 		int length = (int)(end - _Ptr);
-		blk(self, _Ptr, (uint)length);
+		StringAssign(self, _Ptr, (uint)length);
 		return self;
 	}
 
@@ -90,7 +90,7 @@ internal partial class Module1
 		*((int*)((int)self + 20)) = 7;
 		*((int*)((int)self + 16)) = 0;
 		*((short*)self) = 0;
-		blr(self, _Right, 0u, uint.MaxValue);
+		WStringAssign(self, _Right, 0u, uint.MaxValue);
 		return self;
 	}
 
@@ -122,8 +122,8 @@ internal partial class Module1
 			while (*(end) != 0);
 		}
 		int length = (int)(end - _Ptr);
-		// This returns whatever blk returns rather than self.
-		return blk(self, _Ptr, (uint)length);
+		// This returns whatever the counted StringAssign returns rather than self.
+		return StringAssign(self, _Ptr, (uint)length);
 	}
 
 	internal unsafe static uint StringSize(std.ax* self) {
@@ -261,7 +261,7 @@ internal partial class Module1
 	/// _Count is passed through to bmu unchanged.
 	/// </summary>
 	internal unsafe static char* WCharAllocatorAllocate(std.cf* self, uint _Count) {
-		return bmu(_Count, 0);
+		return AllocateWChars(_Count, 0);
 	}
 
 	internal unsafe static uint WCharAllocatorMaxSize(std.cf* self) {

@@ -267,7 +267,7 @@ internal unsafe partial class Module1
 	{
 		*(int*)t = 0;
 		((int*)t)[1] = 0;
-		bfq(t, _Right);
+		AssignIteratorBase(t, _Right);
 		// Returning t lets copies be chained.
 		return t;
 	}

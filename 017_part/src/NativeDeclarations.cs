@@ -12,43 +12,39 @@ internal unsafe partial class Module1
 {
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void dea(std.fb* p0, std.ez p1, std.fb* p2, std.ez p3, std.ez p4, uint p5);
+	internal static extern void SpliceRange(std.fb* p0, std.ez p1, std.fb* p2, std.ez p3, std.ez p4, uint p5);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern std.fi._Node* den(uint p0, int p1);
+	internal static extern std.fi._Node* AllocateNodes(uint p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void deq(std.fb* p0, std.fd* p1, std.ez p2, bool* p3);
+	internal static extern void InsertNode(std.fb* p0, std.fd* p1, std.ez p2, bool* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void blk(std.ax* p0, std.ax* p1, uint p2, uint p3);
+	internal static extern void StringAssign(std.ax* p0, std.ax* p1, uint p2, uint p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern std.ax* blk(std.ax* p0, sbyte* p1, uint p2);
+	internal static extern std.ax* StringAssign(std.ax* p0, sbyte* p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void blr(std.bh* p0, std.bh* p1, uint p2, uint p3);
+	internal static extern void WStringAssign(std.bh* p0, std.bh* p1, uint p2, uint p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern char* bmu(uint p0, int p1);
+	internal static extern char* AllocateWChars(uint p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void emj(std._Container_base0* p0);
+	internal static extern void RecordVectorReserve(std.fx* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void egj(std.fx* p0, uint p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern ASTERIXRecord** ehm(uint p0, ASTERIXRecord** p1);
+	internal static extern ASTERIXRecord** AllocateRecordPointers(uint p0, ASTERIXRecord** p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1384,7 +1380,7 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void bfq(std._Iterator_base12* p0, std._Iterator_base12* p1);
+	internal static extern void AssignIteratorBase(std._Iterator_base12* p0, std._Iterator_base12* p1);
 }
 
 namespace bradezo.nw10
