@@ -461,12 +461,12 @@ internal partial class Module1 {
     /// Copies the list head pointer into the iterator, so the end position is the head node itself
     /// rather than a null position.
     /// </summary>
-    internal static unsafe std.fd* End(std.fb* list, std.fd* result) {
+    internal static unsafe std.BoolListIterator* End(std.BoolList* list, std.BoolListIterator* result) {
         *(int*)result = *(int*)list;
         return result;
     }
 
-    internal static unsafe std.fd* InitIterator(std.fd* iterator) {
+    internal static unsafe std.BoolListIterator* InitIterator(std.BoolListIterator* iterator) {
         *(int*)iterator = 0;
         return iterator;
     }
@@ -475,10 +475,10 @@ internal partial class Module1 {
     /// The element value sits 8 bytes into a node, after the next and previous pointers at offsets
     /// 0 and 4.
     /// </summary>
-    internal static unsafe bool* Dereference(std.fd* iterator) { return (bool*)(*(byte**)iterator + 8); }
+    internal static unsafe bool* Dereference(std.BoolListIterator* iterator) { return (bool*)(*(byte**)iterator + 8); }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IteratorNotEquals(std.ez* iterator, std.ez* right) {
+    internal static unsafe bool IteratorNotEquals(std.BoolListConstIterator* iterator, std.BoolListConstIterator* right) {
         // Iterators are compared by the node pointer stored in their first word.
         return *(int*)iterator != *(int*)right;
     }
@@ -492,59 +492,59 @@ internal partial class Module1 {
     /// <summary>
     /// The next pointer is the first word of a node.
     /// </summary>
-    internal static unsafe std.fi._Node** NextNode(std.fi._Node* node) => (std.fi._Node**)node;
+    internal static unsafe std.BoolListVal._Node** NextNode(std.BoolListVal._Node* node) => (std.BoolListVal._Node**)node;
 
-    internal static unsafe std.fe* InitAllocator(std.fe* allocator) => allocator;
+    internal static unsafe std.BoolAllocator* InitAllocator(std.BoolAllocator* allocator) => allocator;
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fe* InitAllocator(std.fe* allocator, std.fe* other) => allocator;
+    internal static unsafe std.BoolAllocator* InitAllocator(std.BoolAllocator* allocator, std.BoolAllocator* other) => allocator;
 
-    internal static unsafe std.fd* InitIterator(std.fd* iterator, std.fi._Node* node, std.fh* list) {
-        *(std.fi._Node**)iterator = node;
+    internal static unsafe std.BoolListIterator* InitIterator(std.BoolListIterator* iterator, std.BoolListVal._Node* node, std.fh* list) {
+        *(std.BoolListVal._Node**)iterator = node;
         return iterator;
     }
 
-    internal static unsafe std.ez* InitIterator(std.ez* iterator) {
+    internal static unsafe std.BoolListConstIterator* InitIterator(std.BoolListConstIterator* iterator) {
         *(int*)iterator = 0;
         return iterator;
     }
 
-    internal static unsafe bool* Dereference(std.ez* iterator) { return (bool*)(*(byte**)iterator + 8); }
+    internal static unsafe bool* Dereference(std.BoolListConstIterator* iterator) { return (bool*)(*(byte**)iterator + 8); }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IteratorEquals(std.ez* iterator, std.ez* right) {
+    internal static unsafe bool IteratorEquals(std.BoolListConstIterator* iterator, std.BoolListConstIterator* right) {
         return *(int*)iterator == *(int*)right;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsEmpty(std.fb* list) {
+    internal static unsafe bool IsEmpty(std.BoolList* list) {
         // The element count is held 4 bytes into the list, after the head pointer; a count of zero
         // means empty.
         return *(int*)((nint)list + 4) == 0;
     }
 
-    internal static unsafe void Splice(std.fb* list, std.ez where, std.fb* right, std.ez first, std.ez last, uint count) {
+    internal static unsafe void Splice(std.BoolList* list, std.BoolListConstIterator where, std.BoolList* right, std.BoolListConstIterator first, std.BoolListConstIterator last, uint count) {
         SpliceRange(list, where, right, first, last, count);
     }
 
     /// <summary>
     /// The previous pointer is the second word, 4 bytes in.
     /// </summary>
-    internal static unsafe std.fi._Node** PreviousNode(std.fi._Node* node) => (std.fi._Node**)((nint)node + 4);
+    internal static unsafe std.BoolListVal._Node** PreviousNode(std.BoolListVal._Node* node) => (std.BoolListVal._Node**)((nint)node + 4);
 
-    internal static unsafe bool* NodeValue(std.fi._Node* node) => (bool*)((nint)node + 8);
+    internal static unsafe bool* NodeValue(std.BoolListVal._Node* node) => (bool*)((nint)node + 8);
 
-    internal static unsafe std.fi* InitListValue(std.fi* listValue, std.fe* allocator) => listValue;
+    internal static unsafe std.BoolListVal* InitListValue(std.BoolListVal* listValue, std.BoolAllocator* allocator) => listValue;
 
     /// <summary>
     /// Releases the node memory only; count is not used, so this frees one node at a time.
     /// </summary>
-    internal static unsafe void Deallocate(std.fj* allocator, std.fi._Node* node, uint count) { delete((void*)node); }
+    internal static unsafe void Deallocate(std.BoolListNodeAllocator* allocator, std.BoolListVal._Node* node, uint count) { delete((void*)node); }
 
-    internal static unsafe std.fi._Node* Allocate(std.fj* allocator, uint count) { return AllocateNodes(count, 0); }
+    internal static unsafe std.BoolListVal._Node* Allocate(std.BoolListNodeAllocator* allocator, uint count) { return AllocateNodes(count, 0); }
 
-    internal static unsafe std.ez* InitIterator(std.ez* iterator, std.fi._Node* node, std.fh* list) {
-        *(std.fi._Node**)iterator = node;
+    internal static unsafe std.BoolListConstIterator* InitIterator(std.BoolListConstIterator* iterator, std.BoolListVal._Node* node, std.fh* list) {
+        *(std.BoolListVal._Node**)iterator = node;
         return iterator;
     }
 
@@ -553,44 +553,44 @@ internal partial class Module1 {
         return iterator;
     }
 
-    internal static unsafe std.fk* InitIterator(std.fk* iterator, std.fi._Node* node, std.fh* list) {
-        *(std.fi._Node**)iterator = node;
+    internal static unsafe std.fk* InitIterator(std.fk* iterator, std.BoolListVal._Node* node, std.fh* list) {
+        *(std.BoolListVal._Node**)iterator = node;
         return iterator;
     }
 
-    internal static unsafe std.fi._Node* GetNode(std.fk* iterator) { return *(std.fi._Node**)iterator; }
+    internal static unsafe std.BoolListVal._Node* GetNode(std.fk* iterator) { return *(std.BoolListVal._Node**)iterator; }
 
     /// <summary>
     /// Reports the largest unsigned 32-bit value as the size limit, with no regard for memory per
     /// node.
     /// </summary>
-    internal static unsafe uint MaxSize(std.fb* list) => uint.MaxValue;
+    internal static unsafe uint MaxSize(std.BoolList* list) => uint.MaxValue;
 
-    internal static unsafe uint MaxSize(std.fe* allocator) => uint.MaxValue;
+    internal static unsafe uint MaxSize(std.BoolAllocator* allocator) => uint.MaxValue;
 
-    internal static unsafe std.fb* Forward(std.fb* argument) => argument;
+    internal static unsafe std.BoolList* Forward(std.BoolList* argument) => argument;
 
     internal static unsafe bool* Forward(bool* argument) => argument;
 
-    internal static unsafe void DestroyAt(std.fj* allocator, std.fi._Node* destination) { }
+    internal static unsafe void DestroyAt(std.BoolListNodeAllocator* allocator, std.BoolListVal._Node* destination) { }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AllocatorEquals(std.fe* allocator, std.fe* other) => true;
+    internal static unsafe bool AllocatorEquals(std.BoolAllocator* allocator, std.BoolAllocator* other) => true;
 
     /// <summary>
     /// The inserted node's position is written to result, which is also returned, so the caller
     /// owns that iterator storage.
     /// </summary>
-    internal static unsafe std.fd* Insert(std.fb* list, std.fd* result, std.ez where, bool* value) {
+    internal static unsafe std.BoolListIterator* Insert(std.BoolList* list, std.BoolListIterator* result, std.BoolListConstIterator where, bool* value) {
         InsertNode(list, result, where, value);
         return result;
     }
 
-    internal static unsafe std.fj* InitAllocator(std.fj* allocator, std.fe* other) => allocator;
+    internal static unsafe std.BoolListNodeAllocator* InitAllocator(std.BoolListNodeAllocator* allocator, std.BoolAllocator* other) => allocator;
 
-    internal static unsafe void Destroy(std.fj* allocator, std.fi._Node* node) { }
+    internal static unsafe void Destroy(std.BoolListNodeAllocator* allocator, std.BoolListVal._Node* node) { }
 
-    internal static unsafe void ReleaseNode(std.fi._Node* node) { }
+    internal static unsafe void ReleaseNode(std.BoolListVal._Node* node) { }
 
     internal static unsafe bool* ForwardValue(bool* value) => value;
 
@@ -598,7 +598,7 @@ internal partial class Module1 {
     /// Copies one bool into storage that already exists; a null destination skips the copy but
     /// still counts as constructed.
     /// </summary>
-    internal static unsafe void ConstructAt(std.fe* allocator, bool* destination, bool* source) {
+    internal static unsafe void ConstructAt(std.BoolAllocator* allocator, bool* destination, bool* source) {
         var constructed = false;
         try {
             if (destination != null)
@@ -615,7 +615,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same rule as ConstructAt: a null target is skipped and the storage belongs to the caller.
     /// </summary>
-    internal static unsafe void Construct(std.fe* allocator, bool* pointer, bool* value) {
+    internal static unsafe void Construct(std.BoolAllocator* allocator, bool* pointer, bool* value) {
         var constructed = false;
         try {
             if (pointer != null)

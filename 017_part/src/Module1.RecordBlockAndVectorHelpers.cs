@@ -251,7 +251,7 @@ internal partial class Module1
     return 255;
   }
 
-  internal unsafe static std.fx* RecordVectorConstruct(std.fx* self)
+  internal unsafe static std.RecordVector* RecordVectorConstruct(std.RecordVector* self)
   {
     *(int*)self = 0;
     *(int*)((byte*)self + 4) = 0;
@@ -259,7 +259,7 @@ internal partial class Module1
     return self;
   }
 
-  internal unsafe static void RecordVectorDestruct(std.fx* self)
+  internal unsafe static void RecordVectorDestruct(std.RecordVector* self)
   {
     if (*(int*)self != 0)
     {
@@ -272,19 +272,19 @@ internal partial class Module1
     *(int*)((byte*)self + 8) = 0;
   }
 
-  internal unsafe static std.fy* RecordVectorBegin(std.fx* self, std.fy* result)
+  internal unsafe static std.RecordIterator* RecordVectorBegin(std.RecordVector* self, std.RecordIterator* result)
   {
     *(int*)result = *(int*)self;
     return result;
   }
 
-  internal unsafe static std.fy* RecordVectorEnd(std.fx* self, std.fy* result)
+  internal unsafe static std.RecordIterator* RecordVectorEnd(std.RecordVector* self, std.RecordIterator* result)
   {
     *(int*)result = *(int*)((byte*)self + 4);
     return result;
   }
 
-  internal unsafe static void RecordVectorPushBack(std.fx* self, bradezo.nw10.ASTERIXRecord** _Val)
+  internal unsafe static void RecordVectorPushBack(std.RecordVector* self, bradezo.nw10.ASTERIXRecord** _Val)
   {
     uint last = *(uint*)((byte*)self + 4);
     bool inside = !((uint)_Val >= last) && !(*(uint*)self > (uint)_Val);
@@ -351,35 +351,35 @@ internal partial class Module1
     }
   }
 
-  internal unsafe static std.fy* RecordIteratorConstruct(std.fy* self)
+  internal unsafe static std.RecordIterator* RecordIteratorConstruct(std.RecordIterator* self)
   {
     *(int*)self = 0;
     return self;
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXRecord** RecordIteratorDereference(std.fy* self)
+  internal unsafe static bradezo.nw10.ASTERIXRecord** RecordIteratorDereference(std.RecordIterator* self)
   {
     return *(bradezo.nw10.ASTERIXRecord***)self;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool RecordConstIteratorLess(std.fw* self, std.fw* _Right)
+  internal unsafe static bool RecordConstIteratorLess(std.RecordConstIterator* self, std.RecordConstIterator* _Right)
   {
     return *(uint*)self < *(uint*)_Right;
   }
 
-  internal unsafe static uint RecordVectorSize(std.fx* self)
+  internal unsafe static uint RecordVectorSize(std.RecordVector* self)
   {
     return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 2);
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool RecordVectorInside(std.fx* self, bradezo.nw10.ASTERIXRecord** _Ptr)
+  internal unsafe static bool RecordVectorInside(std.RecordVector* self, bradezo.nw10.ASTERIXRecord** _Ptr)
   {
     return !((uint)_Ptr >= *(uint*)((byte*)self + 4)) && !(*(uint*)self > (uint)_Ptr);
   }
 
-  internal unsafe static void RecordVectorTidy(std.fx* self)
+  internal unsafe static void RecordVectorTidy(std.RecordVector* self)
   {
     if (*(int*)self != 0)
     {
@@ -392,11 +392,11 @@ internal partial class Module1
     *(int*)((byte*)self + 8) = 0;
   }
 
-  internal unsafe static void egm(std.fx* self, bradezo.nw10.ASTERIXRecord** first, bradezo.nw10.ASTERIXRecord** last)
+  internal unsafe static void egm(std.RecordVector* self, bradezo.nw10.ASTERIXRecord** first, bradezo.nw10.ASTERIXRecord** last)
   {
   }
 
-  internal unsafe static std.gb* RecordVectorValConstruct(std.gb* self, std.fz* _Al)
+  internal unsafe static std.RecordVectorVal* RecordVectorValConstruct(std.RecordVectorVal* self, std.RecordAllocator* _Al)
   {
     *(int*)self = 0;
     *(int*)((byte*)self + 4) = 0;
@@ -404,63 +404,63 @@ internal partial class Module1
     return self;
   }
 
-  internal unsafe static void RecordVectorValDestruct(std.gb* self)
+  internal unsafe static void RecordVectorValDestruct(std.RecordVectorVal* self)
   {
   }
 
-  internal unsafe static std.fz* RecordAllocatorConstruct(std.fz* self)
+  internal unsafe static std.RecordAllocator* RecordAllocatorConstruct(std.RecordAllocator* self)
   {
     return self;
   }
 
   [SpecialName]
-  internal unsafe static std.fz* RecordAllocatorConstruct(std.fz* self, std.fz* other)
+  internal unsafe static std.RecordAllocator* RecordAllocatorConstruct(std.RecordAllocator* self, std.RecordAllocator* other)
   {
     return self;
   }
 
-  internal unsafe static std.fy* RecordIteratorConstruct(std.fy* self, bradezo.nw10.ASTERIXRecord** _Parg, std._Container_base0* _Pvector)
+  internal unsafe static std.RecordIterator* RecordIteratorConstruct(std.RecordIterator* self, bradezo.nw10.ASTERIXRecord** _Parg, std._Container_base0* _Pvector)
   {
     *(bradezo.nw10.ASTERIXRecord***)self = _Parg;
     return self;
   }
 
-  internal unsafe static std.fy* RecordIteratorIncrement(std.fy* self)
+  internal unsafe static std.RecordIterator* RecordIteratorIncrement(std.RecordIterator* self)
   {
     *(int*)self = *(int*)self + 4;
     return self;
   }
 
-  internal unsafe static std.fw* RecordConstIteratorConstruct(std.fw* self)
+  internal unsafe static std.RecordConstIterator* RecordConstIteratorConstruct(std.RecordConstIterator* self)
   {
     *(int*)self = 0;
     return self;
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXRecord** RecordConstIteratorDereference(std.fw* self)
+  internal unsafe static bradezo.nw10.ASTERIXRecord** RecordConstIteratorDereference(std.RecordConstIterator* self)
   {
     return *(bradezo.nw10.ASTERIXRecord***)self;
   }
 
-  internal unsafe static void egs(std.fw* self, std.fw* other)
+  internal unsafe static void egs(std.RecordConstIterator* self, std.RecordConstIterator* other)
   {
   }
 
-  internal unsafe static uint RecordVectorCapacity(std.fx* self)
+  internal unsafe static uint RecordVectorCapacity(std.RecordVector* self)
   {
     return (uint)(*(int*)((byte*)self + 8) - *(int*)self >> 2);
   }
 
-  internal unsafe static uint RecordVectorMaxSize(std.fx* self)
+  internal unsafe static uint RecordVectorMaxSize(std.RecordVector* self)
   {
     return 1073741823u;
   }
 
-  internal unsafe static void egx(std.fx* self, bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last)
+  internal unsafe static void egx(std.RecordVector* self, bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last)
   {
   }
 
-  internal unsafe static uint RecordVectorGrowTo(std.fx* self, uint _Count)
+  internal unsafe static uint RecordVectorGrowTo(std.RecordVector* self, uint _Count)
   {
     uint grown;
     uint capacity = (uint)(*(int*)((byte*)self + 8) - *(int*)self >> 2), half = capacity >> 1;
@@ -482,41 +482,41 @@ internal partial class Module1
     return result;
   }
 
-  internal unsafe static void RecordAllocatorDeallocate(std.fz* self, bradezo.nw10.ASTERIXRecord** _Ptr, uint count)
+  internal unsafe static void RecordAllocatorDeallocate(std.RecordAllocator* self, bradezo.nw10.ASTERIXRecord** _Ptr, uint count)
   {
     delete(_Ptr);
   }
 
-  internal unsafe static std.fw* RecordConstIteratorConstruct(std.fw* self, bradezo.nw10.ASTERIXRecord** _Parg, std._Container_base0* _Pvector)
+  internal unsafe static std.RecordConstIterator* RecordConstIteratorConstruct(std.RecordConstIterator* self, bradezo.nw10.ASTERIXRecord** _Parg, std._Container_base0* _Pvector)
   {
     *(bradezo.nw10.ASTERIXRecord***)self = _Parg;
     return self;
   }
 
-  internal unsafe static std.fw* RecordConstIteratorIncrement(std.fw* self)
+  internal unsafe static std.RecordConstIterator* RecordConstIteratorIncrement(std.RecordConstIterator* self)
   {
     *(int*)self = *(int*)self + 4;
     return self;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool RecordConstIteratorNotEquals(std.fw* self, std.fw* _Right)
+  internal unsafe static bool RecordConstIteratorNotEquals(std.RecordConstIterator* self, std.RecordConstIterator* _Right)
   {
     return !(*(int*)self == *(int*)_Right);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXRecord** RecordAllocatorAllocate(std.fz* self, uint _Count)
+  internal unsafe static bradezo.nw10.ASTERIXRecord** RecordAllocatorAllocate(std.RecordAllocator* self, uint _Count)
   {
     return AllocateRecordPointers(_Count, null);
   }
 
-  internal unsafe static uint RecordAllocatorMaxSize(std.fz* self)
+  internal unsafe static uint RecordAllocatorMaxSize(std.RecordAllocator* self)
   {
     return 1073741823u;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool RecordConstIteratorEquals(std.fw* self, std.fw* _Right)
+  internal unsafe static bool RecordConstIteratorEquals(std.RecordConstIterator* self, std.RecordConstIterator* _Right)
   {
     return *(int*)self == *(int*)_Right;
   }
@@ -526,7 +526,7 @@ internal partial class Module1
     return _Val;
   }
 
-  internal unsafe static void ehh(std.fz* _Alval, bradezo.nw10.ASTERIXRecord** _Pdest, bradezo.nw10.ASTERIXRecord** _Src)
+  internal unsafe static void ehh(std.RecordAllocator* _Alval, bradezo.nw10.ASTERIXRecord** _Pdest, bradezo.nw10.ASTERIXRecord** _Src)
   {
     bradezo.nw10.ASTERIXRecord** target = _Pdest;
     bool constructed = false;
@@ -548,7 +548,7 @@ internal partial class Module1
     }
   }
 
-  internal unsafe static void ehi(std.fz* _Alval, bradezo.nw10.ASTERIXRecord** _Pdest, bradezo.nw10.ASTERIXRecord** _Src)
+  internal unsafe static void ehi(std.RecordAllocator* _Alval, bradezo.nw10.ASTERIXRecord** _Pdest, bradezo.nw10.ASTERIXRecord** _Src)
   {
     bradezo.nw10.ASTERIXRecord** target;
     void* raw = _Pdest;
@@ -579,17 +579,17 @@ internal partial class Module1
     return (bradezo.nw10.ASTERIXRecord**)((byte*)_Dest + (int)byteCount);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXRecord** ehk(std.fx* self, bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, bradezo.nw10.ASTERIXRecord** _Ptr)
+  internal unsafe static bradezo.nw10.ASTERIXRecord** ehk(std.RecordVector* self, bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, bradezo.nw10.ASTERIXRecord** _Ptr)
   {
     uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
     return (bradezo.nw10.ASTERIXRecord**)((byte*)memmove(_Ptr, _First, byteCount) + (int)byteCount);
   }
 
-  internal unsafe static void ehl(bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, std.fz* _Al)
+  internal unsafe static void ehl(bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, std.RecordAllocator* _Al)
   {
   }
 
-  internal unsafe static void ehn(std.fz* self, bradezo.nw10.ASTERIXRecord** _Ptr, bradezo.nw10.ASTERIXRecord** _Val)
+  internal unsafe static void ehn(std.RecordAllocator* self, bradezo.nw10.ASTERIXRecord** _Ptr, bradezo.nw10.ASTERIXRecord** _Val)
   {
     bradezo.nw10.ASTERIXRecord** target;
     void* raw = _Ptr;
@@ -618,7 +618,7 @@ internal partial class Module1
     return _Arg;
   }
 
-  internal unsafe static void ehp(std.fz* self, bradezo.nw10.ASTERIXRecord** _Ptr, bradezo.nw10.ASTERIXRecord** _Val)
+  internal unsafe static void ehp(std.RecordAllocator* self, bradezo.nw10.ASTERIXRecord** _Ptr, bradezo.nw10.ASTERIXRecord** _Val)
   {
     bradezo.nw10.ASTERIXRecord** target = _Ptr;
     bool constructed = false;
@@ -658,13 +658,13 @@ internal partial class Module1
     return (bradezo.nw10.ASTERIXRecord**)((byte*)_Dest + (int)byteCount);
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXRecord** ehs(bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, bradezo.nw10.ASTERIXRecord** _Dest, std.fz* _Al)
+  internal unsafe static bradezo.nw10.ASTERIXRecord** ehs(bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, bradezo.nw10.ASTERIXRecord** _Dest, std.RecordAllocator* _Al)
   {
     uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
     return (bradezo.nw10.ASTERIXRecord**)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
   }
 
-  internal unsafe static void ehl(bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, std.fz* _Al, std._Scalar_ptr_iterator_tag tag)
+  internal unsafe static void ehl(bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, std.RecordAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
   {
   }
 
@@ -697,7 +697,7 @@ internal partial class Module1
     return null;
   }
 
-  internal unsafe static bradezo.nw10.ASTERIXRecord** ehv(bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, bradezo.nw10.ASTERIXRecord** _Dest, std.fz* allocator, bradezo.nw10.ASTERIXRecord** hint, std._Scalar_ptr_iterator_tag tag)
+  internal unsafe static bradezo.nw10.ASTERIXRecord** ehv(bradezo.nw10.ASTERIXRecord** _First, bradezo.nw10.ASTERIXRecord** _Last, bradezo.nw10.ASTERIXRecord** _Dest, std.RecordAllocator* allocator, bradezo.nw10.ASTERIXRecord** hint, std._Scalar_ptr_iterator_tag tag)
   {
     uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
     return (bradezo.nw10.ASTERIXRecord**)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);

@@ -32,7 +32,7 @@ internal partial class Module1
 	/// Resetting to an empty inline string first gives StringAssign a valid target to copy into.
 	/// </summary>
 	[SpecialName]
-	internal unsafe static std.ax* StringConstruct(std.ax* self, std.ax* _Right) {
+	internal unsafe static std.String* StringConstruct(std.String* self, std.String* _Right) {
 		*((int*)((int)self + 20)) = 15;
 		*((int*)((int)self + 16)) = 0;
 		*((sbyte*)self) = 0;
@@ -45,7 +45,7 @@ internal partial class Module1
 	/// <summary>
 	/// _Ptr must be non-null and NUL-terminated. The scan below reads it until the first zero byte.
 	/// </summary>
-	internal unsafe static std.ax* StringConstruct(std.ax* self, sbyte* _Ptr) {
+	internal unsafe static std.String* StringConstruct(std.String* self, sbyte* _Ptr) {
 		*((int*)((int)self + 20)) = 15;
 		*((int*)((int)self + 16)) = 0;
 		*((sbyte*)self) = 0;
@@ -71,7 +71,7 @@ internal partial class Module1
 	/// The buffer is freed only when the capacity shows a heap buffer. Resetting to the empty
 	/// inline state afterwards means a second call finds nothing left to free.
 	/// </summary>
-	internal unsafe static void StringDestruct(std.ax* self) {
+	internal unsafe static void StringDestruct(std.String* self) {
 		if (16u <= (uint)(*((int*)((int)self + 20))))
 		{
 			delete(*((void**)self));
@@ -86,7 +86,7 @@ internal partial class Module1
 	/// inline limit, and 8 or more means offset 0 is a heap pointer.
 	/// </summary>
 	[SpecialName]
-	internal unsafe static std.bh* WStringConstruct(std.bh* self, std.bh* _Right) {
+	internal unsafe static std.WString* WStringConstruct(std.WString* self, std.WString* _Right) {
 		*((int*)((int)self + 20)) = 7;
 		*((int*)((int)self + 16)) = 0;
 		*((short*)self) = 0;
@@ -97,7 +97,7 @@ internal partial class Module1
 	/// <summary>
 	/// The threshold is 8 here, not 16, because it counts chars rather than bytes.
 	/// </summary>
-	internal unsafe static void WStringDestruct(std.bh* self) {
+	internal unsafe static void WStringDestruct(std.WString* self) {
 		if (8u <= (uint)(*((int*)((int)self + 20))))
 		{
 			delete(*((void**)self));
@@ -111,7 +111,7 @@ internal partial class Module1
 	/// The length is found the same way as in the pointer constructor. _Ptr must be non-null and
 	/// terminated, and the new contents exclude the terminator.
 	/// </summary>
-	internal unsafe static std.ax* StringAssign(std.ax* self, sbyte* _Ptr) {
+	internal unsafe static std.String* StringAssign(std.String* self, sbyte* _Ptr) {
 		sbyte* end = _Ptr;
 		if (*(_Ptr) != 0)
 		{
@@ -126,7 +126,7 @@ internal partial class Module1
 		return StringAssign(self, _Ptr, (uint)length);
 	}
 
-	internal unsafe static uint StringSize(std.ax* self) {
+	internal unsafe static uint StringSize(std.String* self) {
 		// This is the character count at offset 16, not the capacity at offset 20.
 		return (uint)(*((int*)((int)self + 16)));
 	}
@@ -134,49 +134,49 @@ internal partial class Module1
 	/// <summary>
 	/// The allocator argument is ignored, and no state is set up.
 	/// </summary>
-	internal unsafe static std.ci* StringValConstruct(std.ci* self, std.cd* _Al) {
+	internal unsafe static std.StringVal* StringValConstruct(std.StringVal* self, std.CharAllocator* _Al) {
 		return self;
 	}
 
 	/// <summary>
 	/// There is nothing to release, so this does nothing.
 	/// </summary>
-	internal unsafe static void StringValDestruct(std.ci* self) {
+	internal unsafe static void StringValDestruct(std.StringVal* self) {
 	}
 
 	/// <summary>
 	/// The allocator carries no state, so constructing it only hands back self.
 	/// </summary>
-	internal unsafe static std.cd* CharAllocatorConstruct(std.cd* self) {
+	internal unsafe static std.CharAllocator* CharAllocatorConstruct(std.CharAllocator* self) {
 		return self;
 	}
 
 	[SpecialName]
-	internal unsafe static std.cd* CharAllocatorConstruct(std.cd* self, std.cd* other) {
+	internal unsafe static std.CharAllocator* CharAllocatorConstruct(std.CharAllocator* self, std.CharAllocator* other) {
 		return self;
 	}
 
-	internal unsafe static uint WStringSize(std.bh* self) {
+	internal unsafe static uint WStringSize(std.WString* self) {
 		// This counts 2-byte chars, so the byte length is twice this value.
 		return (uint)(*((int*)((int)self + 16)));
 	}
 
-	internal unsafe static std.cl* WStringValConstruct(std.cl* self, std.cf* _Al) {
+	internal unsafe static std.WStringVal* WStringValConstruct(std.WStringVal* self, std.WCharAllocator* _Al) {
 		return self;
 	}
 
-	internal unsafe static void WStringValDestruct(std.cl* self) {
+	internal unsafe static void WStringValDestruct(std.WStringVal* self) {
 	}
 
 	[SpecialName]
-	internal unsafe static std.cf* WCharAllocatorConstruct(std.cf* self, std.cf* other) {
+	internal unsafe static std.WCharAllocator* WCharAllocatorConstruct(std.WCharAllocator* self, std.WCharAllocator* other) {
 		return self;
 	}
 
 	/// <summary>
 	/// count is not used. The memory is released the same way whatever size was requested.
 	/// </summary>
-	internal unsafe static void CharAllocatorDeallocate(std.cd* self, sbyte* _Ptr, uint count) {
+	internal unsafe static void CharAllocatorDeallocate(std.CharAllocator* self, sbyte* _Ptr, uint count) {
 		delete(_Ptr);
 	}
 
@@ -185,7 +185,7 @@ internal partial class Module1
 	/// already hold _Newsize + 1 chars. For _Newsize 5, the zero goes at byte offset 10 from the
 	/// buffer start.
 	/// </summary>
-	internal unsafe static void WStringEos(std.bh* self, uint _Newsize) {
+	internal unsafe static void WStringEos(std.WString* self, uint _Newsize) {
 		*((int*)((int)self + 16)) = (int)_Newsize;
 		char* buffer;
 		// Inline or heap storage is chosen by capacity, never by the new length.
@@ -203,17 +203,17 @@ internal partial class Module1
 	/// <summary>
 	/// count is not used here either.
 	/// </summary>
-	internal unsafe static void WCharAllocatorDeallocate(std.cf* self, char* _Ptr, uint count) {
+	internal unsafe static void WCharAllocatorDeallocate(std.WCharAllocator* self, char* _Ptr, uint count) {
 		delete(_Ptr);
 	}
 
-	internal unsafe static uint StringMaxSize(std.ax* self) {
+	internal unsafe static uint StringMaxSize(std.String* self) {
 		// This is one less than uint.MaxValue.
 		return 4294967294u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StringInside(std.ax* self, sbyte* _Ptr) {
+	internal unsafe static bool StringInside(std.String* self, sbyte* _Ptr) {
 		if (_Ptr != null)
 		{
 			sbyte* end, begin;
@@ -248,23 +248,23 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static uint WStringMaxSize(std.bh* self) {
+	internal unsafe static uint WStringMaxSize(std.WString* self) {
 		// This is one less than WCharAllocatorMaxSize.
 		return 2147483646u;
 	}
 
-	internal unsafe static uint CharAllocatorMaxSize(std.cd* self) {
+	internal unsafe static uint CharAllocatorMaxSize(std.CharAllocator* self) {
 		return uint.MaxValue;
 	}
 
 	/// <summary>
 	/// _Count is passed through to bmu unchanged.
 	/// </summary>
-	internal unsafe static char* WCharAllocatorAllocate(std.cf* self, uint _Count) {
+	internal unsafe static char* WCharAllocatorAllocate(std.WCharAllocator* self, uint _Count) {
 		return AllocateWChars(_Count, 0);
 	}
 
-	internal unsafe static uint WCharAllocatorMaxSize(std.cf* self) {
+	internal unsafe static uint WCharAllocatorMaxSize(std.WCharAllocator* self) {
 		return 2147483647u;
 	}
 

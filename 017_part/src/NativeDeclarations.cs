@@ -12,27 +12,27 @@ internal unsafe partial class Module1
 {
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void SpliceRange(std.fb* p0, std.ez p1, std.fb* p2, std.ez p3, std.ez p4, uint p5);
+	internal static extern void SpliceRange(std.BoolList* p0, std.BoolListConstIterator p1, std.BoolList* p2, std.BoolListConstIterator p3, std.BoolListConstIterator p4, uint p5);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern std.fi._Node* AllocateNodes(uint p0, int p1);
+	internal static extern std.BoolListVal._Node* AllocateNodes(uint p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void InsertNode(std.fb* p0, std.fd* p1, std.ez p2, bool* p3);
+	internal static extern void InsertNode(std.BoolList* p0, std.BoolListIterator* p1, std.BoolListConstIterator p2, bool* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void StringAssign(std.ax* p0, std.ax* p1, uint p2, uint p3);
+	internal static extern void StringAssign(std.String* p0, std.String* p1, uint p2, uint p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern std.ax* StringAssign(std.ax* p0, sbyte* p1, uint p2);
+	internal static extern std.String* StringAssign(std.String* p0, sbyte* p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void WStringAssign(std.bh* p0, std.bh* p1, uint p2, uint p3);
+	internal static extern void WStringAssign(std.WString* p0, std.WString* p1, uint p2, uint p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -40,7 +40,7 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void RecordVectorReserve(std.fx* p0, uint p1);
+	internal static extern void RecordVectorReserve(std.RecordVector* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1497,29 +1497,29 @@ namespace std
 	internal struct _Lockit { }
 	internal struct _Scalar_ptr_iterator_tag { }
 	internal struct aw { }
-	internal struct ax { }
-	internal struct bh { }
-	internal struct cd { }
-	internal struct cf { }
-	internal struct ci { }
-	internal struct cl { }
+	internal struct String { }
+	internal struct WString { }
+	internal struct CharAllocator { }
+	internal struct WCharAllocator { }
+	internal struct StringVal { }
+	internal struct WStringVal { }
 	internal struct exception { }
-	internal struct ez { }
-	internal struct fb { }
-	internal struct fd { }
-	internal struct fe { }
+	internal struct BoolListConstIterator { }
+	internal struct BoolList { }
+	internal struct BoolListIterator { }
+	internal struct BoolAllocator { }
 	internal struct fh { }
-	internal struct fi
+	internal struct BoolListVal
 	{
 		internal struct _Node { }
 	}
-	internal struct fj { }
+	internal struct BoolListNodeAllocator { }
 	internal struct fk { }
-	internal struct fw { }
-	internal struct fx { }
-	internal struct fy { }
-	internal struct fz { }
-	internal struct gb { }
+	internal struct RecordConstIterator { }
+	internal struct RecordVector { }
+	internal struct RecordIterator { }
+	internal struct RecordAllocator { }
+	internal struct RecordVectorVal { }
 	internal struct ios_base
 	{
 		internal struct failure { }
