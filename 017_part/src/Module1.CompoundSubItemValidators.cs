@@ -8,32 +8,32 @@ internal partial class Module1
     /// default four-byte Win32 BOOL would be marshaled instead.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool Validate010AISBEXTField1(ASTERIXCompoundSubItem010AISBEXT *t)
+    unsafe internal static bool Validate010AISBEXTField35(ASTERIXCompoundSubItem010AISBEXT *t)
     {
         // The pointer is never dereferenced, so this returns true for any input, including null.
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool Validate010AISBEXTField2(ASTERIXCompoundSubItem010AISBEXT *t)
+    unsafe internal static bool Validate010AISBEXTField36(ASTERIXCompoundSubItem010AISBEXT *t)
     {
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool Validate010AISBEXTField3(ASTERIXCompoundSubItem010AISBEXT *t)
+    unsafe internal static bool Validate010AISBEXTField37(ASTERIXCompoundSubItem010AISBEXT *t)
     {
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool Validate010AISBEXTField4(ASTERIXCompoundSubItem010AISBEXT *t)
+    unsafe internal static bool Validate010AISBEXTField38(ASTERIXCompoundSubItem010AISBEXT *t)
     {
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool Validate010AISBEXTField5(ASTERIXCompoundSubItem010AISBEXT *t)
+    unsafe internal static bool Validate010AISBEXTField39(ASTERIXCompoundSubItem010AISBEXT *t)
     {
         return true;
     }

@@ -12,17 +12,17 @@ internal partial class Module1
 	/// whatever self holds, so no field of these items is ever rejected.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsValidAISAEXT1(ASTERIXCompoundSubItem010AISAEXT* self) {
+	internal unsafe static bool IsValidAISAEXT59(ASTERIXCompoundSubItem010AISAEXT* self) {
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsValidAISAEXT2(ASTERIXCompoundSubItem010AISAEXT* self) {
+	internal unsafe static bool IsValidAISAEXT60(ASTERIXCompoundSubItem010AISAEXT* self) {
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsValidAISAEXT3(ASTERIXCompoundSubItem010AISAEXT* self) {
+	internal unsafe static bool IsValidAISAEXT61(ASTERIXCompoundSubItem010AISAEXT* self) {
 		return true;
 	}
 
