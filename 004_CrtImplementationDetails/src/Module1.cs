@@ -9,18 +9,18 @@ internal partial class Module1
 /// is accepted. MarshalAs U1 gives native callers a one-byte bool instead of the four-byte default.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool btp(ASTERIXCompoundSubItem010AISAtoN* t)
+internal static unsafe bool IsValidAISAtoN49(ASTERIXCompoundSubItem010AISAtoN* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool btq(ASTERIXCompoundSubItem010AISAtoN* t)
+internal static unsafe bool IsValidAISAtoN50(ASTERIXCompoundSubItem010AISAtoN* t)
 {
 	return true;
 }
 
-internal static unsafe int bua(ASTERIXCompoundSubItem010AISBEXT* t, int maxLength)
+internal static unsafe int AISBEXTLength(ASTERIXCompoundSubItem010AISBEXT* t, int maxLength)
 {
 	// The AIS B extended sub-item always takes 39 bytes, whatever t holds. The length depends only
 	// on the sub-item type, so t is never dereferenced and even a null pointer yields a size. A
@@ -49,240 +49,240 @@ internal static unsafe int bua(ASTERIXCompoundSubItem010AISBEXT* t, int maxLengt
 /// this level.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvo(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT1(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvp(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT2(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvq(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT3(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvr(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT4(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvs(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT5(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvt(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT6(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvu(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT7(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvv(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT8(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvw(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT9(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvx(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT10(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvy(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT11(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bvz(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT12(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwa(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT13(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwb(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT14(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwc(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT15(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwd(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT16(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwe(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT17(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwf(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT18(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwg(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT19(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwh(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT20(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwi(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT21(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwj(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT22(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwk(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT23(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwl(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT24(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwm(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT25(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwn(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT26(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwo(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT27(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwp(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT28(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwq(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT29(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwr(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT30(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bws(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT31(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwt(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT32(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwu(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT33(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwv(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool IsValidAISBEXT34(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bww(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool Validate010AISBEXTField35(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwx(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool Validate010AISBEXTField36(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwy(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool Validate010AISBEXTField37(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bwz(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool Validate010AISBEXTField38(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bxa(ASTERIXCompoundSubItem010AISBEXT* t)
+internal static unsafe bool Validate010AISBEXTField39(ASTERIXCompoundSubItem010AISBEXT* t)
 {
 	return true;
 }
 
-internal static unsafe int bxk(ASTERIXCompoundSubItem010AISBSTD* t, int maxLength)
+internal static unsafe int GetLength010AISBSTD(ASTERIXCompoundSubItem010AISBSTD* t, int maxLength)
 {
 	// The AIS B standard sub-item takes a fixed 21 bytes. With maxLength 20 the result is -1, and
 	// with 21 or more it is 21.
@@ -305,114 +305,114 @@ internal static unsafe int bxk(ASTERIXCompoundSubItem010AISBSTD* t, int maxLengt
 /// here.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byd(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField1(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bye(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField2(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byf(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField3(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byg(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField4(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byh(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField5(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byi(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField6(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byj(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField7(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byk(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField8(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byl(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField9(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bym(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField10(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byn(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField11(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byo(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField12(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byp(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField13(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byq(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField14(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byr(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField15(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bys(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField16(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byt(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField17(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool byu(ASTERIXCompoundSubItem010AISBSTD* t)
+internal static unsafe bool Validate010AISBSTDField18(ASTERIXCompoundSubItem010AISBSTD* t)
 {
 	return true;
 }
 
-internal static unsafe int bze(ASTERIXCompoundSubItem010AISSAR* t, int maxLength)
+internal static unsafe int GetLength010AISSAR(ASTERIXCompoundSubItem010AISSAR* t, int maxLength)
 {
 	// The AIS SAR sub-item also takes 21 bytes, the same as the AIS B standard sub-item. The two
 	// are sized independently, so changing one leaves the other alone.
@@ -434,102 +434,102 @@ internal static unsafe int bze(ASTERIXCompoundSubItem010AISSAR* t, int maxLength
 /// Each AIS SAR field setter returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bzv(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField1(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bzw(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField2(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bzx(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField3(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bzy(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField4(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool bzz(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField5(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool caa(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField6(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cab(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField7(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cac(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField8(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cad(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField9(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cae(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField10(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool caf(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField11(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cag(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField12(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cah(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField13(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cai(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField14(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool caj(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField15(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cak(ASTERIXCompoundSubItem010AISSAR* t)
+internal static unsafe bool Validate010AISSARField16(ASTERIXCompoundSubItem010AISSAR* t)
 {
 	return true;
 }
 
-internal static unsafe int cau(ASTERIXCompoundSubItem010Ident* t, int maxLength)
+internal static unsafe int GetLength010Ident(ASTERIXCompoundSubItem010Ident* t, int maxLength)
 {
 	// The identity sub-item takes a fixed 12 bytes. The check is inclusive, so maxLength 12 fits.
 	int num = 12;
@@ -550,102 +550,102 @@ internal static unsafe int cau(ASTERIXCompoundSubItem010Ident* t, int maxLength)
 /// Each identity field setter returns true for every input, including a null t.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbl(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField1(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbm(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField2(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbn(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField3(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbo(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField4(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbp(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField5(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbq(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField6(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbr(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField7(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbs(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField8(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbt(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField9(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbu(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField10(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbv(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField11(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbw(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField12(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbx(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField13(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cby(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField14(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cbz(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField15(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cca(ASTERIXCompoundSubItem010Ident* t)
+internal static unsafe bool Validate010IdentField16(ASTERIXCompoundSubItem010Ident* t)
 {
 	return true;
 }
 
-internal static unsafe int cck(ASTERIXCompoundSubItem010Kine* t, int maxLength)
+internal static unsafe int GetLength010Kine(ASTERIXCompoundSubItem010Kine* t, int maxLength)
 {
 	// The kinematics sub-item is the largest here at 52 bytes. A buffer holding only the smaller
 	// sub-items, such as 39 bytes, gets -1.
@@ -667,90 +667,90 @@ internal static unsafe int cck(ASTERIXCompoundSubItem010Kine* t, int maxLength)
 /// Each kinematics field setter returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool ccz(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField1(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cda(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField2(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdb(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField3(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdc(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField4(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdd(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField5(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cde(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField6(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdf(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField7(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdg(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField8(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdh(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField9(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdi(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField10(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdj(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField11(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdk(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField12(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdl(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField13(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cdm(ASTERIXCompoundSubItem010Kine* t)
+internal static unsafe bool Validate010KineField14(ASTERIXCompoundSubItem010Kine* t)
 {
 	return true;
 }
 
-internal static unsafe int cdw(ASTERIXCompoundSubItem010PlotExt* t, int maxLength)
+internal static unsafe int GetLength010PlotExt(ASTERIXCompoundSubItem010PlotExt* t, int maxLength)
 {
 	// The plot extension sub-item takes 12 bytes, the same as the identity sub-item.
 	int num = 12;
@@ -771,36 +771,36 @@ internal static unsafe int cdw(ASTERIXCompoundSubItem010PlotExt* t, int maxLengt
 /// Each plot extension field setter returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cec(ASTERIXCompoundSubItem010PlotExt* t)
+internal static unsafe bool Validate010PlotExtField1(ASTERIXCompoundSubItem010PlotExt* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool ced(ASTERIXCompoundSubItem010PlotExt* t)
+internal static unsafe bool Validate010PlotExtField2(ASTERIXCompoundSubItem010PlotExt* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cee(ASTERIXCompoundSubItem010PlotExt* t)
+internal static unsafe bool Validate010PlotExtField3(ASTERIXCompoundSubItem010PlotExt* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cef(ASTERIXCompoundSubItem010PlotExt* t)
+internal static unsafe bool Validate010PlotExtField4(ASTERIXCompoundSubItem010PlotExt* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool ceg(ASTERIXCompoundSubItem010PlotExt* t)
+internal static unsafe bool Validate010PlotExtField5(ASTERIXCompoundSubItem010PlotExt* t)
 {
 	return true;
 }
 
-internal static unsafe int ceq(ASTERIXCompoundSubItem010TrackQ* t, int maxLength)
+internal static unsafe int GetLength010TrackQ(ASTERIXCompoundSubItem010TrackQ* t, int maxLength)
 {
 	// The track quality sub-item takes 2 bytes, so maxLength 1 or 0 yields -1.
 	int num = 2;
@@ -821,12 +821,12 @@ internal static unsafe int ceq(ASTERIXCompoundSubItem010TrackQ* t, int maxLength
 /// The single track quality setter returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool ces(ASTERIXCompoundSubItem010TrackQ* t)
+internal static unsafe bool Validate010TrackQField1(ASTERIXCompoundSubItem010TrackQ* t)
 {
 	return true;
 }
 
-internal static unsafe int cfc(ASTERIXCompoundSubItem034OSATT* t, int maxLength)
+internal static unsafe int GetLength034OSATT(ASTERIXCompoundSubItem034OSATT* t, int maxLength)
 {
 	// The own-ship attitude sub-item takes 4 bytes. Its two setters below accept any value.
 	int num = 4;
@@ -844,18 +844,18 @@ internal static unsafe int cfc(ASTERIXCompoundSubItem034OSATT* t, int maxLength)
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cff(ASTERIXCompoundSubItem034OSATT* t)
+internal static unsafe bool Validate034OSATTField1(ASTERIXCompoundSubItem034OSATT* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cfg(ASTERIXCompoundSubItem034OSATT* t)
+internal static unsafe bool Validate034OSATTField2(ASTERIXCompoundSubItem034OSATT* t)
 {
 	return true;
 }
 
-internal static unsafe int cfq(ASTERIXCompoundSubItem034OSCOG* t, int maxLength)
+internal static unsafe int GetLength034OSCOG(ASTERIXCompoundSubItem034OSCOG* t, int maxLength)
 {
 	// The own-ship course sub-item takes 2 bytes.
 	int num = 2;
@@ -876,12 +876,12 @@ internal static unsafe int cfq(ASTERIXCompoundSubItem034OSCOG* t, int maxLength)
 /// The single own-ship course setter returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cfs(ASTERIXCompoundSubItem034OSCOG* t)
+internal static unsafe bool Validate034OSCOGField1(ASTERIXCompoundSubItem034OSCOG* t)
 {
 	return true;
 }
 
-internal static unsafe int cgc(ASTERIXCompoundSubItem034OSPOS* t, int maxLength)
+internal static unsafe int GetLength034OSPOS(ASTERIXCompoundSubItem034OSPOS* t, int maxLength)
 {
 	// The own-ship position sub-item takes 8 bytes, shared by its two setters below. With
 	// maxLength 7 the result is -1.
@@ -900,18 +900,18 @@ internal static unsafe int cgc(ASTERIXCompoundSubItem034OSPOS* t, int maxLength)
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cgf(ASTERIXCompoundSubItem034OSPOS* t)
+internal static unsafe bool Validate034OSPOSField1(ASTERIXCompoundSubItem034OSPOS* t)
 {
 	return true;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal static unsafe bool cgg(ASTERIXCompoundSubItem034OSPOS* t)
+internal static unsafe bool Validate034OSPOSField2(ASTERIXCompoundSubItem034OSPOS* t)
 {
 	return true;
 }
 
-internal static unsafe int cgr(ASTERIXCompoundSubItem034OSROT* t, int maxLength)
+internal static unsafe int GetLength034OSROT(ASTERIXCompoundSubItem034OSROT* t, int maxLength)
 {
 	// The own-ship rate of turn sub-item takes 2 bytes. It follows the same rule as the others:
 	// the fixed size if it fits, otherwise -1.
