@@ -5,7 +5,7 @@ internal partial class Module1
 {
 	
 /// <summary>
-/// Every setter in this part returns true without reading t, so a null pointer or any field value
+/// Every validator in this part returns true without reading t, so a null pointer or any field value
 /// is accepted. MarshalAs U1 gives native callers a one-byte bool instead of the four-byte default.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
@@ -45,7 +45,7 @@ internal static unsafe int AISBEXTLength(ASTERIXCompoundSubItem010AISBEXT* t, in
 }
 
 /// <summary>
-/// Each extended AIS B field setter returns true for every input, so no field value is rejected at
+/// Each extended AIS B field validator returns true for every input, so no field value is rejected at
 /// this level.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
@@ -301,7 +301,7 @@ internal static unsafe int GetLength010AISBSTD(ASTERIXCompoundSubItem010AISBSTD*
 }
 
 /// <summary>
-/// Each standard AIS B field setter returns true for every input, so range checks have no effect
+/// Each standard AIS B field validator returns true for every input, so range checks have no effect
 /// here.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
@@ -431,7 +431,7 @@ internal static unsafe int GetLength010AISSAR(ASTERIXCompoundSubItem010AISSAR* t
 }
 
 /// <summary>
-/// Each AIS SAR field setter returns true for every input.
+/// Each AIS SAR field validator returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool Validate010AISSARField1(ASTERIXCompoundSubItem010AISSAR* t)
@@ -547,7 +547,7 @@ internal static unsafe int GetLength010Ident(ASTERIXCompoundSubItem010Ident* t, 
 }
 
 /// <summary>
-/// Each identity field setter returns true for every input, including a null t.
+/// Each identity field validator returns true for every input, including a null t.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool Validate010IdentField1(ASTERIXCompoundSubItem010Ident* t)
@@ -664,7 +664,7 @@ internal static unsafe int GetLength010Kine(ASTERIXCompoundSubItem010Kine* t, in
 }
 
 /// <summary>
-/// Each kinematics field setter returns true for every input.
+/// Each kinematics field validator returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool Validate010KineField1(ASTERIXCompoundSubItem010Kine* t)
@@ -768,7 +768,7 @@ internal static unsafe int GetLength010PlotExt(ASTERIXCompoundSubItem010PlotExt*
 }
 
 /// <summary>
-/// Each plot extension field setter returns true for every input.
+/// Each plot extension field validator returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool Validate010PlotExtField1(ASTERIXCompoundSubItem010PlotExt* t)
@@ -818,7 +818,7 @@ internal static unsafe int GetLength010TrackQ(ASTERIXCompoundSubItem010TrackQ* t
 }
 
 /// <summary>
-/// The single track quality setter returns true for every input.
+/// The single track quality validator returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool Validate010TrackQField1(ASTERIXCompoundSubItem010TrackQ* t)
@@ -828,7 +828,7 @@ internal static unsafe bool Validate010TrackQField1(ASTERIXCompoundSubItem010Tra
 
 internal static unsafe int GetLength034OSATT(ASTERIXCompoundSubItem034OSATT* t, int maxLength)
 {
-	// The own-ship attitude sub-item takes 4 bytes. Its two setters below accept any value.
+	// The own-ship attitude sub-item takes 4 bytes. Its two validators below accept any value.
 	int num = 4;
 	bool flag = num > maxLength;
 	int result;
@@ -873,7 +873,7 @@ internal static unsafe int GetLength034OSCOG(ASTERIXCompoundSubItem034OSCOG* t, 
 }
 
 /// <summary>
-/// The single own-ship course setter returns true for every input.
+/// The single own-ship course validator returns true for every input.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
 internal static unsafe bool Validate034OSCOGField1(ASTERIXCompoundSubItem034OSCOG* t)
@@ -883,7 +883,7 @@ internal static unsafe bool Validate034OSCOGField1(ASTERIXCompoundSubItem034OSCO
 
 internal static unsafe int GetLength034OSPOS(ASTERIXCompoundSubItem034OSPOS* t, int maxLength)
 {
-	// The own-ship position sub-item takes 8 bytes, shared by its two setters below. With
+	// The own-ship position sub-item takes 8 bytes, shared by its two validators below. With
 	// maxLength 7 the result is -1.
 	int num = 8;
 	bool flag = num > maxLength;
