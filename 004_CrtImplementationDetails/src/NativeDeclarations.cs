@@ -17,63 +17,63 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* eff(ASTERIXRecord240* p0);
+	internal static extern unsafe void* GetI240_000(ASTERIXRecord240* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* efe(ASTERIXRecord240* p0);
+	internal static extern unsafe void* GetI240_010(ASTERIXRecord240* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* efg(ASTERIXRecord240* p0);
+	internal static extern unsafe void* GetI240_020(ASTERIXRecord240* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* efj(ASTERIXRecord240* p0);
+	internal static extern unsafe void* GetI240_041(ASTERIXRecord240* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* efk(ASTERIXRecord240* p0);
+	internal static extern unsafe void* GetI240_048(ASTERIXRecord240* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* efl(ASTERIXRecord240* p0);
+	internal static extern unsafe void* GetI240_049(ASTERIXRecord240* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* efm(ASTERIXRecord240* p0);
+	internal static extern unsafe void* GetI240_050(ASTERIXRecord240* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* efn(ASTERIXRecord240* p0);
+	internal static extern unsafe void* GetI240_051(ASTERIXRecord240* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* efw(ASTERIXRecord253* p0);
+	internal static extern unsafe void* GetI253_010(ASTERIXRecord253* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* efy(ASTERIXRecord253* p0);
+	internal static extern unsafe void* GetI253_020(ASTERIXRecord253* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* ega(ASTERIXRecord253* p0);
+	internal static extern unsafe void* GetI253_030(ASTERIXRecord253* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* egc(ASTERIXRecord253* p0);
+	internal static extern unsafe void* GetI253_040(ASTERIXRecord253* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* egd(ASTERIXRecord253* p0);
+	internal static extern unsafe void* GetI253_050(ASTERIXRecord253* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* ege(ASTERIXRecord253* p0);
+	internal static extern unsafe void* GetI253_060(ASTERIXRecord253* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* egi(ASTERIXRecord253* p0);
+	internal static extern unsafe void* GetI253_100(ASTERIXRecord253* p0);
 }
 
 internal partial class StatusFrame
