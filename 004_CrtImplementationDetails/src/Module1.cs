@@ -26,12 +26,11 @@ internal static unsafe int AISBEXTLength(ASTERIXCompoundSubItem010AISBEXT* t, in
 	// on the sub-item type, so t is never dereferenced and even a null pointer yields a size. A
 	// buffer of exactly 39 bytes is enough because the test is strictly greater-than. With
 	// maxLength 39 the result is 39, and with 38 it is -1.
-	int num = 39;
+	int length = 39;
 	// A maxLength of zero or below is always smaller than the fixed size, so it always produces -1
 	// and never a partial length.
-	bool flag = num > maxLength;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		// -1 means the remaining buffer cannot hold the whole sub-item. Callers must check for it
 		// before advancing a read offset, or they would step backwards by one byte.
@@ -39,7 +38,7 @@ internal static unsafe int AISBEXTLength(ASTERIXCompoundSubItem010AISBEXT* t, in
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -286,16 +285,15 @@ internal static unsafe int GetLength010AISBSTD(ASTERIXCompoundSubItem010AISBSTD*
 {
 	// The AIS B standard sub-item takes a fixed 21 bytes. With maxLength 20 the result is -1, and
 	// with 21 or more it is 21.
-	int num = 21;
-	bool flag = num > maxLength;
+	int length = 21;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -416,16 +414,15 @@ internal static unsafe int GetLength010AISSAR(ASTERIXCompoundSubItem010AISSAR* t
 {
 	// The AIS SAR sub-item also takes 21 bytes, the same as the AIS B standard sub-item. The two
 	// are sized independently, so changing one leaves the other alone.
-	int num = 21;
-	bool flag = num > maxLength;
+	int length = 21;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -532,16 +529,15 @@ internal static unsafe bool Validate010AISSARField16(ASTERIXCompoundSubItem010AI
 internal static unsafe int GetLength010Ident(ASTERIXCompoundSubItem010Ident* t, int maxLength)
 {
 	// The identity sub-item takes a fixed 12 bytes. The check is inclusive, so maxLength 12 fits.
-	int num = 12;
-	bool flag = num > maxLength;
+	int length = 12;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -649,16 +645,15 @@ internal static unsafe int GetLength010Kine(ASTERIXCompoundSubItem010Kine* t, in
 {
 	// The kinematics sub-item is the largest here at 52 bytes. A buffer holding only the smaller
 	// sub-items, such as 39 bytes, gets -1.
-	int num = 52;
-	bool flag = num > maxLength;
+	int length = 52;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -753,16 +748,15 @@ internal static unsafe bool Validate010KineField14(ASTERIXCompoundSubItem010Kine
 internal static unsafe int GetLength010PlotExt(ASTERIXCompoundSubItem010PlotExt* t, int maxLength)
 {
 	// The plot extension sub-item takes 12 bytes, the same as the identity sub-item.
-	int num = 12;
-	bool flag = num > maxLength;
+	int length = 12;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -803,16 +797,15 @@ internal static unsafe bool Validate010PlotExtField5(ASTERIXCompoundSubItem010Pl
 internal static unsafe int GetLength010TrackQ(ASTERIXCompoundSubItem010TrackQ* t, int maxLength)
 {
 	// The track quality sub-item takes 2 bytes, so maxLength 1 or 0 yields -1.
-	int num = 2;
-	bool flag = num > maxLength;
+	int length = 2;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -829,16 +822,15 @@ internal static unsafe bool Validate010TrackQField1(ASTERIXCompoundSubItem010Tra
 internal static unsafe int GetLength034OSATT(ASTERIXCompoundSubItem034OSATT* t, int maxLength)
 {
 	// The own-ship attitude sub-item takes 4 bytes. Its two validators below accept any value.
-	int num = 4;
-	bool flag = num > maxLength;
+	int length = 4;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -858,16 +850,15 @@ internal static unsafe bool Validate034OSATTField2(ASTERIXCompoundSubItem034OSAT
 internal static unsafe int GetLength034OSCOG(ASTERIXCompoundSubItem034OSCOG* t, int maxLength)
 {
 	// The own-ship course sub-item takes 2 bytes.
-	int num = 2;
-	bool flag = num > maxLength;
+	int length = 2;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -885,16 +876,15 @@ internal static unsafe int GetLength034OSPOS(ASTERIXCompoundSubItem034OSPOS* t, 
 {
 	// The own-ship position sub-item takes 8 bytes, shared by its two validators below. With
 	// maxLength 7 the result is -1.
-	int num = 8;
-	bool flag = num > maxLength;
+	int length = 8;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
@@ -915,16 +905,15 @@ internal static unsafe int GetLength034OSROT(ASTERIXCompoundSubItem034OSROT* t, 
 {
 	// The own-ship rate of turn sub-item takes 2 bytes. It follows the same rule as the others:
 	// the fixed size if it fits, otherwise -1.
-	int num = 2;
-	bool flag = num > maxLength;
+	int length = 2;
 	int result;
-	if (flag)
+	if (length > maxLength)
 	{
 		result = -1;
 	}
 	else
 	{
-		result = num;
+		result = length;
 	}
 	return result;
 }
