@@ -325,14 +325,14 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int GetRequiredLength(bradezo.nw10.ASTERIXCompoundSubItem010AISAEXT* t, int maxLength)
 	{
-		int num = 53;
+		int length = 53;
 		if (53 > maxLength)
 		{
 			// -1 means the 53 bytes do not fit in maxLength, so callers must check for a negative
 			// result before they use it as a length.
-			num = -1;
+			length = -1;
 		}
-		return num;
+		return length;
 	}
 
 	/// <summary>
