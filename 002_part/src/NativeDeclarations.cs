@@ -22,7 +22,7 @@ unsafe partial class Module {
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void kz(std.b* text, sbyte* _Ptr, uint _Count);
+  public static extern void kz(std.String* text, sbyte* _Ptr, uint _Count);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
@@ -58,19 +58,19 @@ unsafe partial class Module {
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void sm(ab* _First, uint _Count, ab* _Val, std.fn* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+  public static extern void sm(HPoint* _First, uint _Count, HPoint* _Val, std.PointAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void sp(HTri* _First, uint _Count, HTri* _Val, std.fp* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+  public static extern void sp(HTri* _First, uint _Count, HTri* _Val, std.TriangleAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern ab* sr(ab* _First, ab* _Last, ab* _Dest, std.fn* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+  public static extern HPoint* sr(HPoint* _First, HPoint* _Last, HPoint* _Dest, std.PointAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern HTri* ss(HTri* _First, HTri* _Last, HTri* _Dest, std.fp* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+  public static extern HTri* ss(HTri* _First, HTri* _Last, HTri* _Dest, std.TriangleAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
 }
 
 namespace std {
@@ -87,9 +87,9 @@ namespace std {
   }
   public struct aq { }
   public struct ar { }
-  public struct av { }
-  public struct aw { }
-  public struct b { }
+  public struct IntVector { }
+  public struct PointVector { }
+  public struct String { }
   public struct bg { }
   public struct bl { }
   public struct bo { }
@@ -116,16 +116,16 @@ namespace std {
     public struct _Node { }
   }
   public struct em { }
-  public struct fl { }
-  public struct fn { }
-  public struct fo { }
+  public struct TriangleVector { }
+  public struct PointAllocator { }
+  public struct IntAllocator { }
   public struct forward_iterator_tag { }
-  public struct fp { }
+  public struct TriangleAllocator { }
   public struct logic_error { }
 }
 
 /// <summary>A point: two doubles, x then y.</summary>
-public struct ab { }
+public struct HPoint { }
 
 /// <summary>A triangle: three 4-byte vertex indices.</summary>
 public struct HTri { }

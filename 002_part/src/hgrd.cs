@@ -86,7 +86,7 @@ unsafe partial class Module {
   [SuppressUnmanagedCodeSecurity]
   public static extern int NativeHelper(void* pointer, uint count, void* argument);
 
-  public static void TidyString(std.b* f) {
+  public static void TidyString(std.String* f) {
     // A capacity of 16 or more means the text lives in a separate heap block whose pointer is
     // stored at offset 4; below that the text is inline and must not be freed.
     if (16U <= (uint)(*((int*)unchecked((nint)f + 24L))))
@@ -100,7 +100,7 @@ unsafe partial class Module {
   /// Returns the start of the characters, choosing the heap pointer or the inline buffer by the
   /// same capacity test that TidyString uses.
   /// </summary>
-  public static sbyte* StringData(std.b* f) {
+  public static sbyte* StringData(std.String* f) {
     long i;
     if (16U <= (uint)(*((int*)unchecked((nint)f + 24L)))) {
       i = *((int*)unchecked((nint)f + 4L));
@@ -119,7 +119,7 @@ unsafe partial class Module {
   /// StringData at that offset.
   /// </summary>
   public static sbyte* What(std.logic_error* f) {
-    return StringData(unchecked((std.b*)unchecked((long)f + 12L)));
+    return StringData(unchecked((std.String*)unchecked((long)f + 12L)));
   }
 
   public static int ErrorCode(ExceptMem* f) {
@@ -131,7 +131,7 @@ unsafe partial class Module {
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  public static bool  PointLess(ab* c1, ab* c2) {
+  public static bool  PointLess(HPoint* c1, HPoint* c2) {
     if (unchecked(global::System.Math.Abs(*((double*)unchecked((long)c1))-*((double*)unchecked((long)c2))))>ZERO) {
       // Inside this branch the difference already exceeds ZERO, so the test only decides the
       // direction.
@@ -158,7 +158,7 @@ unsafe partial class Module {
   /// pointer.
   /// </summary>
   [SpecialName]
-  public static std.b* ConstructString(std.b* f, sbyte* _Ptr) {
+  public static std.String* ConstructString(std.String* f, sbyte* _Ptr) {
     *((int*)unchecked((nint)f + 24L)) = 15;
     *((int*)unchecked((nint)f + 20L)) = 0;
     *((sbyte*)unchecked((nint)f + 4L)) = 0;
@@ -199,7 +199,7 @@ unsafe partial class Module {
   /// Element count is (last - first) / 4 for 4-byte ints; a null first pointer means the vector has
   /// never allocated and counts as empty.
   /// </summary>
-  public static uint VectorSize(std.av* f) {
+  public static uint VectorSize(std.IntVector* f) {
     int _First= *((int*)unchecked((long)f + 4L));
     int i;
     if (_First == 0) {
@@ -307,13 +307,13 @@ unsafe partial class Module {
   /// Copies the two doubles of a point. The source is kept as an offset from the destination, so
   /// one moving pointer addresses both.
   /// </summary>
-  public static unsafe ab* CopyPoint(ab* f, ab* vec) {
-    ab* i = f;
+  public static unsafe HPoint* CopyPoint(HPoint* f, HPoint* vec) {
+    HPoint* i = f;
     int _Count=2;
-    ab* _Src = unchecked((ab*)unchecked((long)vec-(long)f));
+    HPoint* _Src = unchecked((HPoint*)unchecked((long)vec-(long)f));
     while (_Count != 0) {
       *((double*)unchecked((long)i)) = *((double*)unchecked((long)_Src+(long)i));
-      i = (ab*)unchecked((long)i+8L);
+      i = (HPoint*)unchecked((long)i+8L);
       _Count = unchecked(_Count-1);
     }
     return f;
@@ -371,7 +371,7 @@ unsafe partial class Module {
     return f;
   }
 
-  public static uint VectorSize(std.aw* f) {
+  public static uint VectorSize(std.PointVector* f) {
     int _First= *((int*)unchecked((long)f + 4L));
     int i;
     if (_First == 0) {
@@ -384,7 +384,7 @@ unsafe partial class Module {
     return unchecked((uint)i);
   }
 
-  public static uint VectorSize(std.fl* f) {
+  public static uint VectorSize(std.TriangleVector* f) {
     int _First= *((int*)unchecked((long)f + 4L));
     int i;
     if (_First == 0) {
@@ -397,29 +397,29 @@ unsafe partial class Module {
     return unchecked((uint)i);
   }
 
-  public static unsafe ab* UninitializedFill(std.aw* f, ab* _Ptr, uint _Count, ab* _Val) {
+  public static unsafe HPoint* UninitializedFill(std.PointVector* f, HPoint* _Ptr, uint _Count, HPoint* _Val) {
     std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
-    sm(_Ptr, _Count, _Val, unchecked((std.fn*)unchecked((long)f)), _Cat);
+    sm(_Ptr, _Count, _Val, unchecked((std.PointAllocator*)unchecked((long)f)), _Cat);
     // The returned pointer is one past the filled range: _Count times 16 bytes past _Ptr.
-    return (ab*)unchecked((long)((int)(_Count*16))+(long)_Ptr);
+    return (HPoint*)unchecked((long)((int)(_Count*16))+(long)_Ptr);
   }
 
-  public static HTri* UninitializedFill(std.fl* f, HTri* _Ptr, uint _Count, HTri* _Val) {
+  public static HTri* UninitializedFill(std.TriangleVector* f, HTri* _Ptr, uint _Count, HTri* _Val) {
     std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
-    sp(_Ptr, _Count, _Val, unchecked((std.fp*)unchecked((long)f)), _Cat);
+    sp(_Ptr, _Count, _Val, unchecked((std.TriangleAllocator*)unchecked((long)f)), _Cat);
     // The end pointer advances 12 bytes per triangle.
     return (HTri*)unchecked((long)((int)(_Count*12))+(long)_Ptr);
   }
 
-  public static int* UninitializedFill(std.av* f, int* _Ptr, uint _Count, int* _Val) {
+  public static int* UninitializedFill(std.IntVector* f, int* _Ptr, uint _Count, int* _Val) {
     std._Scalar_ptr_iterator_tag _Cat = default(std._Scalar_ptr_iterator_tag);
-    FillN(_Ptr, _Count, _Val, unchecked((std.fo*)unchecked((long)f)), _Cat);
+    FillN(_Ptr, _Count, _Val, unchecked((std.IntAllocator*)unchecked((long)f)), _Cat);
     return (int*)unchecked((long)((int)(_Count*4))+(long)_Ptr);
   }
 
-  public static unsafe ab* UninitializedCopy(std.aw* f, ab* _First, ab* _Last, ab* _Ptr) {
+  public static unsafe HPoint* UninitializedCopy(std.PointVector* f, HPoint* _First, HPoint* _Last, HPoint* _Ptr) {
     std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
-    return sr(_First, _Last, _Ptr, unchecked((std.fn*)unchecked((long)f)), _Cat);
+    return sr(_First, _Last, _Ptr, unchecked((std.PointAllocator*)unchecked((long)f)), _Cat);
   }
 
   /// <summary>
@@ -427,48 +427,48 @@ unsafe partial class Module {
   /// so that it keeps pointing at the same _Val while the destination advances. Nothing happens
   /// when the range is empty.
   /// </summary>
-  public static void FillPoints(ab* _First, ab* _Last, ab* _Val) {
+  public static void FillPoints(HPoint* _First, HPoint* _Last, HPoint* _Val) {
     if (_First != _Last)  {
-      ab* _Src = unchecked((ab*)unchecked((long)_Val-(long)_First));
+      HPoint* _Src = unchecked((HPoint*)unchecked((long)_Val-(long)_First));
       do {
-        ab* _Next = _First;
+        HPoint* _Next = _First;
         int _Count=2;
         while (_Count != 0) {
           *((double*)unchecked((long)_Next)) = *((double*)unchecked((long)_Src+(long)_Next));
-          _Next = (ab*)unchecked((long)_Next+8L);
+          _Next = (HPoint*)unchecked((long)_Next+8L);
           _Count = unchecked(_Count-1);
         }
         _First = _Next;
-        _Src = unchecked((ab*)unchecked((long)_Src-16L));
+        _Src = unchecked((HPoint*)unchecked((long)_Src-16L));
       } while(_First != _Last) ;
     }
   }
 
-  public static unsafe HTri* UninitializedCopy(std.fl* f, HTri* _First, HTri* _Last, HTri* _Ptr) {
+  public static unsafe HTri* UninitializedCopy(std.TriangleVector* f, HTri* _First, HTri* _Last, HTri* _Ptr) {
     std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
-    return ss(_First, _Last, _Ptr, unchecked((std.fp*)unchecked((long)f)), _Cat);
+    return ss(_First, _Last, _Ptr, unchecked((std.TriangleAllocator*)unchecked((long)f)), _Cat);
   }
 
-  public static unsafe int* UninitializedCopy(std.av* f, int* _First, int* _Last, int* _Ptr) {
+  public static unsafe int* UninitializedCopy(std.IntVector* f, int* _First, int* _Last, int* _Ptr) {
     std._Scalar_ptr_iterator_tag _Cat = default(std._Scalar_ptr_iterator_tag);
-    return CopyRange(_First, _Last, _Ptr, unchecked((std.fo*)unchecked((long)f)), _Cat);
+    return CopyRange(_First, _Last, _Ptr, unchecked((std.IntAllocator*)unchecked((long)f)), _Cat);
   }
 
   /// <summary>
   /// Copies from the back so the ranges may overlap with the destination higher in memory. It
   /// returns the start of the written block, or _Dest unchanged when the range is empty.
   /// </summary>
-  public static ab* CopyBackward(ab* _First, ab* _Last, ab* _Dest, std._Nonscalar_ptr_iterator_tag _Cat) {
+  public static HPoint* CopyBackward(HPoint* _First, HPoint* _Last, HPoint* _Dest, std._Nonscalar_ptr_iterator_tag _Cat) {
     if (_First!=_Last) {
       do {
-        _Last = (ab*)unchecked((long)_Last-16L);
-        _Dest = (ab*)unchecked((long)_Dest-16L);
-        ab* _Next = _Dest;
+        _Last = (HPoint*)unchecked((long)_Last-16L);
+        _Dest = (HPoint*)unchecked((long)_Dest-16L);
+        HPoint* _Next = _Dest;
         int _Count=2;
-        ab* _Src = unchecked((ab*)unchecked((long)_Last-(long)_Dest));
+        HPoint* _Src = unchecked((HPoint*)unchecked((long)_Last-(long)_Dest));
         while(_Count!=0)  {
           *((double*)unchecked((long)_Next)) = *((double*)unchecked((long)_Src+(long)_Next));
-          _Next = (ab*)unchecked((long)_Next+8L);
+          _Next = (HPoint*)unchecked((long)_Next+8L);
           _Count = unchecked(_Count-1);
         }
       }while(_Last!=_First)  ;
@@ -492,7 +492,7 @@ unsafe partial class Module {
     return unchecked((int*)memmove(unchecked((void*)unchecked((long)((int)_Dest-_Count))), unchecked((void*)unchecked((long)_First)), _Count));
   }
 
-  public static void FillN(int* _First, uint _Count, int* _Val, std.fo* _Al, std._Scalar_ptr_iterator_tag _Cat) {
+  public static void FillN(int* _First, uint _Count, int* _Val, std.IntAllocator* _Al, std._Scalar_ptr_iterator_tag _Cat) {
     uint _Number;
     int* _Next = _First;
     if (_Count > 0)  {
@@ -505,7 +505,7 @@ unsafe partial class Module {
     }
   }
 
-  public static int* CopyRange(int* _First, int* _Last, int* _Dest, std.fo* _Al, std._Scalar_ptr_iterator_tag _Cat) {
+  public static int* CopyRange(int* _First, int* _Last, int* _Dest, std.IntAllocator* _Al, std._Scalar_ptr_iterator_tag _Cat) {
     uint _Count= unchecked((uint)(((int)((int)unchecked((long)_Last-(long)_First))>>2)*4));
     return (int*)unchecked((long)memmove(unchecked((void*)unchecked((long)_Dest)), unchecked((void*)unchecked((long)_First)), _Count)+_Count);
   }
@@ -514,7 +514,7 @@ unsafe partial class Module {
   /// Frees the buffer only if one was allocated, then nulls the first, last and end pointers so the
   /// vector reads as empty and is safe to tidy again.
   /// </summary>
-  public static void TidyVector(std.aw* f) {
+  public static void TidyVector(std.PointVector* f) {
     int i = *((int*)unchecked((long)f + 4L));
     if (i!=0)  {
       delete((void*)unchecked((uint)i));
@@ -524,7 +524,7 @@ unsafe partial class Module {
     *((int*)unchecked((long)f + 12L)) = 0;
   }
 
-  public static void TidyVector(std.av* f) {
+  public static void TidyVector(std.IntVector* f) {
     int i = *((int*)unchecked((long)f + 4L));
     if (i!=0)  {
       delete((void*)unchecked((uint)i));
