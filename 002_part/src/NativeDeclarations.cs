@@ -18,59 +18,59 @@ unsafe partial class Module {
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void pa(std.cw* container);
+  public static extern void DestroyContainerBase(std.cw* container);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void kz(std.String* text, sbyte* _Ptr, uint _Count);
+  public static extern void StringAssign(std.String* text, sbyte* _Ptr, uint _Count);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void pc(std.ag* list);
+  public static extern void ClearList(std.ag* list);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void pf(std.ah* list);
+  public static extern void ClearList(std.ah* list);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void ph(std.ap* list);
+  public static extern void ClearList(std.ap* list);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void pj(std.aq* list);
+  public static extern void ClearList(std.aq* list);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void os(std.bq* list);
+  public static extern void ClearList(std.bq* list);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void qs(std.ap* target, std.ap* source);
+  public static extern void CopyList(std.ap* target, std.ap* source);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void rn(std.ap* list, std.ap.iterator _Where, std.ap.const_iterator _First, std.ap.const_iterator _Last, std.forward_iterator_tag _Cat);
+  public static extern void InsertRange(std.ap* list, std.ap.iterator _Where, std.ap.const_iterator _First, std.ap.const_iterator _Last, std.forward_iterator_tag _Cat);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void mn(HFront* front);
+  public static extern void DestroyFront(HFront* front);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void sm(HPoint* _First, uint _Count, HPoint* _Val, std.PointAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+  public static extern void FillN(HPoint* _First, uint _Count, HPoint* _Val, std.PointAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern void sp(HTri* _First, uint _Count, HTri* _Val, std.TriangleAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+  public static extern void FillN(HTri* _First, uint _Count, HTri* _Val, std.TriangleAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern HPoint* sr(HPoint* _First, HPoint* _Last, HPoint* _Dest, std.PointAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+  public static extern HPoint* CopyRange(HPoint* _First, HPoint* _Last, HPoint* _Dest, std.PointAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
 
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  public static extern HTri* ss(HTri* _First, HTri* _Last, HTri* _Dest, std.TriangleAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
+  public static extern HTri* CopyRange(HTri* _First, HTri* _Last, HTri* _Dest, std.TriangleAllocator* _Al, std._Nonscalar_ptr_iterator_tag _Cat);
 }
 
 namespace std {

@@ -150,7 +150,7 @@ unsafe partial class Module {
   }
 
   public static void DestroyContainer(std.bw* f) {
-    pa(unchecked((std.cw*)unchecked((long)f)));
+    DestroyContainerBase(unchecked((std.cw*)unchecked((long)f)));
   }
 
   /// <summary>
@@ -163,7 +163,7 @@ unsafe partial class Module {
     *((int*)unchecked((nint)f + 20L)) = 0;
     *((sbyte*)unchecked((nint)f + 4L)) = 0;
     uint _Count= strlen(_Ptr);
-    kz(f, _Ptr, _Count);
+    StringAssign(f, _Ptr, _Count);
     return f;
   }
 
@@ -172,25 +172,25 @@ unsafe partial class Module {
   /// second call cannot free it again.
   /// </summary>
   public static void DestroyList(std.ag* f) {
-    pc(f);
+    ClearList(f);
     delete((void*)*((int*)unchecked((long)f + 4L)));
     *((int*)unchecked((long)f + 4L)) = 0;
   }
 
   public static void DestroyList(std.ah* f) {
-    pf(f);
+    ClearList(f);
     delete((void*)*((int*)unchecked((long)f + 4L)));
     *((int*)unchecked((long)f + 4L)) = 0;
   }
 
   public static void DestroyList(std.ap* f) {
-    ph(f);
+    ClearList(f);
     delete((void*)*((int*)unchecked((long)f + 4L)));
     *((int*)unchecked((long)f + 4L)) = 0;
   }
 
   public static void DestroyList(std.aq* f) {
-    pj(f);
+    ClearList(f);
     delete((void*)*((int*)unchecked((long)f + 4L)));
     *((int*)unchecked((long)f + 4L)) = 0;
   }
@@ -212,13 +212,13 @@ unsafe partial class Module {
   }
 
   public static void DestroyList(std.bq* f) {
-    os(f);
+    ClearList(f);
     delete((void*)*((int*)unchecked((long)f + 4L)));
     *((int*)unchecked((long)f + 4L)) = 0;
   }
 
   public static void ReleaseList(std.ap* f) {
-    ph(f);
+    ClearList(f);
     delete((void*)*((int*)unchecked((long)f + 4L)));
     *((int*)unchecked((long)f + 4L)) = 0;
   }
@@ -232,7 +232,7 @@ unsafe partial class Module {
     *((std.dh._Node**)unchecked((long)f)) = _Nextarg;
     *((std.dh._Node**)unchecked((nint)f+4L)) = _Prevarg;
     std.dh._Node* i = unchecked((std.dh._Node*)unchecked((nint)f + 8L));
-    qs(unchecked((std.ap*)unchecked((long)i)), unchecked((std.ap*)unchecked((long)_Myvalarg)));
+    CopyList(unchecked((std.ap*)unchecked((long)i)), unchecked((std.ap*)unchecked((long)_Myvalarg)));
     return f;
   }
 
@@ -321,11 +321,11 @@ unsafe partial class Module {
 
   public static void InsertRange(std.ap* f, std.ap.iterator _Where, std.ap.const_iterator _First, std.ap.const_iterator _Last) {
     std.forward_iterator_tag _Cat = default(std.forward_iterator_tag);
-    rn(f, _Where, _First, _Last, _Cat);
+    InsertRange(f, _Where, _First, _Last, _Cat);
   }
 
   public static void DestroyNodeValue(std.dh._Node* f) {
-    mn(unchecked((HFront*)unchecked((long)f + 8L)));
+    DestroyFront(unchecked((HFront*)unchecked((long)f + 8L)));
   }
 
   public static std.ah.iterator** Copy(std.ah.iterator** _First, std.ah.iterator** _Last, std.ah.iterator** _Dest, std.em* _Al, std._Scalar_ptr_iterator_tag _Cat) {
@@ -399,14 +399,14 @@ unsafe partial class Module {
 
   public static unsafe HPoint* UninitializedFill(std.PointVector* f, HPoint* _Ptr, uint _Count, HPoint* _Val) {
     std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
-    sm(_Ptr, _Count, _Val, unchecked((std.PointAllocator*)unchecked((long)f)), _Cat);
+    FillN(_Ptr, _Count, _Val, unchecked((std.PointAllocator*)unchecked((long)f)), _Cat);
     // The returned pointer is one past the filled range: _Count times 16 bytes past _Ptr.
     return (HPoint*)unchecked((long)((int)(_Count*16))+(long)_Ptr);
   }
 
   public static HTri* UninitializedFill(std.TriangleVector* f, HTri* _Ptr, uint _Count, HTri* _Val) {
     std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
-    sp(_Ptr, _Count, _Val, unchecked((std.TriangleAllocator*)unchecked((long)f)), _Cat);
+    FillN(_Ptr, _Count, _Val, unchecked((std.TriangleAllocator*)unchecked((long)f)), _Cat);
     // The end pointer advances 12 bytes per triangle.
     return (HTri*)unchecked((long)((int)(_Count*12))+(long)_Ptr);
   }
@@ -419,7 +419,7 @@ unsafe partial class Module {
 
   public static unsafe HPoint* UninitializedCopy(std.PointVector* f, HPoint* _First, HPoint* _Last, HPoint* _Ptr) {
     std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
-    return sr(_First, _Last, _Ptr, unchecked((std.PointAllocator*)unchecked((long)f)), _Cat);
+    return CopyRange(_First, _Last, _Ptr, unchecked((std.PointAllocator*)unchecked((long)f)), _Cat);
   }
 
   /// <summary>
@@ -446,7 +446,7 @@ unsafe partial class Module {
 
   public static unsafe HTri* UninitializedCopy(std.TriangleVector* f, HTri* _First, HTri* _Last, HTri* _Ptr) {
     std._Nonscalar_ptr_iterator_tag _Cat = default(std._Nonscalar_ptr_iterator_tag);
-    return ss(_First, _Last, _Ptr, unchecked((std.TriangleAllocator*)unchecked((long)f)), _Cat);
+    return CopyRange(_First, _Last, _Ptr, unchecked((std.TriangleAllocator*)unchecked((long)f)), _Cat);
   }
 
   public static unsafe int* UninitializedCopy(std.IntVector* f, int* _First, int* _Last, int* _Ptr) {
