@@ -138,7 +138,7 @@ internal partial class Module1
     return *(startPosition + 1) * 256 + *(startPosition + 2);
   }
 
-  internal unsafe static byte efs(bradezo.nw10.ASTERIXBlock* self, int offset)
+  internal unsafe static byte BlockGetUAPCAT001(bradezo.nw10.ASTERIXBlock* self, int offset)
   {
     byte* data = *(byte**)((byte*)self + 4);
     byte fspec = data[offset];
@@ -166,7 +166,7 @@ internal partial class Module1
     return 255;
   }
 
-  internal unsafe static byte eft(bradezo.nw10.ASTERIXBlock* self, int offset)
+  internal unsafe static byte BlockGetUAPCAT007(bradezo.nw10.ASTERIXBlock* self, int offset)
   {
     byte* data = *(byte**)((byte*)self + 4);
     byte value = data[offset];
@@ -206,7 +206,7 @@ internal partial class Module1
     return 255;
   }
 
-  internal unsafe static byte efu(bradezo.nw10.ASTERIXBlock* self, int offset)
+  internal unsafe static byte BlockGetUAPCAT252(bradezo.nw10.ASTERIXBlock* self, int offset)
   {
     byte* data = *(byte**)((byte*)self + 4);
     byte fspec = data[offset], firstOctet;
