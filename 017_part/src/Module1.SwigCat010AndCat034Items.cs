@@ -5,8 +5,7 @@ internal partial class Module1 {
   /// behaviour. The byte is returned unchanged.
   /// </summary>
   internal static unsafe byte CSharp_ASTERIXItem_I010_170_getTOM(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_170_getTOM((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_170_getTOM((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
   }
 
 
@@ -16,32 +15,27 @@ internal partial class Module1 {
   /// from the getter, since the getter returns something whether or not the field was present.
   /// </summary>
   internal static unsafe uint CSharp_ASTERIXItem_I010_170_hasTOM(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_170_hasTOM((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_170_hasTOM((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_170_getDOU(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_170_getDOU((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_170_getDOU((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_170_hasDOU(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_170_hasDOU((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_170_hasDOU((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_170_getMRS(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_170_getMRS((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_170_getMRS((bradezo.nw10.ASTERIXItem_I010_170*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_170_hasMRS(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_170_hasMRS((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_170_hasMRS((bradezo.nw10.ASTERIXItem_I010_170*) jarg1) ? 1 : 0);
   }
 
 
@@ -65,26 +59,22 @@ internal partial class Module1 {
   /// left to the caller.
   /// </summary>
   internal static unsafe ushort CSharp_ASTERIXItem_I010_200_getGROUNDSPEED(void *jarg1) {
-    ushort jresult = ASTERIXItem_I010_200_getGROUNDSPEED((bradezo.nw10.ASTERIXItem_I010_200*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_200_getGROUNDSPEED((bradezo.nw10.ASTERIXItem_I010_200*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_200_hasGROUNDSPEED(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_200_hasGROUNDSPEED((bradezo.nw10.ASTERIXItem_I010_200*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_200_hasGROUNDSPEED((bradezo.nw10.ASTERIXItem_I010_200*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe ushort CSharp_ASTERIXItem_I010_200_getTRACKANGLE(void *jarg1) {
-    ushort jresult = ASTERIXItem_I010_200_getTRACKANGLE((bradezo.nw10.ASTERIXItem_I010_200*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_200_getTRACKANGLE((bradezo.nw10.ASTERIXItem_I010_200*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_200_hasTRACKANGLE(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_200_hasTRACKANGLE((bradezo.nw10.ASTERIXItem_I010_200*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_200_hasTRACKANGLE((bradezo.nw10.ASTERIXItem_I010_200*) jarg1) ? 1 : 0);
   }
 
 
@@ -106,26 +96,22 @@ internal partial class Module1 {
   /// comes through as -5, not as 65531.
   /// </summary>
   internal static unsafe short CSharp_ASTERIXItem_I010_202_getVX(void *jarg1) {
-    short jresult = ASTERIXItem_I010_202_getVX((bradezo.nw10.ASTERIXItem_I010_202*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_202_getVX((bradezo.nw10.ASTERIXItem_I010_202*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_202_hasVX(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_202_hasVX((bradezo.nw10.ASTERIXItem_I010_202*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_202_hasVX((bradezo.nw10.ASTERIXItem_I010_202*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe short CSharp_ASTERIXItem_I010_202_getVY(void *jarg1) {
-    short jresult = ASTERIXItem_I010_202_getVY((bradezo.nw10.ASTERIXItem_I010_202*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_202_getVY((bradezo.nw10.ASTERIXItem_I010_202*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_202_hasVY(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_202_hasVY((bradezo.nw10.ASTERIXItem_I010_202*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_202_hasVY((bradezo.nw10.ASTERIXItem_I010_202*) jarg1) ? 1 : 0);
   }
 
 
@@ -146,26 +132,22 @@ internal partial class Module1 {
   /// Signed 8-bit value, so the range is -128 to 127 with no widening.
   /// </summary>
   internal static unsafe sbyte CSharp_ASTERIXItem_I010_210_getAX(void *jarg1) {
-    sbyte jresult = ASTERIXItem_I010_210_getAX((bradezo.nw10.ASTERIXItem_I010_210*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_210_getAX((bradezo.nw10.ASTERIXItem_I010_210*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_210_hasAX(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_210_hasAX((bradezo.nw10.ASTERIXItem_I010_210*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_210_hasAX((bradezo.nw10.ASTERIXItem_I010_210*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe sbyte CSharp_ASTERIXItem_I010_210_getAY(void *jarg1) {
-    sbyte jresult = ASTERIXItem_I010_210_getAY((bradezo.nw10.ASTERIXItem_I010_210*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_210_getAY((bradezo.nw10.ASTERIXItem_I010_210*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_210_hasAY(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_210_hasAY((bradezo.nw10.ASTERIXItem_I010_210*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_210_hasAY((bradezo.nw10.ASTERIXItem_I010_210*) jarg1) ? 1 : 0);
   }
 
 
@@ -186,14 +168,12 @@ internal partial class Module1 {
   /// The address is returned in a uint. Only the bits the native getter fills carry meaning.
   /// </summary>
   internal static unsafe uint CSharp_ASTERIXItem_I010_220_getTARGETADR(void *jarg1) {
-    uint jresult = ASTERIXItem_I010_220_getTARGETADR((bradezo.nw10.ASTERIXItem_I010_220*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_220_getTARGETADR((bradezo.nw10.ASTERIXItem_I010_220*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_220_hasTARGETADR(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_220_hasTARGETADR((bradezo.nw10.ASTERIXItem_I010_220*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_220_hasTARGETADR((bradezo.nw10.ASTERIXItem_I010_220*) jarg1) ? 1 : 0);
   }
 
 
@@ -215,14 +195,12 @@ internal partial class Module1 {
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_245_getSTI(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_245_getSTI((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_245_getSTI((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_245_hasSTI(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_245_hasSTI((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_245_hasSTI((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
   }
 
 
@@ -232,98 +210,82 @@ internal partial class Module1 {
   /// just the first.
   /// </summary>
   internal static unsafe byte CSharp_ASTERIXItem_I010_245_getCHARACTER1(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_245_getCHARACTER1((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_245_getCHARACTER1((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_245_hasCHARACTER1(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_245_hasCHARACTER1((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_245_hasCHARACTER1((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_245_getCHARACTER2(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_245_getCHARACTER2((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_245_getCHARACTER2((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_245_hasCHARACTER2(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_245_hasCHARACTER2((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_245_hasCHARACTER2((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_245_getCHARACTER3(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_245_getCHARACTER3((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_245_getCHARACTER3((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_245_hasCHARACTER3(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_245_hasCHARACTER3((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_245_hasCHARACTER3((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_245_getCHARACTER4(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_245_getCHARACTER4((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_245_getCHARACTER4((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_245_hasCHARACTER4(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_245_hasCHARACTER4((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_245_hasCHARACTER4((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_245_getCHARACTER5(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_245_getCHARACTER5((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_245_getCHARACTER5((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_245_hasCHARACTER5(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_245_hasCHARACTER5((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_245_hasCHARACTER5((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_245_getCHARACTER6(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_245_getCHARACTER6((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_245_getCHARACTER6((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_245_hasCHARACTER6(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_245_hasCHARACTER6((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_245_hasCHARACTER6((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_245_getCHARACTER7(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_245_getCHARACTER7((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_245_getCHARACTER7((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_245_hasCHARACTER7(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_245_hasCHARACTER7((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_245_hasCHARACTER7((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_245_getCHARACTER8(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_245_getCHARACTER8((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_245_getCHARACTER8((bradezo.nw10.ASTERIXItem_I010_245*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_245_hasCHARACTER8(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_245_hasCHARACTER8((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_245_hasCHARACTER8((bradezo.nw10.ASTERIXItem_I010_245*) jarg1) ? 1 : 0);
   }
 
 
@@ -349,8 +311,7 @@ internal partial class Module1 {
   /// outside the number of decoded entries is passed straight to native code.
   /// </summary>
   internal static unsafe ulong CSharp_ASTERIXItem_I010_250_getMBDATA(void *jarg1, int jarg2) {
-    ulong jresult = ASTERIXItem_I010_250_getMBDATA((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2);
-    return jresult;
+    return ASTERIXItem_I010_250_getMBDATA((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2);
   }
 
 
@@ -359,8 +320,7 @@ internal partial class Module1 {
   /// getMBDATA is used for it.
   /// </summary>
   internal static unsafe uint CSharp_ASTERIXItem_I010_250_hasMBDATA(void *jarg1, int jarg2) {
-    uint jresult = (uint) (ASTERIXItem_I010_250_hasMBDATA((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_250_hasMBDATA((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2) ? 1 : 0);
   }
 
 
@@ -368,26 +328,22 @@ internal partial class Module1 {
   /// Indexed like getMBDATA, and jarg2 is again passed through unchecked.
   /// </summary>
   internal static unsafe byte CSharp_ASTERIXItem_I010_250_getBDS1(void *jarg1, int jarg2) {
-    byte jresult = ASTERIXItem_I010_250_getBDS1((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2);
-    return jresult;
+    return ASTERIXItem_I010_250_getBDS1((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_250_hasBDS1(void *jarg1, int jarg2) {
-    uint jresult = (uint) (ASTERIXItem_I010_250_hasBDS1((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_250_hasBDS1((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_250_getBDS2(void *jarg1, int jarg2) {
-    byte jresult = ASTERIXItem_I010_250_getBDS2((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2);
-    return jresult;
+    return ASTERIXItem_I010_250_getBDS2((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_250_hasBDS2(void *jarg1, int jarg2) {
-    uint jresult = (uint) (ASTERIXItem_I010_250_hasBDS2((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_250_hasBDS2((bradezo.nw10.ASTERIXItem_I010_250*) jarg1, jarg2) ? 1 : 0);
   }
 
 
@@ -405,38 +361,32 @@ internal partial class Module1 {
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_270_getLENGTH(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_270_getLENGTH((bradezo.nw10.ASTERIXItem_I010_270*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_270_getLENGTH((bradezo.nw10.ASTERIXItem_I010_270*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_270_hasLENGTH(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_270_hasLENGTH((bradezo.nw10.ASTERIXItem_I010_270*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_270_hasLENGTH((bradezo.nw10.ASTERIXItem_I010_270*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_270_getORIENTATION(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_270_getORIENTATION((bradezo.nw10.ASTERIXItem_I010_270*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_270_getORIENTATION((bradezo.nw10.ASTERIXItem_I010_270*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_270_hasORIENTATION(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_270_hasORIENTATION((bradezo.nw10.ASTERIXItem_I010_270*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_270_hasORIENTATION((bradezo.nw10.ASTERIXItem_I010_270*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_270_getWIDTH(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_270_getWIDTH((bradezo.nw10.ASTERIXItem_I010_270*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_270_getWIDTH((bradezo.nw10.ASTERIXItem_I010_270*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_270_hasWIDTH(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_270_hasWIDTH((bradezo.nw10.ASTERIXItem_I010_270*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_270_hasWIDTH((bradezo.nw10.ASTERIXItem_I010_270*) jarg1) ? 1 : 0);
   }
 
 
@@ -460,26 +410,22 @@ internal partial class Module1 {
   /// Signed byte for the entry at index jarg2, with no bounds check before the native call.
   /// </summary>
   internal static unsafe sbyte CSharp_ASTERIXItem_I010_280_getDRHO(void *jarg1, int jarg2) {
-    sbyte jresult = ASTERIXItem_I010_280_getDRHO((bradezo.nw10.ASTERIXItem_I010_280*) jarg1, jarg2);
-    return jresult;
+    return ASTERIXItem_I010_280_getDRHO((bradezo.nw10.ASTERIXItem_I010_280*) jarg1, jarg2);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_280_hasDRHO(void *jarg1, int jarg2) {
-    uint jresult = (uint) (ASTERIXItem_I010_280_hasDRHO((bradezo.nw10.ASTERIXItem_I010_280*) jarg1, jarg2) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_280_hasDRHO((bradezo.nw10.ASTERIXItem_I010_280*) jarg1, jarg2) ? 1 : 0);
   }
 
 
   internal static unsafe sbyte CSharp_ASTERIXItem_I010_280_getDTHETA(void *jarg1, int jarg2) {
-    sbyte jresult = ASTERIXItem_I010_280_getDTHETA((bradezo.nw10.ASTERIXItem_I010_280*) jarg1, jarg2);
-    return jresult;
+    return ASTERIXItem_I010_280_getDTHETA((bradezo.nw10.ASTERIXItem_I010_280*) jarg1, jarg2);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_280_hasDTHETA(void *jarg1, int jarg2) {
-    uint jresult = (uint) (ASTERIXItem_I010_280_hasDTHETA((bradezo.nw10.ASTERIXItem_I010_280*) jarg1, jarg2) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_280_hasDTHETA((bradezo.nw10.ASTERIXItem_I010_280*) jarg1, jarg2) ? 1 : 0);
   }
 
 
@@ -497,14 +443,12 @@ internal partial class Module1 {
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_300_getVFI(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_300_getVFI((bradezo.nw10.ASTERIXItem_I010_300*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_300_getVFI((bradezo.nw10.ASTERIXItem_I010_300*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_300_hasVFI(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_300_hasVFI((bradezo.nw10.ASTERIXItem_I010_300*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_300_hasVFI((bradezo.nw10.ASTERIXItem_I010_300*) jarg1) ? 1 : 0);
   }
 
 
@@ -522,26 +466,22 @@ internal partial class Module1 {
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_310_getTRB(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_310_getTRB((bradezo.nw10.ASTERIXItem_I010_310*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_310_getTRB((bradezo.nw10.ASTERIXItem_I010_310*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_310_hasTRB(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_310_hasTRB((bradezo.nw10.ASTERIXItem_I010_310*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_310_hasTRB((bradezo.nw10.ASTERIXItem_I010_310*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_310_getMSG(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_310_getMSG((bradezo.nw10.ASTERIXItem_I010_310*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_310_getMSG((bradezo.nw10.ASTERIXItem_I010_310*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_310_hasMSG(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_310_hasMSG((bradezo.nw10.ASTERIXItem_I010_310*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_310_hasMSG((bradezo.nw10.ASTERIXItem_I010_310*) jarg1) ? 1 : 0);
   }
 
 
@@ -559,38 +499,32 @@ internal partial class Module1 {
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_500_getSIGMAX(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_500_getSIGMAX((bradezo.nw10.ASTERIXItem_I010_500*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_500_getSIGMAX((bradezo.nw10.ASTERIXItem_I010_500*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_500_hasSIGMAX(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_500_hasSIGMAX((bradezo.nw10.ASTERIXItem_I010_500*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_500_hasSIGMAX((bradezo.nw10.ASTERIXItem_I010_500*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_500_getSIGMAY(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_500_getSIGMAY((bradezo.nw10.ASTERIXItem_I010_500*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_500_getSIGMAY((bradezo.nw10.ASTERIXItem_I010_500*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_500_hasSIGMAY(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_500_hasSIGMAY((bradezo.nw10.ASTERIXItem_I010_500*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_500_hasSIGMAY((bradezo.nw10.ASTERIXItem_I010_500*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe ushort CSharp_ASTERIXItem_I010_500_getSIGMAXY(void *jarg1) {
-    ushort jresult = ASTERIXItem_I010_500_getSIGMAXY((bradezo.nw10.ASTERIXItem_I010_500*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_500_getSIGMAXY((bradezo.nw10.ASTERIXItem_I010_500*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_500_hasSIGMAXY(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_500_hasSIGMAXY((bradezo.nw10.ASTERIXItem_I010_500*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_500_hasSIGMAXY((bradezo.nw10.ASTERIXItem_I010_500*) jarg1) ? 1 : 0);
   }
 
 
@@ -608,62 +542,52 @@ internal partial class Module1 {
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_550_getNOGO(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_550_getNOGO((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_550_getNOGO((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_550_hasNOGO(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_550_hasNOGO((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_550_hasNOGO((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_550_getOVL(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_550_getOVL((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_550_getOVL((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_550_hasOVL(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_550_hasOVL((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_550_hasOVL((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_550_getTSV(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_550_getTSV((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_550_getTSV((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_550_hasTSV(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_550_hasTSV((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_550_hasTSV((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_550_getDIV(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_550_getDIV((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_550_getDIV((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_550_hasDIV(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_550_hasDIV((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_550_hasDIV((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I010_550_getTTF(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_550_getTTF((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_550_getTTF((bradezo.nw10.ASTERIXItem_I010_550*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I010_550_hasTTF(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I010_550_hasTTF((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I010_550_hasTTF((bradezo.nw10.ASTERIXItem_I010_550*) jarg1) ? 1 : 0);
   }
 
 
@@ -703,62 +627,52 @@ internal partial class Module1 {
   /// sub-item is absent.
   /// </summary>
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010PlotExt(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010PlotExt((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010PlotExt((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010Kine(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010Kine((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010Kine((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010Ident(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010Ident((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010Ident((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010TrackQ(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010TrackQ((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010TrackQ((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISASTD(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISASTD((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISASTD((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISAEXT(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISAEXT((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISAEXT((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISSAR(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISSAR((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISSAR((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISAtoN(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISAtoN((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISAtoN((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISBSTD(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISBSTD((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISBSTD((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
   internal static unsafe void* CSharp_ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISBEXT(void *jarg1) {
-    void * jresult = (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISBEXT((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return (void *) ASTERIXItem_I010_999_getASTERIXCompoundSubItem010AISBEXT((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
@@ -767,8 +681,7 @@ internal partial class Module1 {
   /// hasVersion.
   /// </summary>
   internal static unsafe byte CSharp_ASTERIXItem_I010_999_getVersion(void *jarg1) {
-    byte jresult = ASTERIXItem_I010_999_getVersion((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
-    return jresult;
+    return ASTERIXItem_I010_999_getVersion((bradezo.nw10.ASTERIXItem_I010_999*) jarg1);
   }
 
 
@@ -786,14 +699,12 @@ internal partial class Module1 {
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I034_000_getMSGTYPE(void *jarg1) {
-    byte jresult = ASTERIXItem_I034_000_getMSGTYPE((bradezo.nw10.ASTERIXItem_I034_000*) jarg1);
-    return jresult;
+    return ASTERIXItem_I034_000_getMSGTYPE((bradezo.nw10.ASTERIXItem_I034_000*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I034_000_hasMSGTYPE(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I034_000_hasMSGTYPE((bradezo.nw10.ASTERIXItem_I034_000*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I034_000_hasMSGTYPE((bradezo.nw10.ASTERIXItem_I034_000*) jarg1) ? 1 : 0);
   }
 
 
@@ -802,8 +713,7 @@ internal partial class Module1 {
   /// rejects, so check both before acting on getMSGTYPE.
   /// </summary>
   internal static unsafe uint CSharp_ASTERIXItem_I034_000_MSGTYPEIsValid(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I034_000_MSGTYPEIsValid((bradezo.nw10.ASTERIXItem_I034_000*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I034_000_MSGTYPEIsValid((bradezo.nw10.ASTERIXItem_I034_000*) jarg1) ? 1 : 0);
   }
 
 
@@ -825,26 +735,22 @@ internal partial class Module1 {
   /// without the other.
   /// </summary>
   internal static unsafe byte CSharp_ASTERIXItem_I034_010_getSAC(void *jarg1) {
-    byte jresult = ASTERIXItem_I034_010_getSAC((bradezo.nw10.ASTERIXItem_I034_010*) jarg1);
-    return jresult;
+    return ASTERIXItem_I034_010_getSAC((bradezo.nw10.ASTERIXItem_I034_010*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I034_010_hasSAC(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I034_010_hasSAC((bradezo.nw10.ASTERIXItem_I034_010*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I034_010_hasSAC((bradezo.nw10.ASTERIXItem_I034_010*) jarg1) ? 1 : 0);
   }
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I034_010_getSIC(void *jarg1) {
-    byte jresult = ASTERIXItem_I034_010_getSIC((bradezo.nw10.ASTERIXItem_I034_010*) jarg1);
-    return jresult;
+    return ASTERIXItem_I034_010_getSIC((bradezo.nw10.ASTERIXItem_I034_010*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I034_010_hasSIC(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I034_010_hasSIC((bradezo.nw10.ASTERIXItem_I034_010*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I034_010_hasSIC((bradezo.nw10.ASTERIXItem_I034_010*) jarg1) ? 1 : 0);
   }
 
 
@@ -862,14 +768,12 @@ internal partial class Module1 {
 
 
   internal static unsafe byte CSharp_ASTERIXItem_I034_020_getSECTORNB(void *jarg1) {
-    byte jresult = ASTERIXItem_I034_020_getSECTORNB((bradezo.nw10.ASTERIXItem_I034_020*) jarg1);
-    return jresult;
+    return ASTERIXItem_I034_020_getSECTORNB((bradezo.nw10.ASTERIXItem_I034_020*) jarg1);
   }
 
 
   internal static unsafe uint CSharp_ASTERIXItem_I034_020_hasSECTORNB(void *jarg1) {
-    uint jresult = (uint) (ASTERIXItem_I034_020_hasSECTORNB((bradezo.nw10.ASTERIXItem_I034_020*) jarg1) ? 1 : 0);
-    return jresult;
+    return (uint) (ASTERIXItem_I034_020_hasSECTORNB((bradezo.nw10.ASTERIXItem_I034_020*) jarg1) ? 1 : 0);
   }
 
 }
