@@ -26,12 +26,12 @@ class RadarVideoFrame : IDisposable
 		{
 			// Type 22 is accepted only when all seven of these items are present; any one missing
 			// rejects the frame.
-			if ((IntPtr)Module1.GetI240_000(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_010(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_020(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_041(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_048(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_049(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_050(m_rec240) != IntPtr.Zero)
+			if (Module1.GetI240_000(m_rec240) != null && Module1.GetI240_010(m_rec240) != null && Module1.GetI240_020(m_rec240) != null && Module1.GetI240_041(m_rec240) != null && Module1.GetI240_048(m_rec240) != null && Module1.GetI240_049(m_rec240) != null && Module1.GetI240_050(m_rec240) != null)
 			{
 				result = true;
 			}
 		}
-		else if (m_FrameType == (DecodeFrameType)23 && (IntPtr)Module1.GetI240_000(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_010(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_020(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_041(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_048(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_049(m_rec240) != IntPtr.Zero && (IntPtr)Module1.GetI240_051(m_rec240) != IntPtr.Zero)
+		else if (m_FrameType == (DecodeFrameType)23 && Module1.GetI240_000(m_rec240) != null && Module1.GetI240_010(m_rec240) != null && Module1.GetI240_020(m_rec240) != null && Module1.GetI240_041(m_rec240) != null && Module1.GetI240_048(m_rec240) != null && Module1.GetI240_049(m_rec240) != null && Module1.GetI240_051(m_rec240) != null)
 		{
 			result = true;
 		}

@@ -21,7 +21,7 @@ internal partial class StatusFrame : IDisposable
 		else if (m_FrameType == (DecodeFrameType)35 || m_FrameType == (DecodeFrameType)37 || m_FrameType == (DecodeFrameType)38 || m_FrameType == (DecodeFrameType)41)
 		{
 			// These four types pass only when all seven items are present in m_rec253.
-			if ((IntPtr)Module1.GetI253_010(m_rec253) != IntPtr.Zero && (IntPtr)Module1.GetI253_020(m_rec253) != IntPtr.Zero && (IntPtr)Module1.GetI253_030(m_rec253) != IntPtr.Zero && (IntPtr)Module1.GetI253_040(m_rec253) != IntPtr.Zero && (IntPtr)Module1.GetI253_050(m_rec253) != IntPtr.Zero && (IntPtr)Module1.GetI253_060(m_rec253) != IntPtr.Zero && (IntPtr)Module1.GetI253_100(m_rec253) != IntPtr.Zero)
+			if (Module1.GetI253_010(m_rec253) != null && Module1.GetI253_020(m_rec253) != null && Module1.GetI253_030(m_rec253) != null && Module1.GetI253_040(m_rec253) != null && Module1.GetI253_050(m_rec253) != null && Module1.GetI253_060(m_rec253) != null && Module1.GetI253_100(m_rec253) != null)
 			{
 				result = true;
 			}
