@@ -91,13 +91,13 @@ namespace BradeZo.ImportExport.Core.Kml
                     track.Name = placemark.Name;
                     track.Points = new System.Collections.Generic.List<TrackPoint>();
 
-                    int coordsCount = gxTrack.Coords.Count, kmlToGrib2Count;
-                    for (kmlToGrib2Count = 0; kmlToGrib2Count < coordsCount; kmlToGrib2Count++)
+                    int coordsCount = gxTrack.Coords.Count, coordIndex;
+                    for (coordIndex = 0; coordIndex < coordsCount; coordIndex++)
                     {
-                        var coord = gxTrack.Coords[kmlToGrib2Count];
+                        var coord = gxTrack.Coords[coordIndex];
                         // Coords and whens are paired by index; a track with fewer whens than
                         // coords throws on the index.
-                        var when = gxTrack.Whens[kmlToGrib2Count];
+                        var when = gxTrack.Whens[coordIndex];
                         var currentTrackPoint = new TrackPoint();
 
                         currentTrackPoint.Position = Position.FromWgs84LatLonDegree(coord.Latitude, coord.Longitude);
