@@ -32,7 +32,7 @@ namespace Classes
 		{
 			m_blnConnected = false;
 			m_sckClient = initSock;
-			buff = new byte[1048576];
+			buff = new byte[Listener.BUFFER_LENGTH];
 			intBuffStart = 0;
 			m_blnConnected = true;
 		}

@@ -40,7 +40,7 @@ namespace Classes
 				return;
 			}
 
-			uint fileSize = BitConverter.ToUInt32(arrData, 32);
+			uint fileSize = BitConverter.ToUInt32(arrData, InfoIwSetting.Length);
 			if((long)fileSize > (long)arrData.Length - (InfoIwSetting.Length + 4))
 			{
 				return;
@@ -48,7 +48,7 @@ namespace Classes
 
 			m_arrRawData = arrData;
 
-			m_targetName = Encoding.ASCII.GetString(arrData, 0, 32).TrimEnd('\0');
+			m_targetName = Encoding.ASCII.GetString(arrData, 0, InfoIwSetting.Length).TrimEnd('\0');
 			
 			m_fileSize = fileSize;
 
@@ -72,7 +72,7 @@ namespace Classes
 		{
 			if (m_arrRawData.Length > 0)
 			{
-				return BitConverter.ToUInt32(m_arrRawData, 32);
+				return BitConverter.ToUInt32(m_arrRawData, InfoIwSetting.Length);
 			}
 			
 			return 0;

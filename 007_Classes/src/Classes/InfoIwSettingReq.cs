@@ -38,7 +38,7 @@ namespace Classes
 
 			m_arrRawData = arrData;
 
-			m_targetName = Encoding.ASCII.GetString(arrData, 0, 32).TrimEnd('\0');
+			m_targetName = Encoding.ASCII.GetString(arrData, 0, InfoIwSettingReq.Length).TrimEnd('\0');
 
 			this.m_blnStatus = InfoStatus.OK;
 		}
