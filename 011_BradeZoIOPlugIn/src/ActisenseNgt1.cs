@@ -141,8 +141,7 @@ namespace BradeZo.IOPlugIn
       try
       {
         if (!IsOpen) throw new InvalidOperationException(Resources.ActisenseDataReadFailedPortNotOpened);
-        var bytesRead = Buffer.Extract(buffer, count);
-        return bytesRead;
+        return Buffer.Extract(buffer, count);
       }
       catch (Exception ex)
       {
@@ -285,8 +284,7 @@ namespace BradeZo.IOPlugIn
       // The header is 16 bytes (4+1+1+1+1+4+4), so a message with an 8-byte payload gives a
       // 24-byte record; this must match the field layout of sMsg.
       var headerLength = 4 + 1 + 1 + 1 + 1 + 4 + 4;
-      var msgStructSize = (Int32)(headerLength + packetPayloadLength);
-      return msgStructSize;
+      return (Int32)(headerLength + packetPayloadLength);
     }
 
     #endregion
