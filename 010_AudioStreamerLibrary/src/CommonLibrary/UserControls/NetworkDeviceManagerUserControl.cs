@@ -178,10 +178,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::NetworkDeviceManagerUserControl";
+            String methodName = "::NetworkDeviceManagerUserControl";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             InitializeComponent();
             initializeProperties();
@@ -194,10 +194,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::StartDiscovery";
+            String methodName = "::StartDiscovery";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (Discovery == null)
             {
@@ -213,10 +213,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::CancelDiscovery";
+            String methodName = "::CancelDiscovery";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (Discovery == null)
             {
@@ -232,10 +232,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::Close";
+            String methodName = "::Close";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (Discovery != null)
             {
@@ -246,7 +246,7 @@ namespace CommonLibrary.UserControls
             {
                 if (!ndo.NotConnected)
                 {
-                    ndo.Close(className + threadId);
+                    ndo.Close(className + methodName);
                 }
             }
         }
@@ -255,10 +255,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::Startup";
+            String methodName = "::Startup";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             try
             {
@@ -268,7 +268,7 @@ namespace CommonLibrary.UserControls
 
                 if (ret == false)
                 {
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": invalid StartupDiscoveryOption loaded: " + startDiscoveryOption);
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": invalid StartupDiscoveryOption loaded: " + startDiscoveryOption);
                     StartupDiscoveryOption = StartupDiscoveryOptionsType.When_device_list_is_empty;
                 }
                 else
@@ -296,7 +296,7 @@ namespace CommonLibrary.UserControls
             }
             catch (Exception ex)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": " + ex.ToString());
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": " + ex.ToString());
             }
         }
 
@@ -304,10 +304,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::LoadNetworkDeviceList";
+            String methodName = "::LoadNetworkDeviceList";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             SuspendLayout();
 
@@ -340,7 +340,7 @@ namespace CommonLibrary.UserControls
             }
             catch (Exception ex)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": " + ex.ToString());
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": " + ex.ToString());
             }
 
             ResumeLayout();
@@ -350,10 +350,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::SaveNetworkDeviceList";
+            String methodName = "::SaveNetworkDeviceList";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             try
             {
@@ -361,7 +361,7 @@ namespace CommonLibrary.UserControls
 
                 if (networkDeviceSettings == null)
                 {
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": networkDevices == null");
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": networkDevices == null");
                     return;
                 }
 
@@ -380,7 +380,7 @@ namespace CommonLibrary.UserControls
             }
             catch (Exception ex)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": " + ex.ToString());
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": " + ex.ToString());
             }
         }
 
@@ -388,10 +388,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::LoadOptionSettings";
+            String methodName = "::LoadOptionSettings";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (Discovery != null)
             {
@@ -413,10 +413,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::RemoveSelectedNetworkDevice";
+            String methodName = "::RemoveSelectedNetworkDevice";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             RemoveDevice(SelectedNetworkDeviceIndex);
         }
@@ -429,10 +429,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::GetNewDeviceContextMenuStrip";
+            String methodName = "::GetNewDeviceContextMenuStrip";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             System.Windows.Forms.ContextMenuStrip contextMenuStrip;
 
@@ -486,10 +486,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::GetContextMenuStrip";
+            String methodName = "::GetContextMenuStrip";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName);
 
             return null;
         }
@@ -498,10 +498,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::CreateContextMenuStripHitTestNone";
+            String methodName = "::CreateContextMenuStripHitTestNone";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             //
             // contextMenuStrip
@@ -527,10 +527,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::ClearLists";
+            String methodName = "::ClearLists";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (NetworkDeviceList == null) { return; }
 
@@ -551,10 +551,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnNetworkDeviceManagerStateChanged";
+            String methodName = "::OnNetworkDeviceManagerStateChanged";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (SelectedNetworkDeviceIndex < 0)
             {
@@ -569,10 +569,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::UpdateHitTestNoneContextMenuStrip";
+            String methodName = "::UpdateHitTestNoneContextMenuStrip";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (SelectedNetworkDeviceIndex < 0)
             {
@@ -605,10 +605,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::UpdateContextMenuStrips";
+            String methodName = "::UpdateContextMenuStrips";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (SelectedNetworkDeviceIndex < 0)
             {
@@ -619,7 +619,7 @@ namespace CommonLibrary.UserControls
 
             if (contextMenuStrip == null)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": contextMenuStrip == null");
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": contextMenuStrip == null");
                 return;
             }
 
@@ -660,20 +660,20 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::UpdateToolStripItemChangeMulticastGroupSubscription";
+            String methodName = "::UpdateToolStripItemChangeMulticastGroupSubscription";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
         }
 
         protected virtual void AddDevice(IDiscoveryResponse discoveryResponse)
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::AddDevice";
+            String methodName = "::AddDevice";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             NetworkDevice networkDevice = new NetworkDevice();
             networkDevice.RemoteIpAddress = discoveryResponse.IpAddress;
@@ -688,10 +688,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::AddDevice";
+            String methodName = "::AddDevice";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             OnSubscribeNetworkDeviceEvents(networkDevice);
             NetworkDeviceList.Add(networkDevice);
@@ -706,10 +706,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnSelectedNetworkDeviceChanged";
+            String methodName = "::OnSelectedNetworkDeviceChanged";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             UpdateState();
 
@@ -723,14 +723,14 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::HandleNetworkDevicePropertyChangedEvent";
+            String methodName = "::HandleNetworkDevicePropertyChangedEvent";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (NetworkDeviceList == null || networkDeviceListIndex > NetworkDeviceCount)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId);
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName);
                 return;
             }
 
@@ -760,10 +760,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::UpdateState";
+            String methodName = "::UpdateState";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (Discovery != null && Discovery.IsBusy)
             {
@@ -782,7 +782,7 @@ namespace CommonLibrary.UserControls
                         break;
 
                     default:
-                        Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": unknown NetworkDiscoveryDeviceStateType");
+                        Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": unknown NetworkDiscoveryDeviceStateType");
                         break;
                 }
 
@@ -821,7 +821,7 @@ namespace CommonLibrary.UserControls
                     break;
 
                 default:
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": unknown NetworkDeviceManagerStateType");
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": unknown NetworkDeviceManagerStateType");
                     break;
             }
         }
@@ -830,14 +830,14 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::SetConnectState";
+            String methodName = "::SetConnectState";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (SelectedNetworkDevice == null)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": null SelectedNetworkDevice.");
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": null SelectedNetworkDevice.");
                 return;
             }
 
@@ -856,7 +856,7 @@ namespace CommonLibrary.UserControls
                 {
                     string msg = "Failed to connect to the network device. ";
 
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": " + msg + Environment.NewLine + ex.ToString());
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": " + msg + Environment.NewLine + ex.ToString());
 
                     msg = msg + ex.Message + ".";
                     string caption = "Connection Error";
@@ -882,7 +882,7 @@ namespace CommonLibrary.UserControls
                 {
                     string msg = "Failed to disconnect to the network device. ";
 
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": " + msg + Environment.NewLine + ex.ToString());
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": " + msg + Environment.NewLine + ex.ToString());
 
                     msg = msg + ex.Message + ".";
                     string caption = "Connection Error";
@@ -903,14 +903,14 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::Configure";
+            String methodName = "::Configure";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (SelectedNetworkDevice == null)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": null SelectedNetworkDevice.");
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": null SelectedNetworkDevice.");
                 return;
             }
 
@@ -924,14 +924,14 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::ChangeMulticastGroupSubscription";
+            String methodName = "::ChangeMulticastGroupSubscription";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (SelectedNetworkDevice == null)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": null SelectedNetworkDevice.");
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": null SelectedNetworkDevice.");
                 return;
             }
 
@@ -945,10 +945,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::ManageDeviceList";
+            String methodName = "::ManageDeviceList";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (ManageDeviceListEvent != null)
             {
@@ -960,10 +960,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::AddNewDevice";
+            String methodName = "::AddNewDevice";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             FormAddNewDevice formAddNewDevice = new FormAddNewDevice();
             DialogResult dialogResult = formAddNewDevice.ShowDialog();            
@@ -981,10 +981,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::RemoveDevice";
+            String methodName = "::RemoveDevice";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             int deviceIndex = SelectedNetworkDeviceIndex;
 
@@ -1023,10 +1023,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::EnableContextMenuStrips";
+            String methodName = "::EnableContextMenuStrips";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             SetControlEnableState(ContextMenuStripHitTestNone, true);
 
@@ -1036,7 +1036,7 @@ namespace CommonLibrary.UserControls
 
                 if (contextMenuStrip == null)
                 {
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": contextMenuStrip == null");
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": contextMenuStrip == null");
                     continue;
                 }
 
@@ -1048,10 +1048,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::DisableContextMenuStrips";
+            String methodName = "::DisableContextMenuStrips";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             SetControlEnableState(ContextMenuStripHitTestNone, false);
 
@@ -1061,7 +1061,7 @@ namespace CommonLibrary.UserControls
 
                 if (contextMenuStrip == null)
                 {
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": toolStrip == null");
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": toolStrip == null");
                     continue;
                 }
 
@@ -1073,10 +1073,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::HideToolTips";
+            String methodName = "::HideToolTips";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
         }
 
         protected void OnContextMenuStripOpening(
@@ -1085,10 +1085,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnContextMenuStripOpening";
+            String methodName = "::OnContextMenuStripOpening";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             HideToolTips();
         }
@@ -1097,10 +1097,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnSubscribeNetworkDeviceEvents";
+            String methodName = "::OnSubscribeNetworkDeviceEvents";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (value != null)
             {
@@ -1117,10 +1117,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnUnsubscribeNetworkDeviceEvents";
+            String methodName = "::OnUnsubscribeNetworkDeviceEvents";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (value != null)
             {
@@ -1137,10 +1137,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            string threadId = "::HandleNetworkControlDeviceCommunicationTimeout";
+            string methodName = "::HandleNetworkControlDeviceCommunicationTimeout";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             lock (this)
             {
@@ -1150,7 +1150,7 @@ namespace CommonLibrary.UserControls
                 }
                 else if (!(sender is INetworkDevice))
                 {
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": (sender is CommonLibrary.Devices.INetworkDevice) == false");
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": (sender is CommonLibrary.Devices.INetworkDevice) == false");
                 }
                 else
                 {
@@ -1185,7 +1185,7 @@ namespace CommonLibrary.UserControls
                             }
                             catch (TimeoutException tEx)
                             {
-                                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": " + tEx.Message);
+                                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": " + tEx.Message);
 
                                 myMessageDialog.Caption = networkDevice.DeviceDescription + " Not Responding";
                                 myMessageDialog.PictureBoxIcon = MessageBoxIcon.Error;
@@ -1215,14 +1215,14 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::ToggleDiscovery";
+            String methodName = "::ToggleDiscovery";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (Discovery == null)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": Discovery == null");
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": Discovery == null");
                 return;
             }
 
@@ -1240,10 +1240,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnSubscribeDiscoveryEvents";
+            String methodName = "::OnSubscribeDiscoveryEvents";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (value != null)
             {
@@ -1257,10 +1257,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnUnsubscribeDiscoveryEvents";
+            String methodName = "::OnUnsubscribeDiscoveryEvents";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (value != null)
             {
@@ -1276,10 +1276,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnProgressChanged";
+            String methodName = "::OnProgressChanged";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             UpdateState();
 
@@ -1295,17 +1295,17 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnDiscoveryRunWorkerCompleted";
+            String methodName = "::OnDiscoveryRunWorkerCompleted";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             UseWaitCursor = false;
             Cursor.Current = Cursors.Default;
 
             if (e.Cancelled)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Information, Debugging.LevelMajor, className + threadId + ": Background worker cancelled by user.");
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Information, Debugging.LevelMajor, className + methodName + ": Background worker cancelled by user.");
                 EnableContextMenuStrips();
                 UpdateState();
 
@@ -1320,7 +1320,7 @@ namespace CommonLibrary.UserControls
 
             if (e.Error != null)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": An error occurred in the background worker.");
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": An error occurred in the background worker.");
                 EnableContextMenuStrips();
                 UpdateState();
 
@@ -1354,7 +1354,7 @@ namespace CommonLibrary.UserControls
             {
                 if (String.IsNullOrEmpty(discoveryResponse.IpAddress))
                 {
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": invalid discoveryResponse.IpAddress");
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": invalid discoveryResponse.IpAddress");
                     continue;
                 }
 
@@ -1423,10 +1423,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::OnDiscoveryCompleted";
+            String methodName = "::OnDiscoveryCompleted";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             // -- Raise a new completion event targeted for the nd manager user controlcontrol ------
 
@@ -1441,10 +1441,10 @@ namespace CommonLibrary.UserControls
         private void OnDiscoveryPortAccessError(object sender, DiscoveryPortAccessErrorEventArgs e)
         {
             #region variable declarations --------------------------------
-            String threadId = "::OnDiscoveryPortAccessError";
+            String methodName = "::OnDiscoveryPortAccessError";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (InvokeRequired)
             {
@@ -1455,7 +1455,7 @@ namespace CommonLibrary.UserControls
                 catch (Exception ex)
                 {
                     String exception = ": Invoke Exception: " + ex.ToString();
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + exception);
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + exception);
                 }
                 return;
             }
@@ -1478,10 +1478,10 @@ namespace CommonLibrary.UserControls
         protected override void OnLoad(EventArgs e)
         {
             #region variable declarations --------------------------------
-            String threadId = "::initializeProperties";
+            String methodName = "::initializeProperties";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             base.OnLoad(e);
             CreateContextMenuStripHitTestNone();
@@ -1495,10 +1495,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::initializeProperties";
+            String methodName = "::initializeProperties";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             ProgressChangedHandler = new ProgressChangedEventHandler(OnProgressChanged);
             DiscoveryRunWorkerCompletedHandler = new RunWorkerCompletedEventHandler(OnDiscoveryRunWorkerCompleted);
@@ -1543,10 +1543,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::dispose";
+            String methodName = "::dispose";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             OnUnsubscribeDiscoveryEvents(discovery);
 
@@ -1562,10 +1562,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::getNetworkDeviceListCount";
+            String methodName = "::getNetworkDeviceListCount";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (NetworkDeviceList == null) { return 0; }
 
@@ -1576,10 +1576,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::getNetworkDeviceIsConnected";
+            String methodName = "::getNetworkDeviceIsConnected";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (NetworkDeviceList == null || NetworkDeviceList.Count <= 0)
             {
@@ -1602,10 +1602,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::setState";
+            String methodName = "::setState";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             state = value;
             OnNetworkDeviceManagerStateChanged();
@@ -1615,20 +1615,20 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::getSelectedNetworkDevice";
+            String methodName = "::getSelectedNetworkDevice";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (NetworkDeviceList == null)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": DeviceList == null");
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": DeviceList == null");
                 return null;
             }
 
             if (selectedNetworkDeviceIndex < 0 || NetworkDeviceList.Count <= selectedNetworkDeviceIndex)
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": selectedNetworkDeviceIndex = " + selectedNetworkDeviceIndex.ToString() + ", DeviceList.Count = " + NetworkDeviceList.Count.ToString());
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": selectedNetworkDeviceIndex = " + selectedNetworkDeviceIndex.ToString() + ", DeviceList.Count = " + NetworkDeviceList.Count.ToString());
                 return null;
             }
 
@@ -1639,10 +1639,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::setSelectedNetworkDeviceIndex";
+            String methodName = "::setSelectedNetworkDeviceIndex";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             selectedNetworkDeviceIndex = value;
             OnSelectedNetworkDeviceChanged(null);
@@ -1652,10 +1652,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::setDiscovery";
+            String methodName = "::setDiscovery";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             OnUnsubscribeDiscoveryEvents(discovery);
             discovery = value;
@@ -1666,10 +1666,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::onNetworkDevicePropertyChanged";
+            String methodName = "::onNetworkDevicePropertyChanged";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (InvokeRequired)
             {
@@ -1680,7 +1680,7 @@ namespace CommonLibrary.UserControls
                 catch (Exception ex)
                 {
                     String exception = ": BeginInvoke Exception: " + ex.ToString();
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + exception);
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + exception);
                 }
                 return;
             }
@@ -1698,10 +1698,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::onContextMenuStripConnnect";
+            String methodName = "::onContextMenuStripConnnect";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (!(sender is ToolStripDropDownItem))
             {
@@ -1715,7 +1715,7 @@ namespace CommonLibrary.UserControls
             {
                 if (SelectedNetworkDevice == null)
                 {
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": null SelectedNetworkDevice.");
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": null SelectedNetworkDevice.");
                     return;
                 }
 
@@ -1723,7 +1723,7 @@ namespace CommonLibrary.UserControls
             }
             else
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": unknown context menu strip text: " + toolStripDropDownItem.Text);
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": unknown context menu strip text: " + toolStripDropDownItem.Text);
             }
         }
 
@@ -1731,10 +1731,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::onContextMenuStripConfigure";
+            String methodName = "::onContextMenuStripConfigure";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (!(sender is ToolStripDropDownItem))
             {
@@ -1747,7 +1747,7 @@ namespace CommonLibrary.UserControls
             {
                 if (SelectedNetworkDevice == null)
                 {
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + ": null SelectedNetworkDevice.");
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + ": null SelectedNetworkDevice.");
                     return;
                 }
 
@@ -1755,7 +1755,7 @@ namespace CommonLibrary.UserControls
             }
             else
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": unknown context menu strip text: " + toolStripDropDownItem.Text);
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": unknown context menu strip text: " + toolStripDropDownItem.Text);
             }
         }
 
@@ -1763,10 +1763,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::onContextMenuStripManageDeviceList";
+            String methodName = "::onContextMenuStripManageDeviceList";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (!(sender is ToolStripDropDownItem))
             {
@@ -1781,7 +1781,7 @@ namespace CommonLibrary.UserControls
             }
             else
             {
-                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + threadId + ": unknown context menu strip text: " + toolStripDropDownItem.Text);
+                Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.LevelModerate, className + methodName + ": unknown context menu strip text: " + toolStripDropDownItem.Text);
             }
         }
 
@@ -1789,10 +1789,10 @@ namespace CommonLibrary.UserControls
         {
             #region variable declarations --------------------------------
             
-            String threadId = "::onNetworkControlDeviceCommunicationTimeout";
+            String methodName = "::onNetworkControlDeviceCommunicationTimeout";
             #endregion ---------------------------------------------------
 
-            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + threadId);
+            Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
 
             if (InvokeRequired)
             {
@@ -1803,7 +1803,7 @@ namespace CommonLibrary.UserControls
                 catch (Exception ex)
                 {
                     String exception = ": BeginInvoke Exception: " + ex.ToString();
-                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + threadId + exception);
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Error, Debugging.LevelCritical, className + methodName + exception);
                 }
 
                 return;
