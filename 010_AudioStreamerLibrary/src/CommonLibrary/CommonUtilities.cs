@@ -274,8 +274,8 @@ namespace CommonLibrary
             const string MethodName = "::GetNewNetwork";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)TraceEventTypeEx.Success_Path, className + MethodName);
 
-            string[] s1 = newIP.Split('.');
-            string temp = s1[0] + "." + s1[1] + "." + s1[2] + ".0";
+            string[] octets = newIP.Split('.');
+            string temp = octets[0] + "." + octets[1] + "." + octets[2] + ".0";
             return temp;
         }
 
@@ -284,8 +284,8 @@ namespace CommonLibrary
             const string MethodName = "::GetNewBroadcast";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)TraceEventTypeEx.Success_Path, className + MethodName);
 
-            string[] s1 = newIP.Split('.');
-            string temp = s1[0] + "." + s1[1] + "." + s1[2] + ".255";
+            string[] octets = newIP.Split('.');
+            string temp = octets[0] + "." + octets[1] + "." + octets[2] + ".255";
             return temp;
         }
 
@@ -294,8 +294,8 @@ namespace CommonLibrary
             const string MethodName = "::GetNewGateway";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)TraceEventTypeEx.Success_Path, className + MethodName);
 
-            string[] s1 = newIP.Split('.');
-            string temp = s1[0] + "." + s1[1] + "." + s1[2] + ".1";
+            string[] octets = newIP.Split('.');
+            string temp = octets[0] + "." + octets[1] + "." + octets[2] + ".1";
             return temp;
         }
 

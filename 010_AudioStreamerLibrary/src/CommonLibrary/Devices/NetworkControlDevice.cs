@@ -1458,12 +1458,12 @@ namespace CommonLibrary.Devices
 
                 receiveBuffer.StartIndex += bytesUsed;
 
-                string s2;
-                s2 = ": Bytes processed=" + bytesUsed.ToString() +
+                string bufferProgress;
+                bufferProgress = ": Bytes processed=" + bytesUsed.ToString() +
                     ", StartIndex=" + receiveBuffer.StartIndex.ToString() +
                     ", StopIndex=" + receiveBuffer.StopIndex.ToString();
 
-                Debugging.TRACE_EVENT(TraceEventType.Information, Debugging.VERY_VERBOSE_TRACE, subject + s2);
+                Debugging.TRACE_EVENT(TraceEventType.Information, Debugging.VERY_VERBOSE_TRACE, subject + bufferProgress);
             }
 
             Debugging.TRACE_EVENT(TraceEventType.Information, Debugging.VERY_VERBOSE_TRACE, subject + ": complete");

@@ -265,16 +265,16 @@ namespace CommonLibrary.Forms
             int newHeight = (int)(height * p);
 
             //create the image canvas
-            Bitmap doubleSize = new Bitmap(newWidth, newHeight);
+            Bitmap resized = new Bitmap(newWidth, newHeight);
 
             //draws a new image to the canvas
-            using (Graphics gr = Graphics.FromImage(doubleSize))
+            using (Graphics gr = Graphics.FromImage(resized))
             {
                 gr.DrawImage(img, 0, 0, newWidth, newHeight);
             }
 
             // The caller owns the new bitmap and must dispose it. The source image is left as is.
-            return doubleSize;
+            return resized;
         }
 
         protected override void OnHelpButtonClicked(CancelEventArgs e)

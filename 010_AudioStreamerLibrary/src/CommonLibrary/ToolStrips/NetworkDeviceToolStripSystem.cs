@@ -109,12 +109,12 @@ namespace CommonLibrary.ToolStrips
             try
             {
                 // Restore the location if it was previously saved
-                var rv = CommonLibrary.Properties.Settings.Default.SettingToolStripSystemLocation;
+                var savedLocation = CommonLibrary.Properties.Settings.Default.SettingToolStripSystemLocation;
                 // PointZero stands for "never saved". In that case the location from the designer
                 // or the container is kept.
-                if (rv != PointZero)
+                if (savedLocation != PointZero)
                 {
-                    this.Location = rv;
+                    this.Location = savedLocation;
                 }
 
             }

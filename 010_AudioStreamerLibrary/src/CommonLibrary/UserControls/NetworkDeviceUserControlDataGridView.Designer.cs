@@ -530,11 +530,11 @@ namespace CommonLibrary.UserControls
 
             System.Windows.Forms.MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
             System.Windows.Forms.MessageBoxIcon messageBoxIcon = MessageBoxIcon.Hand;
-            string s2 = "Out of Range";
+            string caption = "Out of Range";
 
-            string s1 = e.Exception.Message;
+            string message = e.Exception.Message;
 
-            MessageDialog messageDialog = new MessageDialog(s1, s2, messageBoxButtons, messageBoxIcon);
+            MessageDialog messageDialog = new MessageDialog(message, caption, messageBoxButtons, messageBoxIcon);
 
             messageDialog.Owner = this.FindForm();
             messageDialog.StartPosition = FormStartPosition.Manual;

@@ -145,8 +145,8 @@ namespace CommonLibrary.UserControls
             protected set
             {
                 // This is the inverse of the getter: underscores become spaces for display.
-                string value1 = value.ToString().Replace('_', ' ');
-                SetDataGridViewRowValue((int)NetworkDeviceStatusFieldType.Connection_State, value1);
+                string stateText = value.ToString().Replace('_', ' ');
+                SetDataGridViewRowValue((int)NetworkDeviceStatusFieldType.Connection_State, stateText);
 
                 // Only Not_Connected marks the row as an error. Setting any other state does not
                 // clear an error set earlier.
