@@ -40,7 +40,7 @@ namespace AXISMEDIACONTROLLib
 			m_ConnectionPointContainer.FindConnectionPoint(ref guidKey, out ConnectionPoint);
 
 			// Set the IConnectionPoint that we found above.
-			m_ConnectionPoint = (IConnectionPoint) ConnectionPoint;
+			m_ConnectionPoint = ConnectionPoint;
 			// The sink list is created together with the connection point, and both are set back
 			// to null together in the remove_ methods. The add_ methods test only
 			// m_ConnectionPoint, so the two fields must stay paired or Add will run on a null

@@ -88,8 +88,7 @@ namespace CommonLibrary
             const string MethodName = "::ByteToHexText";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)TraceEventTypeEx.Success_Path, className + MethodName);
 
-            string strHnd = byteData.ToString("X02");
-            return strHnd;
+            return byteData.ToString("X02");
         } // ByteToHexText
 
         /// <summary>
@@ -275,8 +274,7 @@ namespace CommonLibrary
             Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)TraceEventTypeEx.Success_Path, className + MethodName);
 
             string[] octets = newIP.Split('.');
-            string temp = octets[0] + "." + octets[1] + "." + octets[2] + ".0";
-            return temp;
+            return octets[0] + "." + octets[1] + "." + octets[2] + ".0";
         }
 
         public static string GetNewBroadcast(string newIP)
@@ -285,8 +283,7 @@ namespace CommonLibrary
             Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)TraceEventTypeEx.Success_Path, className + MethodName);
 
             string[] octets = newIP.Split('.');
-            string temp = octets[0] + "." + octets[1] + "." + octets[2] + ".255";
-            return temp;
+            return octets[0] + "." + octets[1] + "." + octets[2] + ".255";
         }
 
         public static string GetNewGateway(string newIP)
@@ -295,8 +292,7 @@ namespace CommonLibrary
             Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)TraceEventTypeEx.Success_Path, className + MethodName);
 
             string[] octets = newIP.Split('.');
-            string temp = octets[0] + "." + octets[1] + "." + octets[2] + ".1";
-            return temp;
+            return octets[0] + "." + octets[1] + "." + octets[2] + ".1";
         }
 
         public static string GetSubMaskFromMaskNumber(int maskNum)

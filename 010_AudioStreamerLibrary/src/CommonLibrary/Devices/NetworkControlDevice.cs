@@ -1078,11 +1078,10 @@ namespace CommonLibrary.Devices
          * application on the other end is also transmitting asynchroneously.*/
 
             bool lockWasTaken = false;
-            object temp = this;
 
             try
             {
-                Monitor.Enter(temp, ref lockWasTaken);
+                Monitor.Enter(this, ref lockWasTaken);
 
                 if (ar == null)
                 {
@@ -1210,7 +1209,7 @@ namespace CommonLibrary.Devices
             {
                 if (lockWasTaken)
                 {
-                    Monitor.Exit(temp);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -1282,11 +1281,10 @@ namespace CommonLibrary.Devices
              * application on the other end is also transmitting asynchroneously.*/
 
             bool lockWasTaken = false;
-            object temp = this;
 
             try
             {
-                Monitor.Enter(temp, ref lockWasTaken);
+                Monitor.Enter(this, ref lockWasTaken);
 
                 if (ar == null)
                 {
@@ -1334,7 +1332,7 @@ namespace CommonLibrary.Devices
             {
                 if (lockWasTaken)
                 {
-                    Monitor.Exit(temp);
+                    Monitor.Exit(this);
                 }
             }
         }

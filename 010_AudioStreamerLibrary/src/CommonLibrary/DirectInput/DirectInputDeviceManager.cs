@@ -45,7 +45,7 @@ namespace CommonLibrary.DirectInput
 		/// <summary>
 		/// The default direct input device polling rate in milliseconds.
 		/// </summary>
-		public const double DEFAULT_POLL_RATE = (double)100;
+		public const double DEFAULT_POLL_RATE = 100.0;
 		#endregion
 
 		#region Static General Fields.

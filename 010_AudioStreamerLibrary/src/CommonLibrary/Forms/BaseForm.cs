@@ -258,7 +258,7 @@ namespace CommonLibrary.Forms
             int height = img.Height;
 
             //calculate the size for the new image
-            float p = percentage / (float)100;
+            float p = percentage / 100f;
             // A percentage of 50 on a 200x100 image gives 100x50, with fractions truncated. A
             // result under 1 pixel in either direction makes the Bitmap constructor throw.
             int newWidth = (int)(width * p);

@@ -514,7 +514,7 @@ namespace CommonLibrary.ToolStrips
             // Example: a 200x100 image at 50 percent becomes 100x50. Fractional pixels are
             // truncated. A result of zero width or height is rejected by Bitmap with an
             // ArgumentException. The caller owns the returned bitmap and must dispose it.
-            float percentagetoresize = percentage / (float)100;
+            float percentagetoresize = percentage / 100f;
             int resizewidth = (int)(width * percentagetoresize);
             int resizeheight = (int)(height * percentagetoresize);
 

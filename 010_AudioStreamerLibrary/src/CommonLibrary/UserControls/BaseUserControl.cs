@@ -129,7 +129,7 @@ namespace CommonLibrary.UserControls
         /// </summary>
         protected Image ResizeImage(Image img, int percentage)
         {
-            float p = percentage / (float)100;
+            float p = percentage / 100f;
             Bitmap resized = new Bitmap((int)(img.Width * p), (int)(img.Height * p));
             using (Graphics gr = Graphics.FromImage(resized))
             {
