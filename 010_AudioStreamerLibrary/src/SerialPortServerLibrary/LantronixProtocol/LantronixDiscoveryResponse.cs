@@ -73,14 +73,14 @@ namespace SerialPortServerLibrary.LantronixProtocol
                 }
             }
 
-            //get the subnet mask we received from, for a /24 this should be 255.255.255.0 for a class A it would be 255.x.x.x
-            byte subnetMask = data[b++];
+            //get the adapter type byte that follows the header
+            byte adapterType = data[b++];
             // Any type byte other than 0xF7 stops parsing here and leaves MacAddress unset, so the
             // caller drops the response.
-            this.Message += subnetMask.ToString("X02");
+            this.Message += adapterType.ToString("X02");
 
             //only options are eth (0xf7) or wifi (0x9f) adapter
-            if (subnetMask == 247)
+            if (adapterType == 247)
             {
                 // b is 4 here, so 4 + 17 + 6 means a packet shorter than 27 bytes is rejected.
                 if (available < b + FIRMWARE_DATA_LENGTH + MAC_ADDRESS_LENGTH)
