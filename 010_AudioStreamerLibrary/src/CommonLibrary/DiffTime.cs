@@ -31,10 +31,10 @@ namespace CommonLibrary
         /// </summary>
         public int Get()
         {
-            var dtVarH = DateTime.Now;
+            var now = DateTime.Now;
             long t;
 
-            t = dtVarH.Ticks ;
+            t = now.Ticks ;
             // One tick is 100 ns, so 10000 ticks make 1 ms. The result is truncated, and the int
             // cast overflows after about 24.8 days. DateTime.Now is wall-clock time, so clock
             // changes can make the result jump or go negative.

@@ -688,8 +688,8 @@ namespace CommonLibrary.DirectInput
 				// 10000). DeadZone 5 gives 500, and 100 gives 10000, the full DirectInput dead
 				// zone scale. It divides by DEFAULT_POLL_RATE, not by PollRate, so changing the
 				// poll rate never changes the dead zone sent to the device.
-				double itemp = this.DeadZone / DirectInputDeviceManager.DEFAULT_POLL_RATE;
-				itemp *= 10000;
+				double deviceDeadZone = this.DeadZone / DirectInputDeviceManager.DEFAULT_POLL_RATE;
+				deviceDeadZone *= 10000;
 
                 // Only objects whose ObjectId has the AxisObject bit set get a dead zone. Buttons
                 // and hats are skipped, the same filter used when the range is applied at acquire
@@ -697,7 +697,7 @@ namespace CommonLibrary.DirectInput
                 foreach (DeviceObjectInstance deviceObjInstance in this.DirectInputDeviceAcquired.Objects)
                 {
                     if ((deviceObjInstance.ObjectId & (int)DirectInputObjectType.AxisObject) != 0)
-                        this.DirectInputDeviceAcquired.Properties.SetDeadZone(ParameterHow.ById, deviceObjInstance.ObjectId, (int)itemp);
+                        this.DirectInputDeviceAcquired.Properties.SetDeadZone(ParameterHow.ById, deviceObjInstance.ObjectId, (int)deviceDeadZone);
                 }
 			}
 		}
@@ -902,11 +902,11 @@ namespace CommonLibrary.DirectInput
 
 			// Joystick position buttons changed.
 			int index = 0;
-			byte[] buttons1 = this.CurrentJoystickState.GetButtons();
-			byte[] buttons2 = this.previousJoystickState.GetButtons();
+			byte[] currentButtons = this.CurrentJoystickState.GetButtons();
+			byte[] previousButtons = this.previousJoystickState.GetButtons();
 			// A different element count counts as a change without comparing values, for example
 			// when a device with more buttons replaces another.
-			if (buttons1.Length != buttons2.Length)
+			if (currentButtons.Length != previousButtons.Length)
 			{
 				changed = true;
 				if (this.JoystickButtonsChanged != null)
@@ -914,9 +914,9 @@ namespace CommonLibrary.DirectInput
 			}
 			else
 			{
-				for (index = 0; index < buttons1.Length; index++)
+				for (index = 0; index < currentButtons.Length; index++)
 				{
-					if (buttons1[index] != buttons2[index])
+					if (currentButtons[index] != previousButtons[index])
 					{
 						changed = true;
 						if (this.JoystickButtonsChanged != null)
@@ -927,9 +927,9 @@ namespace CommonLibrary.DirectInput
 			}
 
 			// Joystick additional axes changed.
-			int[] axes1 = this.CurrentJoystickState.GetSlider();
-			int[] axes2 = this.previousJoystickState.GetSlider();
-			if (axes1.Length != axes2.Length)
+			int[] currentAxes = this.CurrentJoystickState.GetSlider();
+			int[] previousAxes = this.previousJoystickState.GetSlider();
+			if (currentAxes.Length != previousAxes.Length)
 			{
 				changed = true;
 				if (this.JoystickAdditionalAxesChanged != null)
@@ -937,9 +937,9 @@ namespace CommonLibrary.DirectInput
 			}
 			else
 			{
-				for (index = 0; index < axes1.Length; index++)
+				for (index = 0; index < currentAxes.Length; index++)
 				{
-					if (axes1[index] != axes2[index])
+					if (currentAxes[index] != previousAxes[index])
 					{
 						changed = true;
 						if (this.JoystickAdditionalAxesChanged != null)
@@ -950,9 +950,9 @@ namespace CommonLibrary.DirectInput
 			}
 
 			// Joystick additional axis velocities changed.
-			axes1 = this.CurrentJoystickState.GetVSlider();
-			axes2 = this.previousJoystickState.GetVSlider();
-			if (axes1.Length != axes2.Length)
+			currentAxes = this.CurrentJoystickState.GetVSlider();
+			previousAxes = this.previousJoystickState.GetVSlider();
+			if (currentAxes.Length != previousAxes.Length)
 			{
 				changed = true;
 				if (this.JoystickAdditionalAxisVelocitiesChanged != null)
@@ -960,9 +960,9 @@ namespace CommonLibrary.DirectInput
 			}
 			else
 			{
-				for (index = 0; index < axes1.Length; index++)
+				for (index = 0; index < currentAxes.Length; index++)
 				{
-					if (axes1[index] != axes2[index])
+					if (currentAxes[index] != previousAxes[index])
 					{
 						changed = true;
 						if (this.JoystickAdditionalAxisVelocitiesChanged != null)
@@ -973,9 +973,9 @@ namespace CommonLibrary.DirectInput
 			}
 
 			// Joystick axis accelerations.
-			axes1 = this.CurrentJoystickState.GetASlider();
-			axes2 = this.previousJoystickState.GetASlider();
-			if (axes1.Length != axes2.Length)
+			currentAxes = this.CurrentJoystickState.GetASlider();
+			previousAxes = this.previousJoystickState.GetASlider();
+			if (currentAxes.Length != previousAxes.Length)
 			{
 				changed = true;
 				if (this.JoystickAxisAccelerationsChanged != null)
@@ -983,9 +983,9 @@ namespace CommonLibrary.DirectInput
 			}
 			else
 			{
-				for (index = 0; index < axes1.Length; index++)
+				for (index = 0; index < currentAxes.Length; index++)
 				{
-					if (axes1[index] != axes2[index])
+					if (currentAxes[index] != previousAxes[index])
 					{
 						changed = true;
 						if (this.JoystickAxisAccelerationsChanged != null)
@@ -996,9 +996,9 @@ namespace CommonLibrary.DirectInput
 			}
 
 			// Joystick axis forces changed.
-			axes1 = this.CurrentJoystickState.GetFSlider();
-			axes2 = this.previousJoystickState.GetFSlider();
-			if (axes1.Length != axes2.Length)
+			currentAxes = this.CurrentJoystickState.GetFSlider();
+			previousAxes = this.previousJoystickState.GetFSlider();
+			if (currentAxes.Length != previousAxes.Length)
 			{
 				changed = true;
 				if (this.JoystickAxisForcesChanged != null)
@@ -1006,9 +1006,9 @@ namespace CommonLibrary.DirectInput
 			}
 			else
 			{
-				for (index = 0; index < axes1.Length; index++)
+				for (index = 0; index < currentAxes.Length; index++)
 				{
-					if (axes1[index] != axes2[index])
+					if (currentAxes[index] != previousAxes[index])
 					{
 						changed = true;
 						if (this.JoystickAxisForcesChanged != null)
@@ -1019,9 +1019,9 @@ namespace CommonLibrary.DirectInput
 			}
 
 			// Joystick point of views changed.
-			axes1 = this.CurrentJoystickState.GetPointOfView();
-			axes2 = this.previousJoystickState.GetPointOfView();
-			if (axes1.Length != axes2.Length)
+			currentAxes = this.CurrentJoystickState.GetPointOfView();
+			previousAxes = this.previousJoystickState.GetPointOfView();
+			if (currentAxes.Length != previousAxes.Length)
 			{
 				changed = true;
 				if (this.JoystickPointOfViewChanged != null)
@@ -1029,24 +1029,24 @@ namespace CommonLibrary.DirectInput
 			}
 			else
 			{
-				for (index = 0; index < axes1.Length; index++)
+				for (index = 0; index < currentAxes.Length; index++)
 				{
-					if (axes1[index] != axes2[index])
+					if (currentAxes[index] != previousAxes[index])
 					{
 						// For debugging.
 						string stringToLog = "Joystick Point Of Views Change: current=(";
 						// The index is reused for logging. This is harmless only because the loop
 						// breaks right after, so the comparison never resumes with it.
 						index = 0;
-						while (index < axes1.Length)
-							stringToLog += (axes1[index++]) + ",";
+						while (index < currentAxes.Length)
+							stringToLog += (currentAxes[index++]) + ",";
 						// A mismatch means the arrays have at least one element, so a trailing
 						// comma always exists to remove.
 						stringToLog = stringToLog.Remove(stringToLog.LastIndexOf(','));
 						stringToLog += "), previous=(";
 						index = 0;
-						while (index < axes2.Length)
-							stringToLog += (axes2[index++]) + ",";
+						while (index < previousAxes.Length)
+							stringToLog += (previousAxes[index++]) + ",";
 						stringToLog = stringToLog.Remove(stringToLog.LastIndexOf(','));
 						stringToLog += ")";
 						Debugging.TRACE_EVENT(TraceEventType.Critical, Debugging.TRACE_INFORMATION, (className + methodName + ": " + stringToLog));

@@ -531,8 +531,8 @@ namespace CommonLibrary.ToolStrips
                 }
                 catch ( Exception ex )
                 {
-                    String s_tmp = ": BeginInvoke Exception: " + ex.ToString( );
-                    Debugging.TRACE_EVENT( TraceEventType.Error, ( int )Debugging.ID.ERR, className + s + s_tmp );
+                    String exceptionText = ": BeginInvoke Exception: " + ex.ToString( );
+                    Debugging.TRACE_EVENT( TraceEventType.Error, ( int )Debugging.ID.ERR, className + s + exceptionText );
                 }
             }
             else
