@@ -122,7 +122,7 @@ namespace CommonLibrary.UserControls
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int NumberOfNetworkDevicesConnected
         {
-            get { return getNetworkDeviceIsConnected(); }
+            get { return getNumberOfNetworkDevicesConnected(); }
         }
 
         [Browsable(false)]
@@ -1572,11 +1572,11 @@ namespace CommonLibrary.UserControls
             return NetworkDeviceList.Count;
         }
 
-        private int getNetworkDeviceIsConnected()
+        private int getNumberOfNetworkDevicesConnected()
         {
             #region variable declarations --------------------------------
             
-            String methodName = "::getNetworkDeviceIsConnected";
+            String methodName = "::getNumberOfNetworkDevicesConnected";
             #endregion ---------------------------------------------------
 
             Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, Debugging.PassStart, className + methodName);
@@ -1586,16 +1586,16 @@ namespace CommonLibrary.UserControls
                 return 0;
             }
             
-            int numberOfDevicesIsConnected = 0;
+            int numberOfDevicesConnected = 0;
             foreach (INetworkDevice networkDevice in NetworkDeviceList)
             {
                 if (networkDevice.NotConnected == false)
                 {
-                    numberOfDevicesIsConnected++;
+                    numberOfDevicesConnected++;
                 }
             }
 
-            return numberOfDevicesIsConnected;
+            return numberOfDevicesConnected;
         }
 
         private void setState(NetworkDeviceManagerStateType value)
