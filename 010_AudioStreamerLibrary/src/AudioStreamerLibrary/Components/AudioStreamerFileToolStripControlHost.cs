@@ -333,9 +333,9 @@ namespace AudioStreamerLibrary.Components
                     // The combo box is centred vertically, but its top and bottom margins are
                     // capped at 10. For example, a 41-pixel client height and a 21-pixel box give
                     // 10 each.
-                    int num = (clientSize.Height - control.Height) / 2;
-                    num = Math.Min (10, num);
-                    control.Margin = new Padding (control.Margin.Left, num, control.Margin.Right, num);
+                    int verticalMargin = (clientSize.Height - control.Height) / 2;
+                    verticalMargin = Math.Min (10, verticalMargin);
+                    control.Margin = new Padding (control.Margin.Left, verticalMargin, control.Margin.Right, verticalMargin);
                 }
                 else
                 {
@@ -397,8 +397,8 @@ namespace AudioStreamerLibrary.Components
                 int dropDownWidth = defaultDropDownWidth;
                 foreach (String item in comboBoxFile.Items)
                 {
-                    SizeF foo = graphics.MeasureString (item, comboBoxFile.Font);
-                    int width = (int) foo.Width;
+                    SizeF stringSize = graphics.MeasureString (item, comboBoxFile.Font);
+                    int width = (int) stringSize.Width;
                     if (dropDownWidth < width)
                         dropDownWidth = width;
                 }

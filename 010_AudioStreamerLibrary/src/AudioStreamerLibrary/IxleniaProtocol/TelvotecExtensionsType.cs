@@ -185,8 +185,8 @@ namespace AudioStreamerLibrary.IxleniaProtocol
             // int.TryParse with the default integer style accepts surrounding whitespace and a
             // sign. Text that is empty, non-numeric or outside the int range leaves ByteCount at
             // 0, so a 0 cannot be told apart from a failed parse.
-            bool b = int.TryParse(bufferRoot.Value, out value);
-            if (b)
+            bool parsed = int.TryParse(bufferRoot.Value, out value);
+            if (parsed)
             {
                 ByteCount = value;
             }

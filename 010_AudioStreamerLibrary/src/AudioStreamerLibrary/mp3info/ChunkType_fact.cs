@@ -23,8 +23,8 @@ namespace AudioStreamerLibrary.mp3info {
       } else {
         string str = String.Empty;
         for (int i = 0; i < ChunkDataSize && reader.BaseStream.Position < reader.BaseStream.Length; i++) {
-          byte temp = reader.ReadByte();
-          str += temp.ToString("X02");
+          byte dataByte = reader.ReadByte();
+          str += dataByte.ToString("X02");
         }// for
         ChunkString += str;
         ChunkList.Add("Format dependent data (number of samples in the waveform data chunk)" + WavInfo.SPLIT_CHARACTER + str);

@@ -146,8 +146,8 @@ namespace AudioStreamerLibrary.mp3info {
       // 44,100 Hz gives 44.1, which has a fraction, so it shows as "44.100kHz"; 8000 Hz shows as
       // "8kHz". Both use the current culture's decimal separator.
       float sampleRateKhz = ((float)SampleRate / 1000);
-      int temp = (int)sampleRateKhz;
-      float check = sampleRateKhz - temp;
+      int wholeKhz = (int)sampleRateKhz;
+      float check = sampleRateKhz - wholeKhz;
       if (check > 0) {
         SampleRateString = sampleRateKhz.ToString("F3");
       } else {
@@ -180,12 +180,12 @@ namespace AudioStreamerLibrary.mp3info {
         ChunkList.Add("Extra Format Bytes Size" + WavInfo.SPLIT_CHARACTER + ExtraFormatBytesSize.ToString());
         if (ExtraFormatBytesSize > 0) {
           ExtraFormatBytes = reader.ReadBytes(ExtraFormatBytesSize);
-          string temp2 = String.Empty;
+          string extraFormatBytesHex = String.Empty;
           for (int i = 0; i < ExtraFormatBytesSize; i++) {
-            temp2 += ExtraFormatBytes[i].ToString("X02");
+            extraFormatBytesHex += ExtraFormatBytes[i].ToString("X02");
           } // for
-          ChunkString += temp2;
-          ChunkList.Add("Extra Format Bytes" + WavInfo.SPLIT_CHARACTER + temp2);
+          ChunkString += extraFormatBytesHex;
+          ChunkList.Add("Extra Format Bytes" + WavInfo.SPLIT_CHARACTER + extraFormatBytesHex);
         }// if
       }// if
 

@@ -117,9 +117,9 @@ namespace AudioStreamerLibrary.UserControls.Presets
                 className + methodName);
 
             // Search for this preset, and only add it if it doesn't exist.
-            foreach (AudioPresetType tmp in AudioPresetList)
+            foreach (AudioPresetType listedPreset in AudioPresetList)
             {
-                if (tmp.Equals(preset))
+                if (listedPreset.Equals(preset))
                 {
                     return;
                 } // end if
