@@ -1228,7 +1228,7 @@ namespace AudioAmplifierLibrary.Devices
                 // With a maximum of 85, 50% gives 42.5, which becomes 43, and 100% gives 85.
                 // Setting through the Attenuation property means an unchanged result sends
                 // nothing.
-                double a = ((double)volumePercentage * (double)MaximumAttenuation / (double)VOLUME_PERCENTAGE_MAXIMUM);
+                double a = (double)volumePercentage * MaximumAttenuation / VOLUME_PERCENTAGE_MAXIMUM;
                 Attenuation = (int)(a + 0.5);	
             }
             

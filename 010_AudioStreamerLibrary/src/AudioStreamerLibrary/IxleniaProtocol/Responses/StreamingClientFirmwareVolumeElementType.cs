@@ -26,8 +26,8 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Responses
                 }
                 // Maps 0..100 onto 0..20, truncating toward zero: 50 gives 10, and 57 gives 11
                 // (from 11.4). Nothing clamps, so 150 gives 30.
-                double percentage = (double)result / (double)100;
-                result = (int) (percentage * (double) 20);
+                double percentage = (double)result / 100;
+                result = (int) (percentage * 20);
                 return result;
             }
         }
