@@ -58,9 +58,7 @@ namespace AudioStreamerLibrary.mp3info {
     public static string ConvertToBigEndian(uint data) {
 
       // 0x12345678 gives "12345678", most significant digit first.
-      string result = data.ToString("X08");
-
-      return result;
+      return data.ToString("X08");
 
     }// ConvertToBigEndian(uint)
 

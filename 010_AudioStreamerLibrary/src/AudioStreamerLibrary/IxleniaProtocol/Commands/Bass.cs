@@ -90,8 +90,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
                 throw new ArgumentOutOfRangeException("bassValue out of range: " + value.ToString());
             }
 
-            string convertedValue = value.ToString() + "&L=" + FileName;
-            return convertedValue;
+            return value.ToString() + "&L=" + FileName;
         }
 
         #endregion

@@ -52,9 +52,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
             string methodName = "::convert";
             Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, 16, className + methodName);
 
-            string convertedValue = value;
-
-            return convertedValue;
+            return value;
         }
 
         #endregion

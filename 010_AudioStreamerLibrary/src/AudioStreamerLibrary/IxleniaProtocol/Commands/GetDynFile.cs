@@ -68,9 +68,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
             string methodName = "::convert";
             Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, 16, className + methodName);
 
-            string convertedValue = value;
-
-            return convertedValue;
+            return value;
         }
 
         public override int CreateResponse(byte[] dataBuffer, int startIndex, int dataLength)

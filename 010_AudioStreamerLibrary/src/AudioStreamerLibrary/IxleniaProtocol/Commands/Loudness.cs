@@ -88,8 +88,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
                 throw new ArgumentOutOfRangeException("loudnessValue out of range: " + value.ToString());
             }
 
-            string convertedValue = value.ToString() + "&L=" + FileName;
-            return convertedValue;
+            return value.ToString() + "&L=" + FileName;
         }
 
         #endregion

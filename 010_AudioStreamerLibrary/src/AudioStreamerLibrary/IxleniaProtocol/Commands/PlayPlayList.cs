@@ -69,8 +69,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
                 throw new ArgumentOutOfRangeException("playlistNumber out of range: " + value.ToString());
             }
 
-            string convertedValue = value.ToString();
-            return convertedValue;
+            return value.ToString();
         }
 
         #endregion

@@ -66,9 +66,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
                 throw new ArgumentException("incorrect format: " + value);
             }
 
-            string convertedValue = value;
-
-            return convertedValue;
+            return value;
         }
 
         /// <summary>
@@ -84,8 +82,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
                 throw new ArgumentOutOfRangeException("songNumber out of range: " + value.ToString());
             }
 
-            string convertedValue = value.ToString();
-            return convertedValue;
+            return value.ToString();
         }
 
         #endregion

@@ -85,8 +85,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Commands
                 throw new ArgumentOutOfRangeException("trebleValue out of range: " + value.ToString());
             }
 
-            string convertedValue = value.ToString() + "&L=" + Treble.FileName;
-            return convertedValue;
+            return value.ToString() + "&L=" + Treble.FileName;
         }
 
         #endregion

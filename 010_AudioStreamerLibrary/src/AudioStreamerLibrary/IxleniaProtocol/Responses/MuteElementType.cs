@@ -21,8 +21,7 @@ namespace AudioStreamerLibrary.IxleniaProtocol.Responses
             {
                 try
                 {
-                    bool result = bool.Parse(Value);
-                    return result;
+                    return bool.Parse(Value);
                 }
                 catch (Exception exception)
                 {
