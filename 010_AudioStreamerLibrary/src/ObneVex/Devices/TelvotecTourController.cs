@@ -400,13 +400,13 @@ namespace ObneVex.Devices
 
 			// Use the current coordinates, speed and zoom where the devices are available.
 			float newRowPanAngle = 0.0f;
-			float newRowTildAngle = 0.0f;
+			float newRowTiltAngle = 0.0f;
 			int newRowSpeed = 1;
 			int newRowZoom = 1;
 			if (PanTiltControllerConnected)
 			{
 				newRowPanAngle = (float)(ConstrainedFloatType)PanTiltController.OffsetCoordinates.Pan;
-				newRowTildAngle = (float)(ConstrainedFloatType)PanTiltController.OffsetCoordinates.Tilt;
+				newRowTiltAngle = (float)(ConstrainedFloatType)PanTiltController.OffsetCoordinates.Tilt;
 				// One row speed covers both axes, so the faster of the two current limits is
 				// taken.
 				newRowSpeed = Math.Max((int)PanTiltController.SpeedLimits.PanSpeed, (int)PanTiltController.SpeedLimits.TiltSpeed);
@@ -420,7 +420,7 @@ namespace ObneVex.Devices
 
 			// NOTE: Do not set Enabled, or Name, or Dwell, in this method. Those get
 			// taken care of in the calling entity.
-			addNewTourTableRow(newRowPanAngle, newRowTildAngle, newRowSpeed, newRowZoom);
+			addNewTourTableRow(newRowPanAngle, newRowTiltAngle, newRowSpeed, newRowZoom);
 		}
 
 		/// <summary>
