@@ -37,8 +37,8 @@ namespace AudioStreamerLibrary.UserControls
         #region CONSTRUCTOR
         public IxleniaUserControlMicrophoneAdvanced() : base()
         {
-            String strTemp = "::IxleniaUserControlMicrophoneAdvanced";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::IxleniaUserControlMicrophoneAdvanced";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             InitializeComponent();
         }
@@ -232,8 +232,8 @@ namespace AudioStreamerLibrary.UserControls
 
         protected override void OnNetworkDeviceChanged()
         {
-            String strTemp = "::OnNetworkDeviceChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::OnNetworkDeviceChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             // With no streamer, the combo lists are left unchanged.
             if (AudioStreamer == null)
@@ -251,8 +251,8 @@ namespace AudioStreamerLibrary.UserControls
 
         protected override void OnNetworkDevicePropertyChanged()
         {
-            String strTemp = "::OnNetworkDevicePropertyChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::OnNetworkDevicePropertyChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             // The base class handles the change first, and this panel then syncs its own controls.
             base.OnNetworkDevicePropertyChanged();
@@ -263,8 +263,8 @@ namespace AudioStreamerLibrary.UserControls
                 return;
             }
 
-            MicrophoneDeviceManager miirofone = MicrophoneDeviceManager.Instance;
-            if (miirofone.MicrophoneAcquired == null)
+            MicrophoneDeviceManager microphoneManager = MicrophoneDeviceManager.Instance;
+            if (microphoneManager.MicrophoneAcquired == null)
             {
                 // do nothing.
                 return;
@@ -274,18 +274,18 @@ namespace AudioStreamerLibrary.UserControls
             // The combo index is assumed to equal the enum's integer value, since items are added
             // in GetNames order. Setting it raises SelectedIndexChanged, but that handler then
             // sees a matching type and does nothing.
-            if (this.comboBoxCompressionType.SelectedIndex != (int)miirofone.MicrophoneAcquired.CompressionType)
+            if (this.comboBoxCompressionType.SelectedIndex != (int)microphoneManager.MicrophoneAcquired.CompressionType)
             {
-                this.comboBoxCompressionType.SelectedIndex = (int)miirofone.MicrophoneAcquired.CompressionType;
+                this.comboBoxCompressionType.SelectedIndex = (int)microphoneManager.MicrophoneAcquired.CompressionType;
                 // The sample-rate list depends on the compression type, so it is rebuilt after the
                 // type changes.
                 initializeMicrophoneSampleRateComboBox();
             }
 
             // Items are boxed ints, so both sides are unboxed to compare.
-            if ((int)this.comboBoxMicrophoneSampleRate.SelectedItem != (int)miirofone.MicrophoneAcquired.SampleRate)
+            if ((int)this.comboBoxMicrophoneSampleRate.SelectedItem != (int)microphoneManager.MicrophoneAcquired.SampleRate)
             {
-                this.comboBoxMicrophoneSampleRate.SelectedItem = (int)miirofone.MicrophoneAcquired.SampleRate;
+                this.comboBoxMicrophoneSampleRate.SelectedItem = (int)microphoneManager.MicrophoneAcquired.SampleRate;
             }
 
             updateRtpControls();
@@ -296,8 +296,8 @@ namespace AudioStreamerLibrary.UserControls
 
         private void updateRtpControls()
         {
-            String strTemp = "::updateRtpControls";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::updateRtpControls";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             // Values are written only when they differ, because each write raises ValueChanged,
             // which writes back to AudioStreamer.
@@ -334,8 +334,8 @@ namespace AudioStreamerLibrary.UserControls
 
         private void initializeCompressionTypeComboBox()
         {
-            String strTemp = "::initializeCompressionTypeComboBox";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className + strTemp);
+            String methodName = "::initializeCompressionTypeComboBox";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className + methodName);
 
             // The list is cleared before the early returns, so stale names never remain.
             this.comboBoxCompressionType.Items.Clear();
@@ -346,8 +346,8 @@ namespace AudioStreamerLibrary.UserControls
                 return;
             }
 
-            MicrophoneDeviceManager miirofone = MicrophoneDeviceManager.Instance;
-            if (miirofone.MicrophoneAcquired == null)
+            MicrophoneDeviceManager microphoneManager = MicrophoneDeviceManager.Instance;
+            if (microphoneManager.MicrophoneAcquired == null)
             {
                 // do nothing.
                 return;
@@ -361,18 +361,18 @@ namespace AudioStreamerLibrary.UserControls
             }
 
             this.comboBoxCompressionType.SelectedItem =
-                     miirofone.MicrophoneAcquired.CompressionType.ToString();
+                     microphoneManager.MicrophoneAcquired.CompressionType.ToString();
         }
 
         private void initializeMicrophoneSampleRateComboBox()
         {
-            String strTemp = "::initializeMicrophoneSampleRateComboBox";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::initializeMicrophoneSampleRateComboBox";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             this.comboBoxMicrophoneSampleRate.Items.Clear();
 
-            MicrophoneDeviceManager miirofone = MicrophoneDeviceManager.Instance;
-            if (miirofone.MicrophoneAcquired == null)
+            MicrophoneDeviceManager microphoneManager = MicrophoneDeviceManager.Instance;
+            if (microphoneManager.MicrophoneAcquired == null)
             {
                 // do nothing.
                 return;
@@ -380,19 +380,19 @@ namespace AudioStreamerLibrary.UserControls
 
             // The rate list is indexed by the compression type's integer value.
             foreach (SampleRatesSupportedType sampleRate in
-                miirofone.MicrophoneAcquired.CompressionTypeSampleRates[(int)miirofone.MicrophoneAcquired.CompressionType])
+                microphoneManager.MicrophoneAcquired.CompressionTypeSampleRates[(int)microphoneManager.MicrophoneAcquired.CompressionType])
             {
                 this.comboBoxMicrophoneSampleRate.Items.Add((int)sampleRate);
             }
 
             // This raises SelectedIndexChanged, which does nothing when the rate already matches.
-            this.comboBoxMicrophoneSampleRate.SelectedItem = (int)miirofone.MicrophoneAcquired.SampleRate;
+            this.comboBoxMicrophoneSampleRate.SelectedItem = (int)microphoneManager.MicrophoneAcquired.SampleRate;
         }
 
         private void updateControlEnableStates()
         {
-            String strTemp = "::updateControlEnableStates";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::updateControlEnableStates";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             bool bEnabled = true;
             // Every state other than Stopped locks the settings.
@@ -427,26 +427,26 @@ namespace AudioStreamerLibrary.UserControls
 
         private void comboBoxCompressionType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            String strTemp = "::comboBoxCompressionType_SelectedIndexChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::comboBoxCompressionType_SelectedIndexChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
-            MicrophoneDeviceManager miirofone = MicrophoneDeviceManager.Instance;
-            if (miirofone.MicrophoneAcquired == null)
+            MicrophoneDeviceManager microphoneManager = MicrophoneDeviceManager.Instance;
+            if (microphoneManager.MicrophoneAcquired == null)
             {
                 Debugging.TRACE_EVENT(TraceEventType.Warning, EventTypes.AUDIO_ERROR,
-                    className + strTemp + ": microphone not acquired.");
+                    className + methodName + ": microphone not acquired.");
                 return;
             }
 
             // This skips programmatic selections that already match the microphone, which avoids a
             // redundant UpdateProperties call.
-            if (this.comboBoxCompressionType.SelectedIndex != (int)miirofone.MicrophoneAcquired.CompressionType)
+            if (this.comboBoxCompressionType.SelectedIndex != (int)microphoneManager.MicrophoneAcquired.CompressionType)
             {
                 CompressionTypesSupportedType newCompressionType =
                     ((CompressionTypesSupportedType)Enum.Parse(typeof(CompressionTypesSupportedType),
                     ((String)this.comboBoxCompressionType.SelectedItem)));
 
-                miirofone.MicrophoneAcquired.UpdateProperties(newCompressionType);
+                microphoneManager.MicrophoneAcquired.UpdateProperties(newCompressionType);
 
                 initializeMicrophoneSampleRateComboBox();
             }
@@ -454,14 +454,14 @@ namespace AudioStreamerLibrary.UserControls
 
         private void comboBoxMicrophoneSampleRate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            String strTemp = "::comboBoxMicrophoneSampleRate_SelectedIndexChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::comboBoxMicrophoneSampleRate_SelectedIndexChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
-            MicrophoneDeviceManager miirofone = MicrophoneDeviceManager.Instance;
-            if (miirofone.MicrophoneAcquired == null)
+            MicrophoneDeviceManager microphoneManager = MicrophoneDeviceManager.Instance;
+            if (microphoneManager.MicrophoneAcquired == null)
             {
                 Debugging.TRACE_EVENT(TraceEventType.Warning, EventTypes.AUDIO_ERROR,
-                    className + strTemp + ": microphone not acquired.");
+                    className + methodName + ": microphone not acquired.");
                 return;
             }
 
@@ -472,17 +472,17 @@ namespace AudioStreamerLibrary.UserControls
             SampleRatesSupportedType sampleRate = (SampleRatesSupportedType)Enum.Parse(typeof(SampleRatesSupportedType),
                         strSampleRate);
 
-            if (miirofone.MicrophoneAcquired.SampleRate != sampleRate)
+            if (microphoneManager.MicrophoneAcquired.SampleRate != sampleRate)
             {
-                miirofone.MicrophoneAcquired.UpdateProperties(sampleRate);
+                microphoneManager.MicrophoneAcquired.UpdateProperties(sampleRate);
                 updateRtpControls();
             }
         }
 
         private void numericUpDownRtpFrameDuration_ValueChanged(object sender, EventArgs e)
         {
-            String strTemp = "::numericUpDownRtpFrameDuration_ValueChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::numericUpDownRtpFrameDuration_ValueChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             if (AudioStreamer == null)
             {
@@ -514,8 +514,8 @@ namespace AudioStreamerLibrary.UserControls
 
         private void numericUpDownRtpFrameSize_ValueChanged(object sender, EventArgs e)
         {
-            String strTemp = "::numericUpDownRtpFrameSize_ValueChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::numericUpDownRtpFrameSize_ValueChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             if (AudioStreamer != null && AudioStreamer.MicrophoneRtpFrameSize != (int)numericUpDownRtpFrameSize.Value)
             {
@@ -536,8 +536,8 @@ namespace AudioStreamerLibrary.UserControls
 
         private void numericUpDownInputBufferSize_ValueChanged(object sender, EventArgs e)
         {
-            String strTemp = "::numericUpDownInputBufferSize_ValueChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::numericUpDownInputBufferSize_ValueChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             if (AudioStreamer != null && AudioStreamer.MicrophoneInputBufferSize != (int)numericUpDownInputBufferSize.Value)
             {
@@ -547,8 +547,8 @@ namespace AudioStreamerLibrary.UserControls
 
         private void numericUpDownInputBufferCount_ValueChanged(object sender, EventArgs e)
         {
-            String strTemp = "::numericUpDownInputBufferCount_ValueChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+strTemp);
+            String methodName = "::numericUpDownInputBufferCount_ValueChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.UI_EVENT, className+methodName);
 
             if (AudioStreamer != null && AudioStreamer.MicrophoneInputBufferCount != (int)numericUpDownInputBufferCount.Value)
             {
