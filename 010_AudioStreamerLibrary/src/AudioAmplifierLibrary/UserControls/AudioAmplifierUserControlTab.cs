@@ -194,11 +194,11 @@ namespace AudioAmplifierLibrary.UserControls
                         // The percent sign is only stripped when it follows at least one digit.
                         // "5%0" becomes "5", while a lone "%" or a leading "%" stays in the
                         // string, fails to parse and falls into the catch below.
-                        int temp_i = s.IndexOf('%');
-                        if (temp_i > 0)
+                        int percentIndex = s.IndexOf('%');
+                        if (percentIndex > 0)
                         {
                             // get rid of the %
-                            s = s.Remove(temp_i);
+                            s = s.Remove(percentIndex);
                         }
                         int i;
                         // Empty text, such as after the user deletes everything, throws here and
@@ -215,7 +215,7 @@ namespace AudioAmplifierLibrary.UserControls
                         else
                         {
                             // don't have a % make sure it gets one
-                            if (temp_i <= 0)
+                            if (percentIndex <= 0)
                             {
                                 // Assigning Text here raises TextChanged again. The nested call
                                 // sees the new "%", stores the value and returns, so "50" ends up
