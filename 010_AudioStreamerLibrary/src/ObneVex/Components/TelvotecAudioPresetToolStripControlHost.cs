@@ -261,7 +261,7 @@ namespace ObneVex.Components
             // Presets are stored flat in settings as six strings each, so a stored count that is
             // not six times the loaded preset count means presets were added or removed. For
             // example, three presets need 18 entries.
-            int arrayListCount = 6 * AudioPresetList.Count;    //6 variables per audio preset
+            int arrayListCount = AudioPresetType.TO_STRING_ARRAY_SIZE * AudioPresetList.Count;    //6 variables per audio preset
             if (arrayListCount != arrayList.Count)
             {
                 Debugging.TRACE_EVENT(TraceEventType.Information, (int)Debugging.eTraceEventIds.TelvotecDebugTrace, className + functionName + ": " +
@@ -275,11 +275,11 @@ namespace ObneVex.Components
                 int vcount = 0;
                 // acount walks the six settings entries of preset ap. Preset 2 compares entries 12
                 // to 17 against its own six strings.
-                int acount = ap * 6;
-                int endCount = acount + 6;
+                int acount = ap * AudioPresetType.TO_STRING_ARRAY_SIZE;
+                int endCount = acount + AudioPresetType.TO_STRING_ARRAY_SIZE;
                 String[] strings = AudioPresetList[ap].ToStringArray();
 
-                while (vcount < 6 && acount < endCount)     //6 variables per AudioPresetType
+                while (vcount < AudioPresetType.TO_STRING_ARRAY_SIZE && acount < endCount)     //6 variables per AudioPresetType
                 {
                     // This compares strings, so the result holds only if ToStringArray gives back
                     // the same text the settings hold, in the same order as LoadAudioPresets reads

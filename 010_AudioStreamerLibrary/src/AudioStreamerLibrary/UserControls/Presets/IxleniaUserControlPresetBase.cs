@@ -154,7 +154,7 @@ namespace AudioStreamerLibrary.UserControls.Presets
 
             // The saved settings are a flat list of six strings per preset. For example, 3 presets
             // must match 18 saved entries.
-            int countOld = AudioPresetList.Count*6;
+            int countOld = AudioPresetList.Count*AudioPresetType.TO_STRING_ARRAY_SIZE;
 
             if (countOld != presetsOld.Count)
             {
@@ -172,13 +172,13 @@ namespace AudioStreamerLibrary.UserControls.Presets
 
                 // Preset n occupies saved entries n*6 to n*6+5; for example, preset 2 uses entries
                 // 12 to 17.
-                int k = index*6;
-                int stop = k+6;
+                int k = index*AudioPresetType.TO_STRING_ARRAY_SIZE;
+                int stop = k+AudioPresetType.TO_STRING_ARRAY_SIZE;
 
                 // Only the first six values of each preset are compared with its saved block.
                 string[] values = AudioPresetList[index].ToStringArray();
 
-                while ((j < 6) && (k < stop))
+                while ((j < AudioPresetType.TO_STRING_ARRAY_SIZE) && (k < stop))
                 {
                     if (values[j++] != presetsOld[k++])
                     {
