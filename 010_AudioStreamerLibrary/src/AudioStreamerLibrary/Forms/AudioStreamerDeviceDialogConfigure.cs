@@ -71,7 +71,7 @@ namespace AudioStreamerLibrary.Forms
             // port.
             wasConnected = false;
             initialControlNetworkProtocol = NetworkProtocolType.TCP;
-            initialControlPort = 12302;
+            initialControlPort = IxleniaStreamingDevice.DEFAULT_TCP_CONTROL_PORT;
         }      
 
         protected override void OnNetworkDevicePropertyChanged()
@@ -179,7 +179,7 @@ namespace AudioStreamerLibrary.Forms
 
                 // An existing TCP connection on port 12302 is kept as it is, and the connect loop
                 // below is skipped.
-                if ((ixleniaStreamingDevice.ControlNetworkProtocol == NetworkProtocolType.TCP) && (ixleniaStreamingDevice.ControlPort == 12302))
+                if ((ixleniaStreamingDevice.ControlNetworkProtocol == NetworkProtocolType.TCP) && (ixleniaStreamingDevice.ControlPort == IxleniaStreamingDevice.DEFAULT_TCP_CONTROL_PORT))
                     return;
 
                 // A connection over another protocol or port must be closed before it can be
@@ -188,7 +188,7 @@ namespace AudioStreamerLibrary.Forms
             }
 
             ixleniaStreamingDevice.ControlNetworkProtocol = NetworkProtocolType.TCP;
-            ixleniaStreamingDevice.ControlPort = 12302;
+            ixleniaStreamingDevice.ControlPort = IxleniaStreamingDevice.DEFAULT_TCP_CONTROL_PORT;
 
             //attempt to connect
             DialogResult result = DialogResult.Retry;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using CommonLibrary;
+using AudioStreamerLibrary.Devices;
 
 namespace AudioStreamerLibrary.Forms
 {
@@ -109,14 +110,14 @@ namespace AudioStreamerLibrary.Forms
             // The numbers in this text must be kept the same as the defaults set just below, or
             // the help will show the wrong ports.
             HelpMessage = "Enter the IP Address, control port and stream port of the Ixlenia you would like to add." +
-                          " The default control port is " + 12302.ToString() + " and the default stream port is " + 4040.ToString();
+                          " The default control port is " + IxleniaStreamingDevice.DEFAULT_TCP_CONTROL_PORT.ToString() + " and the default stream port is " + IxleniaStreamingDevice.IXLENIA_DEFAULT_RTP_STREAMING_PORT.ToString();
 
             // set the default IP Address
             textBoxIpAddress.IpAddress = defaultIxleniaAddress;
             // Set after InitializeComponent, which starts both ports at 0; these replace those
             // zeros.
-            textBoxNumericInputControlPort.Value = 12302;
-            textBoxNumericInputStreamPort.Value = 4040;
+            textBoxNumericInputControlPort.Value = IxleniaStreamingDevice.DEFAULT_TCP_CONTROL_PORT;
+            textBoxNumericInputStreamPort.Value = IxleniaStreamingDevice.IXLENIA_DEFAULT_RTP_STREAMING_PORT;
             
 
             // enable the ok button
