@@ -21,7 +21,7 @@ namespace AudioStreamerLibrary.AudioIo
         private const int IXLENIA_RTP_PLAY_DELAY_MILLISECONDS = 100; // milliseconds
         private const ThreadPriority AUDIO_STREAM_THREAD_PRIORITY = ThreadPriority.AboveNormal;
         private const int DEFAULT_IDLE_SLEEP = 50; // milliseconds
-        private const int DELAY_AFTER_STOP = 500; // milliseconds defect 494336
+        private const int DELAY_AFTER_STOP = 500; // milliseconds
 
         #endregion
 
