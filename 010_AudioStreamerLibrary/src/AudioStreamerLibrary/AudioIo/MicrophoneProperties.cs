@@ -352,21 +352,21 @@ namespace AudioStreamerLibrary.AudioIo
             CompressionTypeSampleRates = new List<SampleRatesSupportedType[]>();
 
             // G.711
-            SampleRatesSupportedType[] tempPsamplingRates1 = new SampleRatesSupportedType[]
+            SampleRatesSupportedType[] muLawSampleRates = new SampleRatesSupportedType[]
             { 
                 SampleRatesSupportedType.eightK,
                 SampleRatesSupportedType.twentyfourK,
             };
 
-            // mu-law
-            SampleRatesSupportedType[] tempPsamplingRates2 = new SampleRatesSupportedType[]
+            // a-law
+            SampleRatesSupportedType[] aLawSampleRates = new SampleRatesSupportedType[]
             { 
                 SampleRatesSupportedType.eightK,
                 SampleRatesSupportedType.twentyfourK,
             };
 
             // PCM
-            SampleRatesSupportedType[] tempPsamplingRates3 = new SampleRatesSupportedType[]
+            SampleRatesSupportedType[] pcmSampleRates = new SampleRatesSupportedType[]
             { 
                 SampleRatesSupportedType.twentyfourK,
                 SampleRatesSupportedType.fortyfourK,
@@ -377,9 +377,9 @@ namespace AudioStreamerLibrary.AudioIo
             // value of CompressionType, so each entry's position must equal the enum value of its
             // compression type. An enum value of 3 or more would make the list indexer throw
             // ArgumentOutOfRangeException.
-            CompressionTypeSampleRates.Add(tempPsamplingRates1);
-            CompressionTypeSampleRates.Add(tempPsamplingRates2);
-            CompressionTypeSampleRates.Add(tempPsamplingRates3);
+            CompressionTypeSampleRates.Add(muLawSampleRates);
+            CompressionTypeSampleRates.Add(aLawSampleRates);
+            CompressionTypeSampleRates.Add(pcmSampleRates);
 
             // No standard way to indicate an invalid device number / product name.
             DeviceNumber = -1;
