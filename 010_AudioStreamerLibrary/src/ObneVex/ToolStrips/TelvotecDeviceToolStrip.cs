@@ -81,8 +81,8 @@ namespace ObneVex.ToolStrips
 
         public TelvotecDeviceToolStrip()
         {
-            String s = "::TelvotecDeviceToolStrip";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::TelvotecDeviceToolStrip";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             InitializeComponent();
         }
@@ -93,8 +93,8 @@ namespace ObneVex.ToolStrips
         /// </summary>
         protected override void OnNetworkDeviceChanged()
         {
-            String s = "::OnNetworkDeviceChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::OnNetworkDeviceChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             //now inform all the child controls about the new device
             foreach (ToolStripItem item in Items)
@@ -119,8 +119,8 @@ namespace ObneVex.ToolStrips
         /// <returns>true if this control could utilize the AudioStreamer, false otherwise</returns>
         protected bool InitializeAudioStreamerUserControl(INetworkDeviceUserControl control, TelvotecDevice telvotec)
         {
-            String s = "::InitializeAudioStreamerUserControl";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::InitializeAudioStreamerUserControl";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             // The branches are exclusive, so the order of the checks decides which interface a
             // control is treated as; a derived interface that sat below its base would never be
@@ -178,8 +178,8 @@ namespace ObneVex.ToolStrips
         /// <param name="control">the subordinate control to initialize</param>
         private void initializeControlData(INetworkDeviceUserControl control)
         {
-            String s = "::initializeControlData";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::initializeControlData";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             bool initialized = false;
 
@@ -249,7 +249,7 @@ namespace ObneVex.ToolStrips
             {
                 if (control is NetworkDeviceUserControl)
                 {
-                    Debugging.TRACE_EVENT(TraceEventType.Warning, 4, className + s + ": unknown NetworkDeviceUserControl");
+                    Debugging.TRACE_EVENT(TraceEventType.Warning, 4, className + methodName + ": unknown NetworkDeviceUserControl");
                     INetworkDevice nd = null;
                     // nd stays null when there is no device, so the fallback clears the control
                     // rather than skipping it.
@@ -258,7 +258,7 @@ namespace ObneVex.ToolStrips
                 }
                 else if (control is NetworkDeviceToolStrip)
                 {
-                    Debugging.TRACE_EVENT(TraceEventType.Warning, 4, className + s + ": unknown NetworkDeviceToolStrip");
+                    Debugging.TRACE_EVENT(TraceEventType.Warning, 4, className + methodName + ": unknown NetworkDeviceToolStrip");
                     INetworkDevice nd = null;
                     if (Telvotec != null) nd = Telvotec;
                     ((NetworkDeviceToolStrip)control).NetworkDevice = nd;

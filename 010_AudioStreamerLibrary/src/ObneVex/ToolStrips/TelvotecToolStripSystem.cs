@@ -57,8 +57,8 @@ namespace ObneVex.ToolStrips
 
         public TelvotecToolStripSystem()
         {
-            String s = "::TelvotecToolStripSystem";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::TelvotecToolStripSystem";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             InitializeComponent();
 
@@ -69,8 +69,8 @@ namespace ObneVex.ToolStrips
 
         public override void Enable()
         {
-            String s = "::Enable";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::Enable";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             SetControlEnableState(this, true);
             // Configure is the only item that depends on the device; all the other items are
@@ -85,8 +85,8 @@ namespace ObneVex.ToolStrips
 
         protected override void OnNetworkDevicePropertyChanged()
         {
-            String s = "::OnNetworkDevicePropertyChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::OnNetworkDevicePropertyChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             // The base handler runs first, and the enable state set after it is what finally
             // applies.

@@ -44,8 +44,8 @@ namespace ObneVex.UserControls {
         #region Constructors And Destructor
 
         public TelvotecDeviceManagerThumbnailPanel() {
-            String s = "::TelvotecDeviceManagerThumbnailPanel";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::TelvotecDeviceManagerThumbnailPanel";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             InitializeComponent();
             initializeProperties();
@@ -57,8 +57,8 @@ namespace ObneVex.UserControls {
         #region Public Methods
 
         protected override void AddDevice(IDiscoveryResponse discoveryResponse) {
-            String s = "::AddDevice";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::AddDevice";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             TelvotecDevice networkDevice;
 
@@ -88,13 +88,13 @@ namespace ObneVex.UserControls {
         }
 
         protected override void AddThumbnail(INetworkDevice networkDevice) {
-            String s = "::AddThumbnail";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::AddThumbnail";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             // Only TelvotecDevice is accepted because the thumbnail binds to its Telvotec
             // property.
             if (!(networkDevice is TelvotecDevice)) {
-                throw new NotSupportedException(className + s + ": (networkDevice is TelvotecDevice) == false");
+                throw new NotSupportedException(className + methodName + ": (networkDevice is TelvotecDevice) == false");
             }
 
             // networkDevice is TelvotecDevice
@@ -126,8 +126,8 @@ namespace ObneVex.UserControls {
         } //AddThumbnail
 
         protected override void AddNewDevice() {
-            String s = "::AddNewDevice";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::AddNewDevice";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             FormAddNewTelvotecDevice formAddNewDevice = new FormAddNewTelvotecDevice();
             DialogResult dialogResult = formAddNewDevice.ShowDialog();
@@ -151,8 +151,8 @@ namespace ObneVex.UserControls {
         } //AddNewDevice
 
         public override void LoadNetworkDeviceList() {
-            String s = "::LoadNetworkDeviceList";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::LoadNetworkDeviceList";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             SuspendLayout();
 
@@ -201,7 +201,7 @@ namespace ObneVex.UserControls {
             }
             catch (Exception ex) {
                 Debugging.TRACE_EVENT(TraceEventType.Error, 2,
-                    className + s + ": " + ex.ToString());
+                    className + methodName + ": " + ex.ToString());
             }
 
             // Reached after both success and a logged exception, so layout is always resumed.
@@ -213,8 +213,8 @@ namespace ObneVex.UserControls {
         #region Private Methods
 
         private void initializeProperties() {
-            String s = "::initializeProperties";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::initializeProperties";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             // Discovery responses from this object are dispatched through AddDevice above.
             Discovery = new TelvotecDeviceDiscovery();
@@ -223,8 +223,8 @@ namespace ObneVex.UserControls {
         }
 
         private void setSelectedDeviceIndex(int value) {
-            String s = "::setSelectedDeviceIndex";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::setSelectedDeviceIndex";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             // Setting the same index again returns here, so the handler is never attached twice to
             // one device.

@@ -23,8 +23,8 @@ namespace ObneVex.UserControls
 
         public TelvotecUserControlTools()
         {
-            String s = "::TelvotecUserControlTools";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::TelvotecUserControlTools";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             InitializeComponent();
         }
@@ -35,8 +35,8 @@ namespace ObneVex.UserControls
         /// </summary>
         protected override void OnNetworkDevicePropertyChanged()
         {
-            String s = "::OnNetworkDevicePropertyChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::OnNetworkDevicePropertyChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             // now let the base class initialize
             base.OnNetworkDevicePropertyChanged();

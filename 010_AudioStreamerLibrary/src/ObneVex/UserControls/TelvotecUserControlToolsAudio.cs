@@ -24,8 +24,8 @@ namespace ObneVex.UserControls {
         #region Constructors And Destructor
 
         public TelvotecUserControlToolsAudio() {
-            String s = "::TelvotecUserControlToolsAudio";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::TelvotecUserControlToolsAudio";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             InitializeComponent();
         } //TelvotecUserControlToolsAudio
@@ -35,8 +35,8 @@ namespace ObneVex.UserControls {
         #region Public Methods
 
         protected override void OnNetworkDevicePropertyChanged() {
-            String s = "::OnNetworkDevicePropertyChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::OnNetworkDevicePropertyChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             // Visibility is recomputed before the base handler runs on each device property
             // change.
@@ -46,8 +46,8 @@ namespace ObneVex.UserControls {
         } //OnNetworkDevicePropertyChanged
 
         protected override void OnLoad(EventArgs e) {
-            String s = "::OnLoad";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::OnLoad";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             base.OnLoad(e);
 
@@ -61,8 +61,8 @@ namespace ObneVex.UserControls {
         #region Private Methods
 
         private void updateControlVisibleStates() {
-            String s = "::updateControlVisibleStates";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + s);
+            String methodName = "::updateControlVisibleStates";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, 16, className + methodName);
 
             // Suspending layout makes the flow panel reflow once for all visibility changes
             // instead of once per control.

@@ -39,8 +39,8 @@ namespace ObneVex.UserControls
 
         public TelvotecUserControlToolsVideo()
         {
-            String s = "::TelvotecUserControlToolsVideo";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::TelvotecUserControlToolsVideo";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             InitializeComponent();
         }
@@ -51,8 +51,8 @@ namespace ObneVex.UserControls
         /// </summary>
         protected override void OnNetworkDevicePropertyChanged()
         {
-            String s = "::OnNetworkDevicePropertyChanged";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::OnNetworkDevicePropertyChanged";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             // now let the base class initialize
             base.OnNetworkDevicePropertyChanged();

@@ -112,8 +112,8 @@ namespace ObneVex.UserControls.Options
 
         public OptionDetailsTelvotecGeneralEnvironmentUserControl()
         {
-            String s = "::OptionDetailsTelvotecGeneralEnvironmentUserControl";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::OptionDetailsTelvotecGeneralEnvironmentUserControl";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             InitializeComponent();
 
@@ -134,8 +134,8 @@ namespace ObneVex.UserControls.Options
 
         public override void LoadOptionSettings()
         {
-            String s = "::LoadOptionSettings";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::LoadOptionSettings";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             // The base settings load first, then this page's two values; an exception here is only
             // traced, so the controls keep whatever state they had.
@@ -151,14 +151,14 @@ namespace ObneVex.UserControls.Options
             }
             catch (Exception e)
             {
-                Debugging.TRACE_EVENT(TraceEventType.Error, Debugging.C_APP_EXCEPTION, className + s + ": Error loading option settings: " + e.ToString());
+                Debugging.TRACE_EVENT(TraceEventType.Error, Debugging.C_APP_EXCEPTION, className + methodName + ": Error loading option settings: " + e.ToString());
             }
         }
 
         public override void SaveOptionSettings()
         {
-            String s = "::SaveOptionSettings";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::SaveOptionSettings";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             base.SaveOptionSettings();
 
@@ -175,14 +175,14 @@ namespace ObneVex.UserControls.Options
             }
             catch (Exception e)
             {
-                Debugging.TRACE_EVENT(TraceEventType.Error, Debugging.C_APP_EXCEPTION, className + s + ": Error saving option settings: " + e.ToString());
+                Debugging.TRACE_EVENT(TraceEventType.Error, Debugging.C_APP_EXCEPTION, className + methodName + ": Error saving option settings: " + e.ToString());
             }
         }
 
         public override void RestoreDefaultOptionSettings()
         {
-            String s = "::RestoreDefaultOptionSettings";
-            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + s);
+            String methodName = "::RestoreDefaultOptionSettings";
+            Debugging.TRACE_EVENT(TraceEventType.Verbose, Debugging.C_INIT, className + methodName);
 
             try
             {
@@ -192,7 +192,7 @@ namespace ObneVex.UserControls.Options
             }
             catch (Exception e)
             {
-                Debugging.TRACE_EVENT(TraceEventType.Error, Debugging.C_APP_EXCEPTION, className + s + ": Error restoring default option settings: " + e.ToString());
+                Debugging.TRACE_EVENT(TraceEventType.Error, Debugging.C_APP_EXCEPTION, className + methodName + ": Error restoring default option settings: " + e.ToString());
             }
 
             // The base restore runs after the reset so that it reloads the controls from values
