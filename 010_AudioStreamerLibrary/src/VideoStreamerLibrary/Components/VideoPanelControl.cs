@@ -1858,7 +1858,6 @@ namespace VideoStreamerLibrary.Components
 
             // Index 0 is the overlay window that HideOverlay removes.
             short n = 0; // user overlay windows 0 for 1 for videoditch
-            string text0 = text;
             // Position and size are given in the units that SetUserWindow expects, not in pixels.
             int xRel = 3328; // 26 << 7;
             int yRel = 4475;
@@ -1868,7 +1867,7 @@ namespace VideoStreamerLibrary.Components
             int frameColor = COLOR_BLACK;
             int flags = OVERLAY_FLAGS;
 
-            this.SetUserWindow(n, text0, xRel, yRel, xSize, ySize, textColor, frameColor, flags);
+            this.SetUserWindow(n, text, xRel, yRel, xSize, ySize, textColor, frameColor, flags);
         }
         #endregion
 
