@@ -123,8 +123,8 @@ namespace PanTiltLibrary.MoxaProtocol
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
             // This overwrites the values the Pan and Tilt setters derived during base construction
             // with the caller's exact limits.
-            this.PanAcceleration = new ConstrainedFloatType(panAccelerationLimit, 0f, 120f);
-            this.TiltAcceleration = new ConstrainedFloatType(tiltAccelerationLimit, 0f, 60f);
+            this.PanAcceleration = new ConstrainedFloatType(panAccelerationLimit, MINIMUM_PAN_ACCELERATION, MAXIMUM_PAN_ACCELERATION);
+            this.TiltAcceleration = new ConstrainedFloatType(tiltAccelerationLimit, MINIMUM_TILT_ACCELERATION, MAXIMUM_TILT_ACCELERATION);
         }
 
         /// <summary>
@@ -144,12 +144,12 @@ namespace PanTiltLibrary.MoxaProtocol
             base.SetPercentages(panPercentValue, tiltPercentValue);
             // This reads PanAcceleration's own Maximum and Minimum, so it relies on an earlier
             // setter having already created PanAcceleration.
-            float num2 = ((int) base.Pan) / ((float) (base.Pan.Maximum - base.Pan.Minimum));
-            num2 *= this.PanAcceleration.Maximum;
-            this.PanAcceleration = new ConstrainedFloatType(num2, this.PanAcceleration.Minimum, this.PanAcceleration.Maximum);
-            num2 = ((int) base.Tilt) / ((float) (base.Tilt.Maximum - base.Tilt.Minimum));
-            num2 *= this.TiltAcceleration.Maximum;
-            this.TiltAcceleration = new ConstrainedFloatType(num2, this.TiltAcceleration.Minimum, this.TiltAcceleration.Maximum);
+            float acceleration = ((int) base.Pan) / ((float) (base.Pan.Maximum - base.Pan.Minimum));
+            acceleration *= this.PanAcceleration.Maximum;
+            this.PanAcceleration = new ConstrainedFloatType(acceleration, this.PanAcceleration.Minimum, this.PanAcceleration.Maximum);
+            acceleration = ((int) base.Tilt) / ((float) (base.Tilt.Maximum - base.Tilt.Minimum));
+            acceleration *= this.TiltAcceleration.Maximum;
+            this.TiltAcceleration = new ConstrainedFloatType(acceleration, this.TiltAcceleration.Minimum, this.TiltAcceleration.Maximum);
             Debugging.TRACE_EVENT(TraceEventType.Critical, 8, className + extendedTrace + ": PanAcceleration: " + this.PanAcceleration.ToString() + ", TiltAcceleration: " + this.TiltAcceleration.ToString());
         }
 
@@ -159,18 +159,18 @@ namespace PanTiltLibrary.MoxaProtocol
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
             // Machine value to acceleration: 125 on 0..250 gives 0.5*120 = 60. This does not
             // subtract Minimum and does not round.
-            float num2 = ((int) base.Pan) / ((float) (base.Pan.Maximum - base.Pan.Minimum));
-            num2 *= 120f;
-            this.PanAcceleration = new ConstrainedFloatType(num2, 0f, 120f);
+            float acceleration = ((int) base.Pan) / ((float) (base.Pan.Maximum - base.Pan.Minimum));
+            acceleration *= MAXIMUM_PAN_ACCELERATION;
+            this.PanAcceleration = new ConstrainedFloatType(acceleration, MINIMUM_PAN_ACCELERATION, MAXIMUM_PAN_ACCELERATION);
         }
 
         private void updateTiltAccelerationLimitFromTiltProperty()
         {
             string extendedTrace = "::updateTiltAccelerationLimitFromTiltProperty";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
-            float num2 = ((int) base.Tilt) / ((float) (base.Tilt.Maximum - base.Tilt.Minimum));
-            num2 *= 60f;
-            this.TiltAcceleration = new ConstrainedFloatType(num2, 0f, 60f);
+            float acceleration = ((int) base.Tilt) / ((float) (base.Tilt.Maximum - base.Tilt.Minimum));
+            acceleration *= MAXIMUM_TILT_ACCELERATION;
+            this.TiltAcceleration = new ConstrainedFloatType(acceleration, MINIMUM_TILT_ACCELERATION, MAXIMUM_TILT_ACCELERATION);
         }
 
         private static ConstrainedIntegerType createPanMachineAccelerationLimit(float panAccelerationLimit)
@@ -179,18 +179,18 @@ namespace PanTiltLibrary.MoxaProtocol
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
             // An input above 120 exceeds 250 before the cast; the range given to
             // ConstrainedIntegerType bounds the result.
-            float num = panAccelerationLimit / 120f;
-            num *= 250f;
-            return new ConstrainedIntegerType((int) num, 0, 250);
+            float machineValue = panAccelerationLimit / MAXIMUM_PAN_ACCELERATION;
+            machineValue *= MAXIMUM;
+            return new ConstrainedIntegerType((int) machineValue, MINIMUM, MAXIMUM);
         }
 
         private static ConstrainedIntegerType createTiltMachineAccelerationLimit(float tiltAccelerationLimit)
         {
             string extendedTrace = "::createTiltMachineAccelerationLimit";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
-            float num = tiltAccelerationLimit / 60f;
-            num *= 250f;
-            return new ConstrainedIntegerType((int) num, 0, 250);
+            float machineValue = tiltAccelerationLimit / MAXIMUM_TILT_ACCELERATION;
+            machineValue *= MAXIMUM;
+            return new ConstrainedIntegerType((int) machineValue, MINIMUM, MAXIMUM);
         }
     }
 }
