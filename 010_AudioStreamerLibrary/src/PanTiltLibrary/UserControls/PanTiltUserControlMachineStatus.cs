@@ -834,31 +834,31 @@ public class PanTiltUserControlMachineStatus : NetworkDeviceUserControlStatus, I
             }
         }
         string[] rowHeaderNames = Enum.GetNames( typeof( PanTiltMachineStatusFieldType ) );
-        int num = 0;
-        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), "no",
-                                                       rowHeaderNames[num+1].Replace( '_', ' ' ), "no" } );
-        num += 2;
-        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), "no",
-                                                       rowHeaderNames[num+1].Replace( '_', ' ' ), "no" } );
-        num += 2;
-        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), "no",
-                                                       rowHeaderNames[num+1].Replace( '_', ' ' ), "no" } );
-        num += 2;
+        int headerIndex = 0;
+        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), "no",
+                                                       rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), "no" } );
+        headerIndex += 2;
+        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), "no",
+                                                       rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), "no" } );
+        headerIndex += 2;
+        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), "no",
+                                                       rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), "no" } );
+        headerIndex += 2;
         this.DataGridViewMain.Rows.Add( new object[] { "Pan motor stall (repeated position errors)", "no",
                                                        "Tilt motor stall (repeated position errors)", "no" } );
-        num += 2;
-        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), "no",
-                                                       rowHeaderNames[num+1].Replace( '_', ' ' ), "no" } );
-        num += 2;
-        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), "no",
-                                                       rowHeaderNames[num+1].Replace( '_', ' ' ), "no" } );
-        num += 2;
-        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), "no",
-                                                       rowHeaderNames[num+1].Replace( '_', ' ' ), "no" } );
-        num += 2;
-        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), "0 ˚C",
-                                                       rowHeaderNames[num+1].Replace( '_', ' ' ), "0" } );
-        num += 2;
+        headerIndex += 2;
+        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), "no",
+                                                       rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), "no" } );
+        headerIndex += 2;
+        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), "no",
+                                                       rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), "no" } );
+        headerIndex += 2;
+        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), "no",
+                                                       rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), "no" } );
+        headerIndex += 2;
+        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), "0 ˚C",
+                                                       rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), "0" } );
+        headerIndex += 2;
         if( this.PanTiltController != null && this.PanTiltController.InternalIpPortPingResponseIsValid ) {
             /**
              * Lantronix/Moxa has fixed addresses for the:
@@ -868,13 +868,13 @@ public class PanTiltUserControlMachineStatus : NetworkDeviceUserControlStatus, I
              */
             this.DataGridViewMain.Rows.Add( new object[] { "Axis ping response", "yes",
                                                            "Ixlenia ping response", "yes" } );
-            num += 2;
+            headerIndex += 2;
             if( panTiltServoDrive == PanTiltServoDriveType.Amc ) {
                 this.DataGridViewMain.Rows.Add( new object[] { "Lantronix ping response", "yes",
-                                                               rowHeaderNames[num+1].Replace( '_', ' ' ), NOT_USED } );
-                num += 2;
-                this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), NOT_USED,
-                                                               rowHeaderNames[num+1].Replace( '_', ' ' ), NOT_USED } );
+                                                               rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), NOT_USED } );
+                headerIndex += 2;
+                this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), NOT_USED,
+                                                               rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), NOT_USED } );
             }
             else {
                 /**
@@ -882,26 +882,26 @@ public class PanTiltUserControlMachineStatus : NetworkDeviceUserControlStatus, I
                  */
                 this.DataGridViewMain.Rows.Add( new object[] { "Lantronix ping response", "yes",
                                                                "Pan drive ping response", "yes" } );
-                num += 2;
+                headerIndex += 2;
                 this.DataGridViewMain.Rows.Add( new object[] { "Tilt drive ping response", "yes",
-                                                               rowHeaderNames[num+1].Replace( '_', ' ' ), NOT_USED } );
+                                                               rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), NOT_USED } );
             }
         }
         else {
-            this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), NOT_USED,
-                                                           rowHeaderNames[num+1].Replace( '_', ' ' ), NOT_USED } );
-            num += 2;
-            this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), NOT_USED,
-                                                           rowHeaderNames[num+1].Replace( '_', ' ' ), NOT_USED } );
-            num += 2;
-            this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), NOT_USED,
-                                                           rowHeaderNames[num+1].Replace( '_', ' ' ), NOT_USED } );
+            this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), NOT_USED,
+                                                           rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), NOT_USED } );
+            headerIndex += 2;
+            this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), NOT_USED,
+                                                           rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), NOT_USED } );
+            headerIndex += 2;
+            this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), NOT_USED,
+                                                           rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), NOT_USED } );
         }
-        num += 2;
-        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), NOT_USED,
-                                                       rowHeaderNames[num+1].Replace( '_', ' ' ), NOT_USED } );
-        num += 2;
-        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[num].Replace( '_', ' ' ), "0x00000000", string.Empty, string.Empty } );
+        headerIndex += 2;
+        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), NOT_USED,
+                                                       rowHeaderNames[headerIndex+1].Replace( '_', ' ' ), NOT_USED } );
+        headerIndex += 2;
+        this.DataGridViewMain.Rows.Add( new object[] { rowHeaderNames[headerIndex].Replace( '_', ' ' ), "0x00000000", string.Empty, string.Empty } );
 
         this.DataGridViewMain.AutoResizeColumns();
         this.AutoSizeDataGridViewHeight();
