@@ -88,16 +88,16 @@ namespace PanTiltLibrary.MoxaProtocol
         {
             string extendedTrace = "::PhysicsLimitType()";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
-            this.Pan = new ConstrainedIntegerType(0, 0, 250);
-            this.Tilt = new ConstrainedIntegerType(0, 0, 250);
+            this.Pan = new ConstrainedIntegerType(0, MINIMUM, MAXIMUM);
+            this.Tilt = new ConstrainedIntegerType(0, MINIMUM, MAXIMUM);
         }
 
         public PhysicsLimitType(int panProperty, int tiltProperty)
         {
             string extendedTrace = "::PhysicsLimitType(int, int)";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
-            this.Pan = new ConstrainedIntegerType(panProperty, 0, 250);
-            this.Tilt = new ConstrainedIntegerType(tiltProperty, 0, 250);
+            this.Pan = new ConstrainedIntegerType(panProperty, MINIMUM, MAXIMUM);
+            this.Tilt = new ConstrainedIntegerType(tiltProperty, MINIMUM, MAXIMUM);
         }
 
         /// <summary>
@@ -119,8 +119,8 @@ namespace PanTiltLibrary.MoxaProtocol
             // Percentages are constrained to 0..100, and setting each one rewrites the machine
             // value. This needs Pan and Tilt to be set already, because the conversion reads their
             // range.
-            this.PanPercent = new ConstrainedIntegerType(panPercentValue, 0, 100);
-            this.TiltPercent = new ConstrainedIntegerType(tiltPercentValue, 0, 100);
+            this.PanPercent = new ConstrainedIntegerType(panPercentValue, PERCENT_MINIMUM, PERCENT_MAXIMUM);
+            this.TiltPercent = new ConstrainedIntegerType(tiltPercentValue, PERCENT_MINIMUM, PERCENT_MAXIMUM);
         }
 
         public override string ToString()
@@ -265,7 +265,7 @@ namespace PanTiltLibrary.MoxaProtocol
             double value = ((((int) this.Pan) - this.Pan.Minimum) / ((double) (this.Pan.Maximum - this.Pan.Minimum))) * 100.0;
             value += 0.5;
             // Setting the backing field avoids going back through the PanPercent setter.
-            this.panPercent = new ConstrainedIntegerType((int) value, 0, 100);
+            this.panPercent = new ConstrainedIntegerType((int) value, PERCENT_MINIMUM, PERCENT_MAXIMUM);
         }
 
         private void createTiltPercentageFromTiltProperty()
@@ -274,7 +274,7 @@ namespace PanTiltLibrary.MoxaProtocol
             Debugging.TRACE_EVENT(TraceEventType.Verbose, 0x10, className + extendedTrace);
             double value = ((((int) this.Tilt) - this.Tilt.Minimum) / ((double) (this.Tilt.Maximum - this.Tilt.Minimum))) * 100.0;
             value += 0.5;
-            this.tiltPercent = new ConstrainedIntegerType((int) value, 0, 100);
+            this.tiltPercent = new ConstrainedIntegerType((int) value, PERCENT_MINIMUM, PERCENT_MAXIMUM);
         }
     }
 }
