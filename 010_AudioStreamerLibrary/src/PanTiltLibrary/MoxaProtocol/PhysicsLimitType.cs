@@ -170,12 +170,12 @@ namespace PanTiltLibrary.MoxaProtocol
             {
                 return false;
             }
-            PhysicsLimitType type = obj as PhysicsLimitType;
-            if ((object) type == null)
+            PhysicsLimitType physicsLimitValue = obj as PhysicsLimitType;
+            if ((object) physicsLimitValue == null)
             {
                 return false;
             }
-            return ((this.Pan == type.Pan) && (this.Tilt == type.Tilt));
+            return ((this.Pan == physicsLimitValue.Pan) && (this.Tilt == physicsLimitValue.Tilt));
         }
 
         public bool Equals(PhysicsLimitType physicsLimitValue)
