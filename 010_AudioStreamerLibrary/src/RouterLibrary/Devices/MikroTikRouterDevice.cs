@@ -1732,12 +1732,10 @@ namespace RouterLibrary.Devices
 
             try
             {
-                String ipAddress = value;
-
                 MikroTikCommand command = new IpAddressSetCommand();
                 this.AddCommandToTransmitQueue(command);
 
-                command = new ArgumentNetmaskCommand(ipAddress);
+                command = new ArgumentNetmaskCommand(value);
                 this.AddCommandToTransmitQueue(command);
 
                 command = new ArgumentIdCommand(this.InterfaceId, true);
@@ -1745,7 +1743,7 @@ namespace RouterLibrary.Devices
 
                 // The cached mask is updated optimistically, before the router confirms. A later
                 // address print overwrites it with the router's value.
-                this.subnetMask = ipAddress;
+                this.subnetMask = value;
             }
             catch (Exception error)
             {
