@@ -1853,18 +1853,18 @@ namespace RouterLibrary.Devices
                 MikroTikRouterDevice.className + methodName);
 
             IPAddress address = IPAddress.Parse(ipAddress);
-            Byte[] byteArray1 = address.GetAddressBytes();
-            if (byteArray1[3] > 2)
+            Byte[] addressBytes = address.GetAddressBytes();
+            if (addressBytes[3] > 2)
             {
-                byteArray1[3]--;
+                addressBytes[3]--;
             }
             else
             {
-                byteArray1[3] ++;
+                addressBytes[3] ++;
             }
-            IPAddress address2 = new IPAddress(byteArray1);
+            IPAddress temporaryAddress = new IPAddress(addressBytes);
 
-            return address2.ToString();
+            return temporaryAddress.ToString();
         }
 
         private void interfaceCreate(string address, string mask)
