@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace NMEA2KCommon
 {
 	// The NMEA 2000 messages that the NavController callbacks (NavControllerDllAccess.CallbackNNNNNN)
-	// and NAVnetPacket/file_ref_22 hand over by reference. One field per message field, in message
+	// and NAVnetPacket/S_PGNPacket hand over by reference. One field per message field, in message
 	// order, bit fields one byte each, as the other TYPE_PGN_ layouts of this namespace.
 
 	//059392 ISO Acknowledgment
