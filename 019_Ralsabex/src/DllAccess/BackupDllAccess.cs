@@ -334,7 +334,7 @@ namespace DllAccess
             string[] str, work;
             // Records whether a matching entry was found, so that "not found" can be told apart
             // from a found entry whose value is empty.
-            bool flag = false;
+            bool found = false;
 
             // When the call fails, backup has already been set to empty by the overload, so the
             // method returns "" without looking at the error code. Failure and a missing key look
@@ -362,14 +362,14 @@ namespace DllAccess
                         // at least two elements and index 1 exists.
                         backup = work[1];
                         // Set before break so the fallback below does not discard the found value.
-                        flag = true;
+                        found = true;
                         // Stops at the first hit so later entries with the same key cannot
                         // overwrite the value.
                         break;
                     }
                 }
                 // 指定されたパラメータがなければ空文字を返却
-                if (!flag)
+                if (!found)
                 {
                     // Replaces the whole raw parameter string, which backup still holds at this
                     // point. Without this, an unmatched key would return the full stored text

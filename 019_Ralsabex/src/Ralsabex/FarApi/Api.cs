@@ -4629,34 +4629,34 @@ namespace Ralsabex.FarApi
                     // Get IP Address & Subnet Mask
                     ManagementObjectCollection adaptersConfig = GetNetAdaptersConfig_WMI((string)adapterInfo["MACAddress"]);
 
-                    foreach (ManagementObject obj in adaptersConfig)
+                    foreach (ManagementObject adapterConfig in adaptersConfig)
                     {
                         //IPEnabled プロパティがtrueならIPアドレスがある
-                        if ((bool)obj["IPEnabled"])
+                        if ((bool)adapterConfig["IPEnabled"])
                         {
                             //IPAddressプロパティにIPアドレスが入っている（複数個ある場合がある）
-                            int num1 = 0;
-                            // Addresses and subnets are parallel arrays. num1 counts skipped
+                            int addressIndex = 0;
+                            // Addresses and subnets are parallel arrays. addressIndex counts skipped
                             // addresses so the subnet at the same index is chosen.
-                            foreach (string s in (string[])obj["IPAddress"])
+                            foreach (string s in (string[])adapterConfig["IPAddress"])
                             {
                                 if ((isClassC == true) && (s.StartsWith("192.168.") == false))
                                 {
-                                    num1++;
+                                    addressIndex++;
                                     continue;
                                 }
 
                                 strIP = s;
 
-                                int num2 = 0;
-                                foreach (string v in (string[])obj["IPSubnet"])
+                                int subnetIndex = 0;
+                                foreach (string v in (string[])adapterConfig["IPSubnet"])
                                 {
-                                    if (num2 == num1)
+                                    if (subnetIndex == addressIndex)
                                     {
                                         strSubnet = v;
                                         break;
                                     }
-                                    num2++;
+                                    subnetIndex++;
                                 }
                                 break;
                             }

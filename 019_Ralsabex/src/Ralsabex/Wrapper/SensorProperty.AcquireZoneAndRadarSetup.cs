@@ -984,9 +984,9 @@ namespace Ralsabex.Wrapper
             {
                 bool result = false;
                 ushort ctrl;
-                short value1;
-                short value2;
-                ushort range;
+                short rangeNo;
+                short pulse;
+                ushort unit;
                 // -2 is passed by reference to RmcGetPulseWidth together with the current range.
                 int no = -2;
                 result = ushort.TryParse(value, out ctrl);
@@ -994,11 +994,11 @@ namespace Ralsabex.Wrapper
                 {
                     // The current range is read first so that the pulse width can be looked up for
                     // it. That pulse width is then sent alongside the new control value.
-                    RadarDllAccess.ReturnValue rt = RadarDllAccess.RmcGetRange(0, out value1, out range);
+                    RadarDllAccess.ReturnValue rt = RadarDllAccess.RmcGetRange(0, out rangeNo, out unit);
                     if (rt == RadarDllAccess.ReturnValue.Success)
                     {
-                        RadarDllAccess.RmcGetPulseWidth(0, out value2, ref value1, ref range, ref no);
-                        RadarDllAccess.RmcSetMBSAdjust(0, ctrl, value2);
+                        RadarDllAccess.RmcGetPulseWidth(0, out pulse, ref rangeNo, ref unit, ref no);
+                        RadarDllAccess.RmcSetMBSAdjust(0, ctrl, pulse);
                     }
                 }
             }

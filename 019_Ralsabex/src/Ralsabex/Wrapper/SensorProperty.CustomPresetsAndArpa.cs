@@ -716,20 +716,20 @@ namespace Ralsabex.Wrapper
 				//レンジ、パルス幅
 				if(dataDifferent == 0)
 				{
-					short shipSpeed;
-					ushort range;
+					short rangeNo;
+					ushort unit;
 					RadarDllAccess.ReturnValue ret;
-					ret = RadarDllAccess.RmcGetRange(myRadarNo, out shipSpeed, out range);
+					ret = RadarDllAccess.RmcGetRange(myRadarNo, out rangeNo, out unit);
 					if ((int)ret != 0) { return string.Empty; }
-					// The range is taken from the live settings, but speed -1 is passed to both
+					// The unit is taken from the live settings, but range -1 is passed to both
 					// pulse-width queries. The values read back through the ref parameters are
 					// passed on to the second query.
-					shipSpeed = -1;
+					rangeNo = -1;
 
 					short pw_flo, pw_dat;
-					ret = RadarDllAccess.RmcGetPulseWidth(myRadarNo, out pw_flo, ref shipSpeed, ref range, ref currentFloppyCustomNo);
+					ret = RadarDllAccess.RmcGetPulseWidth(myRadarNo, out pw_flo, ref rangeNo, ref unit, ref currentFloppyCustomNo);
 					if ((int)ret != 0) { return string.Empty; }
-					ret = RadarDllAccess.RmcGetPulseWidth(myRadarNo, out pw_dat, ref shipSpeed, ref range, ref currentCustomNo);
+					ret = RadarDllAccess.RmcGetPulseWidth(myRadarNo, out pw_dat, ref rangeNo, ref unit, ref currentCustomNo);
 					if ((int)ret != 0) { return string.Empty; }
 					if(pw_dat != pw_flo)
 					{
@@ -832,17 +832,17 @@ namespace Ralsabex.Wrapper
 				//レンジ、パルス幅
 				if(dataDifferent == 0)
 				{
-					short shipSpeed;
-					ushort range;
+					short rangeNo;
+					ushort unit;
 					RadarDllAccess.ReturnValue ret;
-					ret = RadarDllAccess.RmcGetRange(myRadarNo, out shipSpeed, out range);
+					ret = RadarDllAccess.RmcGetRange(myRadarNo, out rangeNo, out unit);
 					if ((int)ret != 0) { return string.Empty; }
-					shipSpeed = -1;
+					rangeNo = -1;
 
 					short pw_flo, pw_dat;
-					ret = RadarDllAccess.RmcGetPulseWidth(myRadarNo, out pw_flo, ref shipSpeed, ref range, ref currentFloppyCustomNo);
+					ret = RadarDllAccess.RmcGetPulseWidth(myRadarNo, out pw_flo, ref rangeNo, ref unit, ref currentFloppyCustomNo);
 					if ((int)ret != 0) { return string.Empty; }
-					ret = RadarDllAccess.RmcGetPulseWidth(myRadarNo, out pw_dat, ref shipSpeed, ref range, ref currentCustomNo);
+					ret = RadarDllAccess.RmcGetPulseWidth(myRadarNo, out pw_dat, ref rangeNo, ref unit, ref currentCustomNo);
 					if ((int)ret != 0) { return string.Empty; }
 					if(pw_dat != pw_flo)
 					{
