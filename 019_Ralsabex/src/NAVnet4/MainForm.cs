@@ -99,7 +99,7 @@ namespace NAVnet4
 			// appending to it.
 			textBox1.Text = "SETTING MASTER = " + System.Text.Encoding.ASCII.GetString(s9Master).TrimEnd('\0') + "\r\n";
 
-			DllAccess.ValtevikDllAccess.NcGetMasterEx(s9Master, (int)0);
+			DllAccess.ValtevikDllAccess.NcGetMasterEx(s9Master, 0);
 			textBox1.Text = textBox1.Text + "DB MASTER = " + System.Text.Encoding.ASCII.GetString(s9Master).TrimEnd('\0');
 		}
 

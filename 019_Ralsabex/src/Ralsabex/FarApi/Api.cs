@@ -1299,7 +1299,7 @@ namespace Ralsabex.FarApi
             string modelInfoVer = "";
 
             // モデル情報バージョンの取得
-            uint readVal = (uint)255;
+            uint readVal = 255;
             // ソフトウェアバージョンのMODEL_INFOで暫定する
             for (int j = 0; j < 32; j++)
             {

@@ -1169,7 +1169,7 @@ namespace Ralsabex.Wrapper
                 if (param != 0)
                 {
                     // The stored value is in tenths, so 125 is shown as 12.5.
-                    val = (double)(param / 10.0);
+                    val = param / 10.0;
                 }
 
                 return val.ToString();

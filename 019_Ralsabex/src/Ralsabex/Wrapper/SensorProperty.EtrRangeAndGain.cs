@@ -152,7 +152,7 @@ namespace Ralsabex.Wrapper
             // The device holds the range in tenths of the display unit. For example, 123 becomes
             // 12.3, which is then turned into metres. If the unit code is not recognised, the
             // conversion returns false, meterValue stays 0 and "0" is returned.
-            double currentUnitValue = (double)(eschoRange / 10.0);
+            double currentUnitValue = eschoRange / 10.0;
             double meterValue;
             ChangeCurrentDepthUnitToMeter(EtrDllAccess.EtrNumber.Etr0, currentUnitValue, out meterValue);
             return meterValue.ToString();
@@ -211,7 +211,7 @@ namespace Ralsabex.Wrapper
             {
                 return string.Empty;
             }
-            double currentUnitValue = (double)(NormalShift / 10.0);
+            double currentUnitValue = NormalShift / 10.0;
             double meterValue;
             ChangeCurrentDepthUnitToMeter(EtrDllAccess.EtrNumber.Etr0, currentUnitValue, out meterValue);
             return meterValue.ToString();
@@ -266,7 +266,7 @@ namespace Ralsabex.Wrapper
             {
                 return string.Empty;
             }
-            double currentUnitValue = (double)(eschoRange / 10.0);
+            double currentUnitValue = eschoRange / 10.0;
             double meterValue;
             ChangeCurrentDepthUnitToMeter(EtrDllAccess.EtrNumber.Etr0, currentUnitValue, out meterValue);
             return meterValue.ToString();
@@ -348,7 +348,7 @@ namespace Ralsabex.Wrapper
             {
                 return string.Empty;
             }
-            double currentUnitValue = (double)(Shift / 10.0);
+            double currentUnitValue = Shift / 10.0;
             double meterValue;
             ChangeCurrentDepthUnitToMeter(EtrDllAccess.EtrNumber.Etr0, currentUnitValue, out meterValue);
             return meterValue.ToString();
@@ -430,7 +430,7 @@ namespace Ralsabex.Wrapper
             {
                 return string.Empty;
             }
-            double currentUnitValue = (double)(eschoRange / 10.0);
+            double currentUnitValue = eschoRange / 10.0;
             double meterValue;
             ChangeCurrentDepthUnitToMeter(EtrDllAccess.EtrNumber.Etr0, currentUnitValue, out meterValue);
             return meterValue.ToString();

@@ -316,7 +316,7 @@ namespace Ralsabex.Wrapper
             }
 
             // Tenths back to a decimal value; 24 becomes 2.4.
-            double val2 = (double)(val / 10.0);
+            double val2 = val / 10.0;
 
             double val3;
             this.ChangeCurrentDepthUnitToMeter(DllAccess.EtrDllAccess.EtrNumber.Etr0, val2, out val3);
