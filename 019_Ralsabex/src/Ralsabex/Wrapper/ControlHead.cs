@@ -436,8 +436,7 @@ namespace Ralsabex.Wrapper
 			string s = System.Text.Encoding.ASCII.GetString(data.pgNumber);
 			int endPos = s.IndexOf('\0');
 			string ss = s.Remove(endPos);
-			string str = ss;
-			return str;
+			return ss;
 		}
 
 		#endregion
