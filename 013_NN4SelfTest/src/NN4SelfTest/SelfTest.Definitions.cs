@@ -352,9 +352,9 @@ namespace NN4SelfTest
         /// Panel and LCD brightness start at 29; org_pnlBrill keeps the starting level so it can be
         /// restored after a test changes pnlBrill.
         /// </summary>
-        static int pnlBrill = 29;
-        static int org_pnlBrill = 29;
-        static int lcdBrill = 29;
+        static int pnlBrill = PNL_BRILL_DFT;
+        static int org_pnlBrill = PNL_BRILL_DFT;
+        static int lcdBrill = LCD_BRILL_DFT;
 
         static bool SelfTestCall = false;
         static bool PortOnOff = false;

@@ -293,10 +293,10 @@ namespace NN4SelfTest {
             // power on (1) and shades the button; the next click turns it off (0).
             if (button_USB0.BackColor == System.Drawing.SystemColors.ButtonFace) {
                 button_USB0.BackColor = System.Drawing.SystemColors.ButtonShadow;
-                V850interface.V850interface.UsbPowerOnOff(0,1);
+                V850interface.V850interface.UsbPowerOnOff(0,(int)UsbPowerControlMode.On);
             } else {
                 button_USB0.BackColor = System.Drawing.SystemColors.ButtonFace;
-                V850interface.V850interface.UsbPowerOnOff(0,0);
+                V850interface.V850interface.UsbPowerOnOff(0,(int)UsbPowerControlMode.Off);
             }
             tabControl_SelfTest.Select();
             Application.DoEvents();
@@ -305,10 +305,10 @@ namespace NN4SelfTest {
             UsbTestCall = true;
             if (button_USB1.BackColor == System.Drawing.SystemColors.ButtonFace) {
                 button_USB1.BackColor = System.Drawing.SystemColors.ButtonShadow;
-                V850interface.V850interface.UsbPowerOnOff(1,1);
+                V850interface.V850interface.UsbPowerOnOff(1,(int)UsbPowerControlMode.On);
             } else {
                 button_USB1.BackColor = System.Drawing.SystemColors.ButtonFace;
-                V850interface.V850interface.UsbPowerOnOff(1,0);
+                V850interface.V850interface.UsbPowerOnOff(1,(int)UsbPowerControlMode.Off);
             }
             tabControl_SelfTest.Select();
             Application.DoEvents();
@@ -317,10 +317,10 @@ namespace NN4SelfTest {
             UsbTestCall = true;
             if (button_USB2.BackColor == System.Drawing.SystemColors.ButtonFace) {
                 button_USB2.BackColor = System.Drawing.SystemColors.ButtonShadow;
-                V850interface.V850interface.UsbPowerOnOff(2,1);
+                V850interface.V850interface.UsbPowerOnOff(2,(int)UsbPowerControlMode.On);
             } else {
                 button_USB2.BackColor = System.Drawing.SystemColors.ButtonFace;
-                V850interface.V850interface.UsbPowerOnOff(2,0);
+                V850interface.V850interface.UsbPowerOnOff(2,(int)UsbPowerControlMode.Off);
             }
             tabControl_SelfTest.Select();
             Application.DoEvents();
@@ -329,10 +329,10 @@ namespace NN4SelfTest {
             UsbTestCall = true;
             if (button_USB3.BackColor == System.Drawing.SystemColors.ButtonFace) {
                 button_USB3.BackColor = System.Drawing.SystemColors.ButtonShadow;
-                V850interface.V850interface.UsbPowerOnOff(3,1);
+                V850interface.V850interface.UsbPowerOnOff(3,(int)UsbPowerControlMode.On);
             } else {
                 button_USB3.BackColor = System.Drawing.SystemColors.ButtonFace;
-                V850interface.V850interface.UsbPowerOnOff(3,0);
+                V850interface.V850interface.UsbPowerOnOff(3,(int)UsbPowerControlMode.Off);
             }
             tabControl_SelfTest.Select();
             Application.DoEvents();
@@ -341,10 +341,10 @@ namespace NN4SelfTest {
             UsbTestCall = true;
             if (button_USB4.BackColor == System.Drawing.SystemColors.ButtonFace) {
                 button_USB4.BackColor = System.Drawing.SystemColors.ButtonShadow;
-                V850interface.V850interface.UsbPowerOnOff(4,1);
+                V850interface.V850interface.UsbPowerOnOff(4,(int)UsbPowerControlMode.On);
             } else {
                 button_USB4.BackColor = System.Drawing.SystemColors.ButtonFace;
-                V850interface.V850interface.UsbPowerOnOff(4,0);
+                V850interface.V850interface.UsbPowerOnOff(4,(int)UsbPowerControlMode.Off);
             }
             tabControl_SelfTest.Select();
             Application.DoEvents();

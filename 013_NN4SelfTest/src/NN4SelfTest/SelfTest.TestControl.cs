@@ -378,12 +378,12 @@ namespace NN4SelfTest
 		{
 			// The brilliance is kept between 1 and 50. A step that goes past 50 is capped, and the
 			// value is still sent again at the limit.
-			if(pnlBrill < 50)
+			if(pnlBrill < PNL_BRILL_MAX)
 			{
 				pnlBrill += rotRev;
-				if(50 < pnlBrill)
+				if(PNL_BRILL_MAX < pnlBrill)
 				{
-					pnlBrill = 50;
+					pnlBrill = PNL_BRILL_MAX;
 				}
             }
 			V850interface.V850interface.SetPanelBrilliance(pnlBrill);
@@ -394,12 +394,12 @@ namespace NN4SelfTest
 		{
 			// Subtraction is clamped at 1, so a large wheel step cannot send zero or a negative
 			// value.
-			if(pnlBrill > 1)
+			if(pnlBrill > PNL_BRILL_MIN)
 			{
 				pnlBrill -= rotRev;
-				if(pnlBrill < 1)
+				if(pnlBrill < PNL_BRILL_MIN)
 				{
-					pnlBrill = 1;
+					pnlBrill = PNL_BRILL_MIN;
             }
 			}
 			V850interface.V850interface.SetPanelBrilliance(pnlBrill);
@@ -408,12 +408,12 @@ namespace NN4SelfTest
 		//--------------------------------------------------------------
 		public static void LcdBrillianceUp(int rotRev)
 		{
-			if(lcdBrill < 50)
+			if(lcdBrill < LCD_BRILL_MAX)
 			{
 				lcdBrill += rotRev;
-				if(50 < lcdBrill)
+				if(LCD_BRILL_MAX < lcdBrill)
 				{
-					lcdBrill = 50;
+					lcdBrill = LCD_BRILL_MAX;
 				}
 			}
 			V850interface.V850interface.SetLcdBrilliance(lcdBrill);
@@ -422,12 +422,12 @@ namespace NN4SelfTest
 		//--------------------------------------------------------------
 		public static void LcdBrillianceDown(int rotRev)
 		{
-			if(lcdBrill > 1)
+			if(lcdBrill > LCD_BRILL_MIN)
 			{
 				lcdBrill -= rotRev;
-				if(lcdBrill < 1)
+				if(lcdBrill < LCD_BRILL_MIN)
 				{
-					lcdBrill = 1;
+					lcdBrill = LCD_BRILL_MIN;
             }
 			}
 			V850interface.V850interface.SetLcdBrilliance(lcdBrill);
@@ -444,11 +444,11 @@ namespace NN4SelfTest
 		//##############################################################
 		private void TestStartProcess()
 		{
-			if(tabControl_SelfTest.SelectedIndex == 0)//SelfTest
+			if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.TZT)//SelfTest
 			{
 				InitialNavController();
 				V850interface.V850interface.ExtFanOnOff(1);
-				V850interface.V850interface.SetLcdBrilliance(50);
+				V850interface.V850interface.SetLcdBrilliance(LCD_BRILL_MAX);
 				TestStart.BackColor = System.Drawing.SystemColors.ButtonShadow;
 				Application.DoEvents();
 				if(!SelfTestCall)
@@ -484,14 +484,14 @@ namespace NN4SelfTest
 					SelfTestCall = true;
 				}
 			}
-			else if(tabControl_SelfTest.SelectedIndex == 1)//Key Test
+			else if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.Key)//Key Test
 			{
 				//---Close NN4FrameBuffer
 				V850interface.V850interface.DestroyV850interface();
 				StartExternalApplication(_KEYTEST);
 				V850interface.V850interface.InitializeV850interface();
 			}
-			else if(tabControl_SelfTest.SelectedIndex == 3)//PinP Test
+			else if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.PinP)//PinP Test
 			{
 				if(!PinPTestCall)
 				{
@@ -540,7 +540,7 @@ namespace NN4SelfTest
 					}
 				}
 			}
-			else if(tabControl_SelfTest.SelectedIndex == 4)//Audio&Video Test
+			else if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.Audio)//Audio&Video Test
 			{
 				if(!AudioTestCall)
 				{
@@ -583,7 +583,7 @@ namespace NN4SelfTest
 					}
 				}
 			}
-			else if(tabControl_SelfTest.SelectedIndex == 5)//LCD Test
+			else if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.LCD)//LCD Test
 			{
 				// The first start enters the LCD test; later starts step it through its actions.
 				if(!LcdTestCall)
@@ -596,12 +596,12 @@ namespace NN4SelfTest
 				    LcdTestAction();
 				}
 			}
-			else if(tabControl_SelfTest.SelectedIndex == 6)//LAN Test
+			else if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.Wifi)//LAN Test
 			{
 				LanTestStart();
 				LanTestCall = true;
 			}
-			else if(tabControl_SelfTest.SelectedIndex == 7)//NMEA Monitor
+			else if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.NMEA2K)//NMEA Monitor
 			{
 				if(!Nmea2kMoniCall)
 				{
@@ -609,12 +609,12 @@ namespace NN4SelfTest
 					Nmea2kMonitorStart();
 				}
 			}
-			else if(tabControl_SelfTest.SelectedIndex == 8)//USB Test
+			else if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.USB)//USB Test
 			{
 				UsbTestCall = true;
 				UsbTestPortAction();
 			}
-			else if(tabControl_SelfTest.SelectedIndex == 2)//Beep Test
+			else if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.Beep)//Beep Test
 			{
 				BeepTestCall = true;
 			}
@@ -710,7 +710,7 @@ namespace NN4SelfTest
 		//##############################################################
 		private void RedrawTestResult()
 		{
-			if(tabControl_SelfTest.SelectedIndex == 0)//SelfTest
+			if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.TZT)//SelfTest
 			{
 				if(SelfTestCall)
 				{
@@ -980,7 +980,7 @@ namespace NN4SelfTest
 			TestStart.Text = "Start (Rotokey)";
 			TestStop.Text = "Stop (Home)";
 
-			if(tabControl_SelfTest.SelectedIndex == 0)//SelfTest
+			if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.TZT)//SelfTest
 			{
 				ClearTZTSelfTestResult();
 			}
@@ -1175,7 +1175,7 @@ namespace NN4SelfTest
 				{
 					// These are the virtual-key codes for N and M, then H, J and Y, matching the
 					// form's key handler.
-					if(e.KeyCode == 78 || e.KeyCode == 77)
+					if(e.KeyCode == (int)Keys.N || e.KeyCode == (int)Keys.M)
 					{
 						if(KeyEnable == false)
 						{
@@ -1195,7 +1195,7 @@ namespace NN4SelfTest
 						    System.Windows.Forms.SendKeys.Send(" ");
 						}
 					}
-					else if(e.KeyCode == 72 || e.KeyCode == 74 || e.KeyCode == 89)
+					else if(e.KeyCode == (int)Keys.H || e.KeyCode == (int)Keys.J || e.KeyCode == (int)Keys.Y)
 					{
 						if(KeyEnable == false)
 						{
@@ -1243,12 +1243,12 @@ namespace NN4SelfTest
 				}
 				else
 				{
-					if(tabControl_SelfTest.SelectedIndex == 1 ||
-					   tabControl_SelfTest.SelectedIndex == 2 ||
-					   tabControl_SelfTest.SelectedIndex == 3 ||
-					   tabControl_SelfTest.SelectedIndex == 4 ||
-					   tabControl_SelfTest.SelectedIndex == 5 ||
-					   tabControl_SelfTest.SelectedIndex == 7)
+					if(tabControl_SelfTest.SelectedIndex == (int)TABNumber.Key ||
+					   tabControl_SelfTest.SelectedIndex == (int)TABNumber.Beep ||
+					   tabControl_SelfTest.SelectedIndex == (int)TABNumber.PinP ||
+					   tabControl_SelfTest.SelectedIndex == (int)TABNumber.Audio ||
+					   tabControl_SelfTest.SelectedIndex == (int)TABNumber.LCD ||
+					   tabControl_SelfTest.SelectedIndex == (int)TABNumber.NMEA2K)
 					{
 						TestStartProcess();
 					}

@@ -193,7 +193,7 @@ namespace NN4SelfTest
 
 			// Tab index 6 is the LAN check page. The address lookup runs only while that page is
 			// shown.
-			if (tabControl_SelfTest.SelectedIndex != 6)
+			if (tabControl_SelfTest.SelectedIndex != (int)TABNumber.Wifi)
 			{
 				/// <summary> LAN チェック中以外はスキップ</summary>
 				return;
@@ -356,14 +356,14 @@ namespace NN4SelfTest
 			{	/// <summary>ブザー０．５秒光５秒駆動</summary>
 				Ralsabex.FarApi.Api.ExecuteAction("ExtAlarmBeep", "60000");
 				V850interface.V850interface.SetSpeedAlarm(true);
-				V850interface.V850interface.SetPanelBrilliance(50);
+				V850interface.V850interface.SetPanelBrilliance(PNL_BRILL_MAX);
 				PortOnOff = true;
 			}
 			else
 			{
 				Ralsabex.FarApi.Api.ExecuteAction("ExtAlarmBeep", "0");
 				V850interface.V850interface.SetSpeedAlarm(false);
-				V850interface.V850interface.SetPanelBrilliance(1);
+				V850interface.V850interface.SetPanelBrilliance(PNL_BRILL_MIN);
 				PortOnOff = false;
 			}
 
@@ -881,7 +881,7 @@ namespace NN4SelfTest
 				trackBar1.Enabled = true;
 				// On BB units the brightness slider starts at 29 and sits centred, 28 pixels below
 				// the middle of the working area.
-				trackBar1.Value = 29;
+				trackBar1.Value = PNL_BRILL_DFT;
 				trackBar1.Top =
 					(Screen.PrimaryScreen.WorkingArea.Height - trackBar1.Height) / 2 + 28;
 				trackBar1.Left =

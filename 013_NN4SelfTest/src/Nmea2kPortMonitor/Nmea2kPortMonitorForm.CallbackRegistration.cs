@@ -206,7 +206,7 @@ namespace Nmea2kPortMonitor
         private void PortMonitor2KStopCallBackPGNs()
         {
             // ハンドラ
-            for (Int32 i = 0; i < 45; i++)
+            for (Int32 i = 0; i < MAX_ACTIVE_PGN; i++)
             {
                 // The IsAllocated check lets stop run safely when start was never called, or when
                 // stop is called twice. Free on an unallocated handle would throw

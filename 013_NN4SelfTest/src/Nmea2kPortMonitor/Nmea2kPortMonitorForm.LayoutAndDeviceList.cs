@@ -70,7 +70,7 @@ namespace Nmea2kPortMonitor
 
             // Tab indexes follow the order of the pages built in MakeOwn2KComponent: 0 is General,
             // 1 is transmit list, 2 is receive list, 3 is live transmitted PGNs.
-            if (Own2KTabControl.SelectedIndex == 0)
+            if (Own2KTabControl.SelectedIndex == (int)OWN2KTP.GENERAL)
             {
                 // Each branch first clears the live PGNs for the selected device, then chooses
                 // which native callback is registered. Only one of the list callback and the
@@ -86,7 +86,7 @@ namespace Nmea2kPortMonitor
                     DisplayPortMonitor2KDeviceDetails();
                 }
             }
-            if (Own2KTabControl.SelectedIndex == 1)
+            if (Own2KTabControl.SelectedIndex == (int)OWN2KTP.TRANSMIT)
             {
                 RemoveAllTransPGN(info.nf_sa);
                 this.PortMonitor2KStartCallBackPGNList();
@@ -102,7 +102,7 @@ namespace Nmea2kPortMonitor
                     DisplayPortMonitor2KPGNList(0);
                 }
             }
-            else if (Own2KTabControl.SelectedIndex == 2)
+            else if (Own2KTabControl.SelectedIndex == (int)OWN2KTP.RECEIVE)
             {
                 RemoveAllTransPGN(info.nf_sa);
                 this.PortMonitor2KStartCallBackPGNList();
@@ -116,7 +116,7 @@ namespace Nmea2kPortMonitor
                     DisplayPortMonitor2KPGNList(1);
                 }
             }
-            else if (Own2KTabControl.SelectedIndex == 3)
+            else if (Own2KTabControl.SelectedIndex == (int)OWN2KTP.TRANSPGN)
             {
                 // On the live tab the collected PGNs are kept while the same device stays
                 // selected, and cleared only when the device changes.
@@ -151,7 +151,7 @@ namespace Nmea2kPortMonitor
             // the page's content.
             RemoveAllTransPGN(info.nf_sa);
 
-            if (Own2KTabControl.SelectedIndex == 0)
+            if (Own2KTabControl.SelectedIndex == (int)OWN2KTP.GENERAL)
             {
                 this.PortMonitor2KStopCallBackPGNList();
                 this.PortMonitor2KStopCallBackPGNs();
@@ -160,7 +160,7 @@ namespace Nmea2kPortMonitor
 
                 DisplayPortMonitor2KDeviceDetails();
             }
-            if (Own2KTabControl.SelectedIndex == 1)
+            if (Own2KTabControl.SelectedIndex == (int)OWN2KTP.TRANSMIT)
             {
                 this.PortMonitor2KStartCallBackPGNList();
                 this.PortMonitor2KStopCallBackPGNs();
@@ -170,7 +170,7 @@ namespace Nmea2kPortMonitor
                 ProductInfoDllaccess.PI_TxN2KPgnListRequest();
                 DisplayPortMonitor2KPGNList(0);
             }
-            else if (Own2KTabControl.SelectedIndex == 2)
+            else if (Own2KTabControl.SelectedIndex == (int)OWN2KTP.RECEIVE)
             {
                 this.PortMonitor2KStartCallBackPGNList();
                 this.PortMonitor2KStopCallBackPGNs();
@@ -180,7 +180,7 @@ namespace Nmea2kPortMonitor
                 ProductInfoDllaccess.PI_TxN2KPgnListRequest();
                 DisplayPortMonitor2KPGNList(1);
             }
-            else if (Own2KTabControl.SelectedIndex == 3)
+            else if (Own2KTabControl.SelectedIndex == (int)OWN2KTP.TRANSPGN)
             {
                 this.PortMonitor2KStopCallBackPGNList();
                 this.PortMonitor2KStartCallBackPGNs();
@@ -248,7 +248,7 @@ namespace Nmea2kPortMonitor
         public void Nmea2kButtonAction()
         {
             // Outside the live tab the button is hidden, so the action is ignored there.
-            if (Own2KTabControl.SelectedIndex == 3)
+            if (Own2KTabControl.SelectedIndex == (int)OWN2KTP.TRANSPGN)
             {
                 Own2Kbutton[1].PerformClick();
             }

@@ -471,7 +471,7 @@ namespace Nmea2kPortMonitor
 		uint[] OwnTxItems = new uint[DATASOURCE_NUM];
 		uint[] OwnRxItems = new uint[DATASOURCE_NUM];
 
-		GCHandle[] _PGNsHandle = new GCHandle[45];
+		GCHandle[] _PGNsHandle = new GCHandle[MAX_ACTIVE_PGN];
 
 		// PGN129029, 129540用の送出中データリストと現在の出力箇所、最大値
 		string[,] _PgnLoopList129029 = new string[2, 7];
