@@ -202,10 +202,10 @@ namespace NN4SelfTest
             /// One full sweep is divided into 8192 lines; the 90/180/270 constants are exact
             /// quarters of it (2048, 4096, 6144).
             /// </summary>
-            public static short LINE360DEG = (short)8192;
-            public static short LINE270DEG = (short)6144;
-            public static short LINE180DEG = (short)4096;
-            public static short LINE90DEG = (short)2048;
+            public static short LINE360DEG = 8192;
+            public static short LINE270DEG = 6144;
+            public static short LINE180DEG = 4096;
+            public static short LINE90DEG = 2048;
             /// <summary>
             /// Degrees per sweep line: 360 / 8192 = 0.0439453125, so line 2048 maps to 90.0
             /// degrees. Keep this consistent with LINE360DEG if the resolution changes.
@@ -406,8 +406,8 @@ namespace NN4SelfTest
         static int RcvEchoDraw = 1;
 
         // table
-        static short[, ] DotX_Table = new short[(int)Define.LINE90DEG, Define.ECHO_RADIUS];
-        static short[, ] DotY_Table = new short[(int)Define.LINE90DEG, Define.ECHO_RADIUS];
+        static short[, ] DotX_Table = new short[Define.LINE90DEG, Define.ECHO_RADIUS];
+        static short[, ] DotY_Table = new short[Define.LINE90DEG, Define.ECHO_RADIUS];
 
         /// <summary>
         /// -1 never equals a real range or angle, so the first comparison always treats the

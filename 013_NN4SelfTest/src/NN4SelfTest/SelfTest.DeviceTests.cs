@@ -493,7 +493,7 @@ namespace NN4SelfTest {
             // tables, swapping X and Y and flipping signs so the trace turns clockwise from the
             // top. An angle outside 0 to LINE360DEG draws nothing and returns false.
             if ((0 <= ang) && (ang < Define.LINE90DEG)) {
-								int i = (int)(ang);
+								int i = ang;
                 for (j = 0; j < CircleRadius; j++) {
                     DotX = DotX_Table[i, j];
                     DotY = DotY_Table[i, j];
@@ -511,7 +511,7 @@ namespace NN4SelfTest {
                 return true;
 
             } else if ((Define.LINE90DEG <= ang) && (ang < (Define.LINE180DEG))) {
-                 int i = (int)(ang - Define.LINE90DEG);
+                 int i = ang - Define.LINE90DEG;
                  for (j = 0; j < CircleRadius; j++) {
                      DotX = DotY_Table[i, j];
                      DotY = DotX_Table[i, j];
@@ -525,7 +525,7 @@ namespace NN4SelfTest {
                   }
                   return true;
                 } else if ((Define.LINE180DEG <= ang) && (ang < Define.LINE270DEG)) {
-                    int i = (int)(ang - Define.LINE180DEG);
+                    int i = ang - Define.LINE180DEG;
                     for (j = 0; j < CircleRadius; j++) {
                         DotX = DotX_Table[i, j];
                         DotY = DotY_Table[i, j];
@@ -539,7 +539,7 @@ namespace NN4SelfTest {
                     }
                     return true;
                 } else if ((Define.LINE270DEG <= ang) && (ang < Define.LINE360DEG)) {
-                    int i = (int)(ang - Define.LINE270DEG);
+                    int i = ang - Define.LINE270DEG;
                     for (j = 0; j < CircleRadius; j++) {
                         DotX = DotY_Table[i, j];
                         DotY = DotX_Table[i, j];
@@ -637,20 +637,17 @@ namespace NN4SelfTest {
                 // remainder must hold at least three '#'-separated parts, which map to the Enum
                 // key path under HKLM.
                 devicename = devicename.Substring(4);
-                string[] s = devicename.Split('#');
-                string _s1 = s[0];
-                string _s2 = s[1];
-                string _s3 = s[2];
-                string s1 = @"System\CurrentControlSet\Enum\" + _s1.ToString() + @"\" + _s2.ToString() + @"\" + _s3.ToString();
-                RegistryKey rk = Registry.LocalMachine.OpenSubKey(s1);
+                string[] pathParts = devicename.Split('#');
+                string enumKeyPath = @"System\CurrentControlSet\Enum\" + pathParts[0] + @"\" + pathParts[1] + @"\" + pathParts[2];
+                RegistryKey rk = Registry.LocalMachine.OpenSubKey(enumKeyPath);
                 string[] id = (string[])rk.GetValue("HardwareID");
                 // The value taken is the third '&'-separated part of the first HardwareID, after
                 // its first four characters are dropped; a path, key or ID with fewer parts throws
                 // here.
                 id[0] = id[0].Substring(4);
-                string[] _id = id[0].Split('&');
+                string[] idParts = id[0].Split('&');
 
-                TouchFarmVer = _id[2];
+                TouchFarmVer = idParts[2];
             }
         }
 

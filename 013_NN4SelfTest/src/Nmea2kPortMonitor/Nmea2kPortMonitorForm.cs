@@ -114,14 +114,14 @@ namespace Nmea2kPortMonitor
 		/// the same index addresses matching controls across them; changing any of the four counts
 		/// resizes all of them together.
 		/// </summary>
-		System.Windows.Forms.Button[] Own2Kbutton = new System.Windows.Forms.Button[(int)(NUM_OF_OWN2KTP + NUM_OF_OWN2KTB + NUM_OF_OWN2KLV + NUM_OF_OWN2KCH)];
+		System.Windows.Forms.Button[] Own2Kbutton = new System.Windows.Forms.Button[NUM_OF_OWN2KTP + NUM_OF_OWN2KTB + NUM_OF_OWN2KLV + NUM_OF_OWN2KCH];
 		System.Windows.Forms.DataGrid Own2KDataGrid;
 		System.Windows.Forms.TabControl Own2KTabControl;
 		System.Windows.Forms.TabControl OwntabControl;
 		System.Windows.Forms.TabPage[] Own2KTabPage = new System.Windows.Forms.TabPage[NUM_OF_OWN2KTP + NUM_OF_OWN2KTB + NUM_OF_OWN2KLV + NUM_OF_OWN2KCH];
 		System.Windows.Forms.TabPage Own2000tabPage;
-		System.Windows.Forms.TextBox[] Own2KPortMonitextBox = new System.Windows.Forms.TextBox[(int)(NUM_OF_OWN2KTP + NUM_OF_OWN2KTB + NUM_OF_OWN2KLV + NUM_OF_OWN2KCH)];
-		System.Windows.Forms.ListView[] Own2KListView = new System.Windows.Forms.ListView[(int)(NUM_OF_OWN2KTP + NUM_OF_OWN2KTB + NUM_OF_OWN2KLV + NUM_OF_OWN2KCH)];
+		System.Windows.Forms.TextBox[] Own2KPortMonitextBox = new System.Windows.Forms.TextBox[NUM_OF_OWN2KTP + NUM_OF_OWN2KTB + NUM_OF_OWN2KLV + NUM_OF_OWN2KCH];
+		System.Windows.Forms.ListView[] Own2KListView = new System.Windows.Forms.ListView[NUM_OF_OWN2KTP + NUM_OF_OWN2KTB + NUM_OF_OWN2KLV + NUM_OF_OWN2KCH];
 		System.Windows.Forms.ColumnHeader[] Own2KColumnHeader = new System.Windows.Forms.ColumnHeader[8];
 		System.Windows.Forms.Timer Port2KMonitortimer;
 
