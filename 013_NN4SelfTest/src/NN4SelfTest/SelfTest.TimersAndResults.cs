@@ -125,9 +125,9 @@ namespace NN4SelfTest
 			// Wi-Fi test setting script runs. At -1 the normal LAN polling takes over.
 			if (WiFiInit == 0)
 			{
-				String p;
-				String h;
-				int ret = V850interface.V850interface.GetProgramNumber(out p, out h);
+				String programVer;
+				String programSubVer;
+				int ret = V850interface.V850interface.GetProgramNumber(out programVer, out programSubVer);
 				// A negative return means the V850 interface did not answer. It is torn down and
 				// brought up again before USB power is switched.
 				if(ret < 0)
@@ -368,14 +368,14 @@ namespace NN4SelfTest
 			}
 
 			/// <summary>イベントスイッチ状態表示</summary>
-			int val0;
-			V850interface.V850interface.GetEventSwitch(out val0);
+			int eventSwitch;
+			V850interface.V850interface.GetEventSwitch(out eventSwitch);
 			// Event switch values other than 0 or 1 are shown as "--".
-			if (0 == val0)
+			if (0 == eventSwitch)
 			{
 				textBox_EventSw.Text = "OFF";
 			}
-			else if (1 == val0)
+			else if (1 == eventSwitch)
 			{
 				textBox_EventSw.Text = "ON";
 			}
@@ -474,7 +474,7 @@ namespace NN4SelfTest
 		private void GetRadarHost()
 		{
 			short fcount = 0;
-			bool flag = false;
+			bool hostListChanged = false;
 
 			// ホスト名リスト入手
 			String radhostlist;
@@ -508,12 +508,12 @@ namespace NN4SelfTest
 				if (radhost[i] != tList[i])
 				{	// ホスト名リストに変更あり
 					radhost[i] = tList[i];
-					flag = true;
+					hostListChanged = true;
 				}
 				fcount++;
 			}
 
-			if (flag)
+			if (hostListChanged)
 			{
 				comboBox_Rdr_SetHost.Items.Clear();
 
@@ -727,7 +727,7 @@ namespace NN4SelfTest
 		private void GetEtrHost()
 		{
 			short fcount = 0;
-			bool flag = false;
+			bool hostListChanged = false;
 
 			// ホスト名リスト入手
 			String etrhostlist;
@@ -760,12 +760,12 @@ namespace NN4SelfTest
 				if (etrhost[i] != tList[i])
 				{	// ホスト名リストに変更あり
 					etrhost[i] = tList[i];
-					flag = true;
+					hostListChanged = true;
 				}
 				fcount++;
 			}
 
-			if (flag)
+			if (hostListChanged)
 			{
 				comboBox_Etr_SetHostHF.Items.Clear();
 				comboBox_Etr_SetHostLF.Items.Clear();
@@ -867,13 +867,13 @@ namespace NN4SelfTest
 
 		private void LcdTestStart()
 		{
-			Rectangle criitcalBounds = Screen.PrimaryScreen.Bounds;
+			Rectangle screenBounds = Screen.PrimaryScreen.Bounds;
 			this.FormBorderStyle = FormBorderStyle.None;
 			WindowState = FormWindowState.Maximized;
 
-			LcdBasePictureBox.Bounds = criitcalBounds;
-			LcdCheckPictureBox.Bounds = criitcalBounds;
-			LcdBoxPictureBox.Bounds = criitcalBounds;
+			LcdBasePictureBox.Bounds = screenBounds;
+			LcdCheckPictureBox.Bounds = screenBounds;
+			LcdBoxPictureBox.Bounds = screenBounds;
 			LcdBoxPictureBox.Image = NN4SelfTest.Properties.Resources.Box_SXGA;
 			if (IsTztBB)
 			{
@@ -892,8 +892,8 @@ namespace NN4SelfTest
 			{
 				// Only an 800x480 screen uses the WVGA check pattern. Every other non-BB size uses
 				// WXGA.
-				if (criitcalBounds.Height == 480
-				 && criitcalBounds.Width == 800)
+				if (screenBounds.Height == 480
+				 && screenBounds.Width == 800)
 				{	// WVGA時
 					LcdCheckPictureBox.Image = NN4SelfTest.Properties.Resources.Check_WVGA;
 				}

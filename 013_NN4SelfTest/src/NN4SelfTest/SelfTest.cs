@@ -544,9 +544,9 @@ namespace NN4SelfTest
         private static void OutputSourceSelectionInfo(bool startAuto)
         {
             // One selection message is sent for each entry in KindOfSource, in array order.
-            for (int targetNN4NumWithinN2KNW = 0; targetNN4NumWithinN2KNW < KindOfSource.Length; targetNN4NumWithinN2KNW++)
+            for (int kindIndex = 0; kindIndex < KindOfSource.Length; kindIndex++)
             {
-                SourceSelection(KindOfSource[targetNN4NumWithinN2KNW], startAuto);
+                SourceSelection(KindOfSource[kindIndex], startAuto);
             }
         }
 
