@@ -32,13 +32,13 @@ namespace NN4SelfTest
         {
             InitializeComponent();
             // All seven items start checked, so Clear without any change deletes every category.
-            checkedListBox_BkClear.SetItemChecked(0, true);
-            checkedListBox_BkClear.SetItemChecked(1, true);
-            checkedListBox_BkClear.SetItemChecked(2, true);
-            checkedListBox_BkClear.SetItemChecked(3, true);
-            checkedListBox_BkClear.SetItemChecked(4, true);
-            checkedListBox_BkClear.SetItemChecked(5, true);
-            checkedListBox_BkClear.SetItemChecked(6, true);
+            checkedListBox_BkClear.SetItemChecked((int)BkClearItem.Settings, true);
+            checkedListBox_BkClear.SetItemChecked((int)BkClearItem.Sensros, true);
+            checkedListBox_BkClear.SetItemChecked((int)BkClearItem.App, true);
+            checkedListBox_BkClear.SetItemChecked((int)BkClearItem.Tracks, true);
+            checkedListBox_BkClear.SetItemChecked((int)BkClearItem.WayPoints, true);
+            checkedListBox_BkClear.SetItemChecked((int)BkClearItem.RunningTime, true);
+            checkedListBox_BkClear.SetItemChecked((int)BkClearItem.Odometer, true);
         }
 
         /// <summary>
