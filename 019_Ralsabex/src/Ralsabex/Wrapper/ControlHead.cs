@@ -404,8 +404,7 @@ namespace Ralsabex.Wrapper
 				string s = System.Text.Encoding.ASCII.GetString(data.pgNumber);
 				// If pgNumber has no terminating zero byte, endPos is -1 and Remove throws.
 				int endPos = s.IndexOf('\0');
-				string ss = s.Remove(endPos);
-				str = ss;
+				str = s.Remove(endPos);
 			}
 			return str;
 		}
@@ -435,8 +434,7 @@ namespace Ralsabex.Wrapper
 
 			string s = System.Text.Encoding.ASCII.GetString(data.pgNumber);
 			int endPos = s.IndexOf('\0');
-			string ss = s.Remove(endPos);
-			return ss;
+			return s.Remove(endPos);
 		}
 
 		#endregion
