@@ -4,6 +4,8 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
 using CommonLibrary.BaseTypes;
 using CommonLibrary.Devices;
 using CommonLibrary.Forms;
@@ -85,6 +87,20 @@ namespace CommonLibrary.Tests
                 Assert.Equal("127.0.0.1", dialog.IpAddress);
                 dialog.IpAddress = "127.0.0.9";
                 Assert.Equal("127.0.0.9", dialog.IpAddress);
+            }
+        }
+
+        // Enter in the address box of the multicast URL dialog goes to the typed address.
+        [Fact]
+        public void MulticastUrlsDialogGoesToTypedAddressOnEnter()
+        {
+            using (FormMulticastUrls dialog = new FormMulticastUrls())
+            {
+                Control box = dialog.Controls.Find("textBoxUri", true)[0];
+                box.Text = "http://127.0.0.1:5000/";
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+                Assert.Equal("http://127.0.0.1:5000/", dialog.Uri);
             }
         }
 

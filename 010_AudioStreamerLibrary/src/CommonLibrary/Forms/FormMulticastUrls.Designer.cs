@@ -116,6 +116,7 @@ namespace CommonLibrary.Forms
             this.textBoxUri.Name = "textBoxUri";
             this.textBoxUri.Size = new System.Drawing.Size( 839, 20 );
             this.textBoxUri.TabIndex = 7;
+            this.textBoxUri.KeyPress += new System.Windows.Forms.KeyPressEventHandler( this.textBoxUri_KeyPress );
             // 
             // FormMulticastUrls
             // 
