@@ -39,7 +39,7 @@ namespace CommonLibrary.Devices {
         private Boolean powerState;
         private NetworkDeviceEndPoint remoteEndPoint;
 
-        static ManualResetEvent connectDone;
+        ManualResetEvent connectDone;
         private DevicePropertyChangedHandler devicePropertyChangedEvent;
 
         /// <summary>
@@ -336,8 +336,8 @@ namespace CommonLibrary.Devices {
             if(connectDone == null) {
                 connectDone = new ManualResetEvent(false);
             }
-            // The socket itself is passed as the async state so the static callback can call
-            // EndConnect on it without a reference to this device.
+            // The socket itself is passed as the async state so the callback calls EndConnect on
+            // the socket of this attempt.
             IAsyncResult result = this.DeviceSocket.BeginConnect(this.RemoteEndPoint, new AsyncCallback(connectCallback), this.DeviceSocket);
 
             // halt until the connection is completed, then set reset = true
@@ -883,7 +883,7 @@ namespace CommonLibrary.Devices {
         } // end: isLocalIpAddress()
 
         #region Callbacks
-        private static void connectCallback(IAsyncResult ar) {
+        private void connectCallback(IAsyncResult ar) {
             String methodName = "::connectCallback";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.CreationDestruction, className + methodName);
 
@@ -925,8 +925,8 @@ namespace CommonLibrary.Devices {
 
             //wait for connection to complete before proceeding
             connectDone.WaitOne(millisecondsTimeout, true);
-            // The event is static and shared by all instances, so two devices connecting at the
-            // same time can dispose each other's event.
+            // Each device has its own event, so two devices connecting at the same time neither
+            // end nor dispose each other's wait.
             if(connectDone != null) {
                 connectDone.Dispose();
                 connectDone = null;
