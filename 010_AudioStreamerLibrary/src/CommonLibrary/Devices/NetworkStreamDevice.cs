@@ -45,10 +45,10 @@ namespace CommonLibrary.Devices
         private AsyncCallback    asyncReceiveCallback = null;
 
         /// <summary>
-        /// Static, so every NetworkStreamDevice instance shares one event. It is created lazily in
-        /// waitForResetEvent and disposed and nulled there after each wait.
+        /// Each device has its own event. asyncBeginSend creates it before the send starts, and
+        /// waitForResetEvent disposes and nulls it after each wait.
         /// </summary>
-        private static ManualResetEvent
+        private ManualResetEvent
                                  sendDone = null;
 
 
@@ -220,6 +220,7 @@ namespace CommonLibrary.Devices
                 // Cleared before the send starts, so BytesSent reads 0 if the wait times out
                 // before onAsyncDataSend stores the real count.
                 this.BytesSent = 0;
+                this.sendDone = new ManualResetEvent(false);
                 this.DeviceSocket.BeginSend(dataToSend, 0, dataLength, SocketFlags.None,
                     this.asyncSendCallback, this.DeviceSocket);
                 // Blocks the caller for up to 5000 ms while the callback completes the send. If
@@ -248,9 +249,7 @@ namespace CommonLibrary.Devices
                 Debugging.TEL_DETAILED_TRACE,
                 className + methodName);
 
-            // The event is created here if no earlier wait has left one. Because the field is
-            // static, two waits running at the same time share, and can dispose, the same
-            // instance.
+            // The event is created here if the caller has not created one.
             if (sendDone == null)
             {
                 sendDone = new ManualResetEvent(false);
@@ -258,13 +257,18 @@ namespace CommonLibrary.Devices
 
             // The second argument, false, means the wait does not leave the synchronization
             // context before waiting.
-            NetworkStreamDevice.sendDone.WaitOne(millisecondsTimeout, false);
-            if (sendDone != null)
+            this.sendDone.WaitOne(millisecondsTimeout, false);
+            // Under the instance lock, so a send completing late never signals an event that is
+            // being disposed.
+            lock (this)
             {
-                // Disposing and nulling the event after every wait means the next wait always
-                // starts with a fresh, unsignalled event.
-                NetworkStreamDevice.sendDone.Dispose();
-                NetworkStreamDevice.sendDone = null;
+                if (sendDone != null)
+                {
+                    // Disposing and nulling the event after every wait means the next wait always
+                    // starts with a fresh, unsignalled event.
+                    this.sendDone.Dispose();
+                    this.sendDone = null;
+                }
             }
 
         } // End of waitForResetEvent method
@@ -305,12 +309,26 @@ namespace CommonLibrary.Devices
 
                 Socket workSocket = ar.AsyncState as Socket;
 
-                // EndSend returns the count actually sent and rethrows any socket error from the
-                // send. No try block surrounds it here.
-                this.BytesSent = workSocket.EndSend(ar);
-                // Signalling the event releases the thread blocked in waitForResetEvent. The
-                // static field is used directly, with no null check.
-                NetworkStreamDevice.sendDone.Set();
+                try
+                {
+                    // EndSend returns the count actually sent and rethrows any socket error from
+                    // the send, which is only traced.
+                    this.BytesSent = workSocket.EndSend(ar);
+                }
+                catch (Exception ex)
+                {
+                    Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Warning, Debugging.TEL_WARNING,
+                        className + methodName + ": Exception caught - " + ex.Message);
+                }
+                finally
+                {
+                    // Signalling the event releases the thread blocked in waitForResetEvent, also
+                    // after a failed send. A wait that has timed out has already nulled it.
+                    if (this.sendDone != null)
+                    {
+                        this.sendDone.Set();
+                    }
+                }
             }
 
         } // End of onAsyncDataSend method
