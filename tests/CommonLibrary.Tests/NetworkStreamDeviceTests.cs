@@ -65,6 +65,31 @@ namespace CommonLibrary.Tests
             }
         }
 
+        // The peer closes the connection: the receive loop ends instead of spinning.
+        [Fact]
+        public void ReceiveLoopEndsWhenThePeerCloses()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            NetworkStreamDevice device = new NetworkStreamDevice();
+            try
+            {
+                device.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, NetworkProtocolType.TCP);
+                listener.AcceptTcpClient().Close();
+                Call(device, "asynBeginReceive");
+                Thread.Sleep(200);
+                TimeSpan cpu = Process.GetCurrentProcess().TotalProcessorTime;
+                Thread.Sleep(1000);
+                double used = (Process.GetCurrentProcess().TotalProcessorTime - cpu).TotalMilliseconds;
+                Assert.True(used < 300, used + " ms of processor time in one second");
+            }
+            finally
+            {
+                device.Dispose();
+                listener.Stop();
+            }
+        }
+
         static void Call(NetworkStreamDevice device, string method, params object[] args)
         {
             typeof(NetworkStreamDevice).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(device, args);

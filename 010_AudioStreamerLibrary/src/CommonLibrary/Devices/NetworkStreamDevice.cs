@@ -453,11 +453,13 @@ namespace CommonLibrary.Devices
                 try
                 {
                     // The received bytes are not read. EndReceive only finishes the operation, and
-                    // the next call re-arms the receive loop.
-                    asyncReceiveBuffer.WorkSocket.EndReceive(ar);
-
-                    // Call for another receive
-                    asynBeginReceive();
+                    // the next call re-arms the receive loop. A count of zero means the peer closed
+                    // the connection, so the loop stops there.
+                    if (asyncReceiveBuffer.WorkSocket.EndReceive(ar) > 0)
+                    {
+                        // Call for another receive
+                        asynBeginReceive();
+                    }
                 }
                 catch (Exception ex)
                 {
