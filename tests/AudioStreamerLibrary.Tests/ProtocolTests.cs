@@ -70,10 +70,11 @@ namespace AudioStreamerLibrary.Tests
         }
 
         [Fact]
-        public void DocumentWithAnotherRootGivesNoConfiguration()
+        public void DocumentWithAnotherRootGivesEmptySections()
         {
             ConfigType config = new ConfigType(XDocument.Parse("<EXSTREAMER><IP>1.2.3.4</IP></EXSTREAMER>"));
-            Assert.Null(config.Network);
+            Assert.True(string.IsNullOrEmpty(config.Network.IpAddress));
+            Assert.NotNull(config.ToString());
         }
 
         [Fact]

@@ -59,10 +59,14 @@ namespace AudioStreamerLibrary.IxleniaProtocol
             const string METHOD_NAME = "::ConfigType(XDocument)";
             Debugging.TRACE_EVENT(System.Diagnostics.TraceEventType.Verbose, 16, className + METHOD_NAME);
 
+            // Defaults are set first, so a section missing from the reply still has an empty
+            // object instead of the previous value.
+            initializeProperties();
+
             // Find the root CONFIGURATION element.
             XElement root = xdoc.Element(XML_CONFIGURATION);
 
-            // With no CONFIGURATION root the constructor returns before the sections are created,
+            // With no CONFIGURATION root the constructor returns with every section left empty,
             // and the error is logged.
             if (root == null)
             {
@@ -70,10 +74,6 @@ namespace AudioStreamerLibrary.IxleniaProtocol
                                  className + METHOD_NAME + ": XML element not found: CONFIGURATION");
                 return;
             }
-
-            // Defaults are set first, so a section missing from the reply still has an empty
-            // object instead of the previous value.
-            initializeProperties();
 
             // A section that appears twice is parsed twice, and the later one replaces the earlier
             // object completely.
