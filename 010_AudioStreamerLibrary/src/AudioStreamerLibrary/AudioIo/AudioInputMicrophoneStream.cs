@@ -504,8 +504,10 @@ namespace AudioStreamerLibrary.AudioIo
                                     break;
                                 case CompressionTypesSupportedType.μ_law:
                                     // Input that is already μ-law or a-law is copied without
-                                    // companding. The increment still decimates 24 kHz input.
+                                    // companding, one byte per sample, so the increment starts at
+                                    // 1 and still decimates 24 kHz input to one sample in three.
                                     compandNeeded = false;
+                                    compandingIncrement = 1;
                                     switch (microphoneManager.MicrophoneAcquired.SampleRate) {
                                         case SampleRatesSupportedType.eightK:
                                             break;
@@ -524,6 +526,7 @@ namespace AudioStreamerLibrary.AudioIo
                                     break;
                                 case CompressionTypesSupportedType.a_law:
                                     compandNeeded = false;
+                                    compandingIncrement = 1;
                                     switch (microphoneManager.MicrophoneAcquired.SampleRate) {
                                         case SampleRatesSupportedType.eightK:
                                             break;
@@ -576,10 +579,11 @@ namespace AudioStreamerLibrary.AudioIo
                         else {
                             // No companding needed
                             for (int i = offset; i < count; i += compandingIncrement) {
-                                // Copies whole callbacks by position, so one callback is expected
-                                // to fit within inputBufferSize bytes. WaveIn BufferMilliseconds
-                                // is sized from inputBufferSize for this reason.
-                                inputBuffer[inputBufferIndex][i] = buffer[i];
+                                // Copies whole callbacks, each kept sample to the next position,
+                                // so one decimated callback is expected to fit within
+                                // inputBufferSize bytes. WaveIn BufferMilliseconds is sized from
+                                // inputBufferSize for this reason.
+                                inputBuffer[inputBufferIndex][(i - offset) / compandingIncrement] = buffer[i];
                             }
                             inputBufferStream[inputBufferIndex].Seek(0, SeekOrigin.Begin);
                             inputBufferIndex++;
