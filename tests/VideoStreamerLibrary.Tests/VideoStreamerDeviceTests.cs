@@ -176,5 +176,37 @@ namespace VideoStreamerLibrary.Tests
                 Properties.Settings.Default.Reload();
             }
         }
+
+        // A stored UI mode that names no list entry leaves the option pages' mode box empty;
+        // saving a page still stores its other options.
+        [Fact]
+        public void OptionPagesSaveWhenNoUiModeIsSelected()
+        {
+            try
+            {
+                Properties.Settings.Default.SettingUiMode = "ptz-circle";
+                using (OptionDetailsVideoStreamerUserControl options = new OptionDetailsVideoStreamerUserControl())
+                {
+                    options.LoadOptionSettings();
+                    options.DeviceName = "Mast camera";
+                    options.SaveOptionSettings();
+                }
+                Properties.Settings.Default.Reload();
+                Assert.Equal("Mast camera", Properties.Settings.Default.SettingDefaultDeviceName);
+
+                using (OptionDetailsVideoCameraUserControl options = new OptionDetailsVideoCameraUserControl())
+                {
+                    options.LoadOptionSettings();
+                    options.VideoStreamerPort = 8081;
+                    options.SaveOptionSettings();
+                }
+                Properties.Settings.Default.Reload();
+                Assert.Equal(8081, Properties.Settings.Default.SettingDefaultPort);
+            }
+            finally
+            {
+                Properties.Settings.Default.Reset();
+            }
+        }
     }
 }

@@ -170,13 +170,14 @@ namespace VideoStreamerLibrary.UserControls
                 VideoStreamerLibrary.Properties.Settings.Default.SettingEnableContextMenu = this.EnableContextMenu;
                 VideoStreamerLibrary.Properties.Settings.Default.SettingRememberEachDeviceSettings = this.RememberEachDeviceSettings;
                 VideoStreamerLibrary.Properties.Settings.Default.SettingEnableStatusUpdates = this.EnableStatusUpdates;
-                // If no UI mode is selected, SelectedItem is null and Replace throws. The catch
-                // below logs it. The settings assigned above stay changed in memory, but Save is
-                // never reached.
+                // If no UI mode is selected, SelectedItem is null and the stored mode is kept.
                 string uiModeStringName = (string)this.comboBoxUiMode.SelectedItem;
                 // This turns hyphens back into underscores, so the stored value matches the enum
                 // name form that LoadOptionSettings expects.
-                VideoStreamerLibrary.Properties.Settings.Default.SettingUiMode = uiModeStringName.Replace('-', '_');
+                if (uiModeStringName != null)
+                {
+                    VideoStreamerLibrary.Properties.Settings.Default.SettingUiMode = uiModeStringName.Replace('-', '_');
+                }
                 // The media type is stored exactly as its list text reads, with no hyphen
                 // conversion.
                 VideoStreamerLibrary.Properties.Settings.Default.SettingMediaType = (string)this.comboBoxMediaType.SelectedItem;

@@ -252,9 +252,11 @@ namespace VideoStreamerLibrary.UserControls
 				// Convert the user's string option into the UI-Mode-enum format
 				string DisplayModeString = (string)this.comboBoxUiMode.SelectedItem;
 				// Converts back to the enum-name form that LoadOptionSettings expects. With no
-				// item selected, SelectedItem is null and this throws. Save() below is then
-				// skipped, although the fields set above are already changed in memory.
-				Settings.Default.SettingUiMode = DisplayModeString.Replace('-', '_');
+				// item selected, SelectedItem is null and the stored mode is kept.
+				if (DisplayModeString != null)
+				{
+					Settings.Default.SettingUiMode = DisplayModeString.Replace('-', '_');
+				}
 				
 				// Store the user's Media Type option as shown
 				Settings.Default.SettingMediaType = (string)this.comboBoxMediaType.SelectedItem;
