@@ -111,6 +111,20 @@ namespace RouterLibrary.Tests
             Assert.Equal(21, get(record, "DstPort"));
         }
 
+        // Memory and disk sizes above int.MaxValue bytes are read, not left at 0.
+        [Fact]
+        public void SystemResourceWithLargeSizesIsRead()
+        {
+            byte[] data = sentences(new[] { "!re", "=free-memory=3000000000", "=total-memory=4294967296",
+                "=free-hdd-space=2500000000", "=total-hdd-space=8000000000" }, new[] { "!done" });
+
+            object record = get(create("SystemResourcePrintResponse", data, 0, data.Length), "SystemResourcePrintFields");
+            Assert.Equal(3000000000UL, get(record, "FreeMemory"));
+            Assert.Equal(4294967296UL, get(record, "TotalMemory"));
+            Assert.Equal(2500000000UL, get(record, "FreeHddSpace"));
+            Assert.Equal(8000000000UL, get(record, "TotalHddSpace"));
+        }
+
         // An answer cut short is partial (nothing consumed); an error answer carries no records.
         [Fact]
         public void PartialAndErrorResponses()

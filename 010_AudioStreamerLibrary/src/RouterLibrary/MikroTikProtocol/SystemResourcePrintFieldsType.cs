@@ -47,8 +47,8 @@ namespace RouterLibrary.MikroTikProtocol
         /// Only a plain number parses; anything else leaves 0.
         /// </summary>
         public float Version { get; private set; }
-        public int FreeMemory { get; private set; }
-        public int TotalMemory { get; private set; }
+        public ulong FreeMemory { get; private set; }
+        public ulong TotalMemory { get; private set; }
         public string Cpu { get; private set; }
         public int CpuCount { get; private set; }
         public int CpuFrequency { get; private set; }
@@ -56,8 +56,8 @@ namespace RouterLibrary.MikroTikProtocol
         /// 0 - 100%
         /// </summary>
         public int CpuLoad { get; private set; }
-        public int FreeHddSpace { get; private set; }
-        public int TotalHddSpace { get; private set; }
+        public ulong FreeHddSpace { get; private set; }
+        public ulong TotalHddSpace { get; private set; }
         public int WriteSectSinceReboot { get; private set; }
         public int WriteSectTotal { get; private set; }
         public int BadBlocks { get; private set; }
@@ -114,15 +114,16 @@ namespace RouterLibrary.MikroTikProtocol
                         Version = version;
                         break;
                     case FREEMEMORY_FIELD:
-                        int freeMemory;
-                        // Memory and disk values that overflow an int or carry units also fail
-                        // TryParse and become 0, which cannot be told apart from a real zero.
-                        int.TryParse(nameValue[2], out freeMemory);
+                        ulong freeMemory;
+                        // Memory and disk sizes are read as unsigned 64-bit byte counts. Values
+                        // that carry units fail TryParse and become 0, which cannot be told apart
+                        // from a real zero.
+                        ulong.TryParse(nameValue[2], out freeMemory);
                         FreeMemory = freeMemory;
                         break;
                     case TOTALMEMORY_FIELD:
-                        int totalMemory;
-                        int.TryParse(nameValue[2], out totalMemory);
+                        ulong totalMemory;
+                        ulong.TryParse(nameValue[2], out totalMemory);
                         TotalMemory = totalMemory;
                         break;
                     case CPU_FIELD:
@@ -145,13 +146,13 @@ namespace RouterLibrary.MikroTikProtocol
                         CpuLoad = cpuLoad;
                         break;
                     case FREEHDDSPACE_FIELD:
-                        int freeHddSpace;
-                        int.TryParse(nameValue[2], out freeHddSpace);
+                        ulong freeHddSpace;
+                        ulong.TryParse(nameValue[2], out freeHddSpace);
                         FreeHddSpace = freeHddSpace;
                         break;
                     case TOTALHDDSPACE_FIELD:
-                        int totalHddSpace;
-                        int.TryParse(nameValue[2], out totalHddSpace);
+                        ulong totalHddSpace;
+                        ulong.TryParse(nameValue[2], out totalHddSpace);
                         TotalHddSpace = totalHddSpace;
                         break;
                     case WRITESECTSINCEREBOOT_FIELD:

@@ -234,13 +234,13 @@ namespace RouterLibrary.UserControls
 	[EditorBrowsable(EditorBrowsableState.Advanced)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	[Browsable(false)]
-	public Int32 FreeMemory
+	public UInt64 FreeMemory
 	{
 	    get
 	    {
 		// The integer accessors read back whatever text the grid holds for that field. They depend
-		// on the value having been written with Int32.ToString.
-		return GetDataGridViewRowInt(6);
+		// on the value having been written with ToString of the accessor's own type.
+		return GetDataGridViewRowUInt64(6);
 	    }
 
 	    private set
@@ -255,11 +255,11 @@ namespace RouterLibrary.UserControls
 	[EditorBrowsable(EditorBrowsableState.Advanced)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	[Browsable(false)]
-	public Int32 TotalMemory
+	public UInt64 TotalMemory
 	{
 	    get
 	    {
-		return GetDataGridViewRowInt(7);
+		return GetDataGridViewRowUInt64(7);
 	    }
 
 	    private set
@@ -350,11 +350,11 @@ namespace RouterLibrary.UserControls
 	[EditorBrowsable(EditorBrowsableState.Advanced)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	[Browsable(false)]
-	public Int32 FreeHddSpace
+	public UInt64 FreeHddSpace
 	{
 	    get
 	    {
-		return GetDataGridViewRowInt(12);
+		return GetDataGridViewRowUInt64(12);
 	    }
 
 	    private set
@@ -369,11 +369,11 @@ namespace RouterLibrary.UserControls
 	[EditorBrowsable(EditorBrowsableState.Advanced)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	[Browsable(false)]
-	public Int32 TotalHddSpace
+	public UInt64 TotalHddSpace
 	{
 	    get
 	    {
-		return GetDataGridViewRowInt(13);
+		return GetDataGridViewRowUInt64(13);
 	    }
 
 	    private set
