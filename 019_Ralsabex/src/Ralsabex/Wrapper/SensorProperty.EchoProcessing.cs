@@ -1198,8 +1198,7 @@ namespace Ralsabex.Wrapper {
         /// <summary>
         /// Takes "range;curve", where range is a 1-based number and curve is one of A, B or C, and
         /// turns the pair into a single contrast code through VideoContrastTable. For example,
-        /// "2;C" looks up row 1, column 2. The value must contain a ';', because strs[1] is read
-        /// unconditionally and a string without one throws.
+        /// "2;C" looks up row 1, column 2. A value without a ';' has no curve and sends nothing.
         /// </summary>
         private void SetVideoContrast(int radarNo, int imageNo, string dataString) {
             int param = 6; //  "VIDEO_CONTRAST";
@@ -1215,7 +1214,7 @@ namespace Ralsabex.Wrapper {
                     dinamic = (int)data;
                 }
             }
-            if (!string.IsNullOrEmpty(strs[1])) {
+            if (strs.Length > 1 && !string.IsNullOrEmpty(strs[1])) {
                 for (int i = 0; i < curveArray.Length; i++) {
                     if (strs[1] == curveArray[i]) {
                         curve = i;
