@@ -614,7 +614,7 @@ namespace DllAccess
         /// <param name="pFuncs"></param>
         /// <returns></returns>
         [DllImport(DllName)]
-        public static extern Ret_N1_SetFuncs N1_SetFuncs(int max, ref N1_IO_CALLBACK[] pFuncs);
+        public static extern Ret_N1_SetFuncs N1_SetFuncs(int max, N1_IO_CALLBACK[] pFuncs);
 
         /// <summary>
         /// PORT入力関数を設定する
