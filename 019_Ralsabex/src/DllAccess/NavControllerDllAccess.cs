@@ -1166,7 +1166,9 @@ namespace DllAccess
         /// <param name="modelName">NNACKで得られた対象のモデル名</param>
         /// <param name="id">NNACKで得られた対象のID</param>
         /// <param name="targetName">NNACKの送信先</param>
-        public delegate void NnackCb(byte[] modelName, short id, byte[] targetName);
+        /// <remarks>The native side passes no length for either name, so each comes as the pointer
+        /// to the native buffer, to be read with Marshal.</remarks>
+        public delegate void NnackCb(System.IntPtr modelName, short id, System.IntPtr targetName);
         #endregion
     }
 }

@@ -2987,7 +2987,7 @@ namespace Ralsabex.FarApi
         /// <summary>
         /// NNACK受信コールバック
         /// </summary>
-        private static void NNackCallback(byte[] modelName, short id, byte[] targetName)
+        private static void NNackCallback(IntPtr modelName, short id, IntPtr targetName)
         {
             // Any NNACK sets the status to "ALL", whatever the model or target.
             SetSetting("AckStatus", "ALL");
