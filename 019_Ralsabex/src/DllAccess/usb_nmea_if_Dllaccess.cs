@@ -21,7 +21,9 @@ namespace DllAccess
 		/// <summary>
 		/// バージョン情報関数ポインタ
 		/// </summary>
-		public delegate void UnVerCallbackFunc(byte[] no);
+		/// <remarks>No length comes with the version, so it comes as the pointer to the native
+		/// buffer, to be read with Marshal.</remarks>
+		public delegate void UnVerCallbackFunc(System.IntPtr no);
 
 		//////////////////電源制御
 		/// <summary>
