@@ -1006,7 +1006,7 @@ namespace Ralsabex.Wrapper
 
         /// <summary>
         /// This lists the selectable antenna heights as ';'-joined text. DRS uses the index strings
-        /// "0" to "44", and other types use the IMO metre table.
+        /// "0" to "40", and other types use the IMO metre table.
         /// </summary>
         public string AntennaHeightValues
         {
@@ -1060,8 +1060,8 @@ namespace Ralsabex.Wrapper
                     {
                         return string.Empty;
                     }
-                    // The DRS index is shown through the string table, which has 45 entries (0 to
-                    // 44).
+                    // The DRS index is shown through the string table, which has 41 entries (0 to
+                    // 40), one for each height of AntennaHeightTableForDRS.
                     return AntennaHeightStringForDRS[usIndex];
                 }
                 else
@@ -1127,7 +1127,7 @@ namespace Ralsabex.Wrapper
 			"10", "11", "12", "13", "14", "15", "16", "17", "18", "19",
 			"20", "21", "22", "23", "24", "25", "26", "27", "28", "29",
 			"30", "31", "32", "33", "34", "35", "36", "37", "38", "39",
-			"40", "41", "42", "43", "44"};
+			"40"};
 
         /// <summary>
         /// These are the native height values sent for each DRS index, with 41 entries in total.
