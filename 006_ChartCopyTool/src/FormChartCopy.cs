@@ -212,8 +212,8 @@ namespace ChartCopyTool
 
         /// <summary>
         /// Recursive copy of one tree. Mode is the combo index: 0 Add, 1 OverWrite, 2 Replace. In
-        /// OverWrite an existing destination file is left untouched; in Add and Replace it is
-        /// overwritten.
+        /// Add an existing destination file is left untouched; in OverWrite it is overwritten, and
+        /// Replace has emptied the destination before.
         /// </summary>
         private void CopyChartDataSub(string src_path, string dst_path)
         {
@@ -262,7 +262,7 @@ namespace ChartCopyTool
                     // ファイルが存在するとき
                     if (File.Exists(dest_name))
                     {
-                        if (mode != OverWrite)
+                        if (mode == OverWrite)
                         {
                             // File.Move fails if the target exists, so the old file is deleted
                             // first.

@@ -69,17 +69,17 @@ namespace ChartCopyTool.Tests
         }
 
         [Fact]
-        public void Modes_AddOverwrites_OverWriteKeeps_ReplaceEmpties_UpdateMoves()
+        public void Modes_AddKeeps_OverWriteOverwrites_ReplaceEmpties_UpdateMoves()
         {
             string src = MakeSource(Path.Combine(work, "src"));
             Directory.CreateDirectory(ChartDst);
             File.WriteAllText(Path.Combine(ChartDst, "index.txt"), "old index");
             File.WriteAllText(Path.Combine(ChartDst, "stale.txt"), "stale");
 
-            Assert.True(Copy(src, 1));
+            Assert.True(Copy(src, 0));
             Assert.Equal("old index", File.ReadAllText(Path.Combine(ChartDst, "index.txt")));
 
-            Assert.True(Copy(src, 0));
+            Assert.True(Copy(src, 1));
             Assert.Equal("new index", File.ReadAllText(Path.Combine(ChartDst, "index.txt")));
             Assert.True(File.Exists(Path.Combine(ChartDst, "stale.txt")));
 
@@ -87,7 +87,7 @@ namespace ChartCopyTool.Tests
             Assert.False(File.Exists(Path.Combine(ChartDst, "stale.txt")));
             Assert.True(File.Exists(Path.Combine(ChartDst, "area1", "cell.dat")));
 
-            Assert.True(Copy(src, 0, update: true));
+            Assert.True(Copy(src, 1, update: true));
             Assert.False(File.Exists(Path.Combine(src, "CHARTS", "index.txt")));
             Assert.Equal("new index", File.ReadAllText(Path.Combine(ChartDst, "index.txt")));
         }
