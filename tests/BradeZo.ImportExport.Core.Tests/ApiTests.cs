@@ -5,7 +5,9 @@ namespace BradeZo.ImportExport.Core.Tests
     using System.Drawing;
     using System.IO;
     using System.Linq;
+    using System.Reflection;
     using System.Text;
+    using System.Xml;
     using System.Xml.Linq;
     using BradeZo.AtomicTypes.Coordinates;
     using BradeZo.AtomicTypes.Data;
@@ -163,6 +165,19 @@ namespace BradeZo.ImportExport.Core.Tests
 
             var exception = Assert.Throws<BadKmlFormatException>(() => Import(kml));
             Assert.Equal("Placemark is not closed", exception.Message);
+        }
+
+        [Fact]
+        public void FeatureRead_PlacemarkFollowedByAStyle_ReturnsThePlacemark()
+        {
+            var read = typeof(Api).Assembly.GetType("BradeZo.ImportExport.Core.Kml.Feature").GetMethod("Read", BindingFlags.Static | BindingFlags.NonPublic);
+            using (var reader = XmlReader.Create(new StringReader("<kml><Document><Placemark><name>First</name></Placemark><Style id=\"s\"/></Document></kml>")))
+            {
+                object feature = read.Invoke(null, new object[] { reader });
+
+                Assert.NotNull(feature);
+                Assert.Equal("First", feature.GetType().GetProperty("Name").GetValue(feature));
+            }
         }
     }
 }

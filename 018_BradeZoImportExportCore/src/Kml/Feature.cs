@@ -15,8 +15,8 @@ namespace BradeZo.ImportExport.Core.Kml
         public StyleUrl StyleUrl { get; set; }
 
         /// <summary>
-        /// Reads forward to end of input, keeping only the last feature found, and recurses on any
-        /// element that is not a Placemark.
+        /// Reads forward to the first Placemark and returns it, recursing on any element that is not
+        /// a Placemark; returns null at end of input.
         /// </summary>
         internal static Feature Read(XmlReader reader)
         {
@@ -30,11 +30,9 @@ namespace BradeZo.ImportExport.Core.Kml
                         {
                             // The name is compared in upper case, so the match ignores case.
                             case "PLACEMARK":
-                                feature = Placemark.Read(reader);
-                                break;
+                                return Placemark.Read(reader);
                             default:
-                                feature = Feature.Read(reader);
-                                break;
+                                return Feature.Read(reader);
                         }
 
                         break;
