@@ -65,6 +65,8 @@ namespace Ralsabex.Tests
                 string programNo = "", buildTime = "";
                 Assert.True(Poll(() => V850interface.V850interface.GetProgramNumber(out programNo, out buildTime) == 0));
                 Assert.Equal("2650100-01.01", programNo);
+                // A background reader does not keep the host process alive.
+                Assert.True(((Thread)typeof(V850interface.V850interface).GetField("worker", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).IsBackground);
 
                 V850interface.V850interface.ReqDipSWStatus();
                 int sw = -1;

@@ -239,6 +239,7 @@ public static Int32 InitializeV850interface()
                 // loop.
                 _shouldStop = false;
                 worker = new Thread(new ThreadStart(RxCommandAndProc));
+                worker.IsBackground = true;
                 worker.Start();
             }
             catch (Exception e)
