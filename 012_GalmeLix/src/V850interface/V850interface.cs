@@ -191,19 +191,24 @@ public static class V850interface
         }
 
         /// <summary>
-        /// Mirrors the Win32 INPUT union. The type sits at offset 0 and the three variants overlay
-        /// each other at offset 4, so only the variant matching type is meaningful.
+        /// Mirrors the Win32 INPUT. The type sits at offset 0 and the union of the three variants
+        /// follows at the pointer alignment (offset 4 in a 32-bit process, 8 in a 64-bit one), so
+        /// only the variant matching type is meaningful.
         /// </summary>
-        [StructLayout(LayoutKind.Explicit)]
         private struct INPUT
         {
-            [FieldOffset(0)]
             public UInt32 type;
-            [FieldOffset(4)]
+            public INPUTUNION u;
+        }
+
+        [StructLayout(LayoutKind.Explicit)]
+        private struct INPUTUNION
+        {
+            [FieldOffset(0)]
             public MOUSEINPUT mi;
-            [FieldOffset(4)]
+            [FieldOffset(0)]
             public KEYBDINPUT ki;
-            [FieldOffset(4)]
+            [FieldOffset(0)]
             public HARDWAREINPUT hi;
         }
 
@@ -953,11 +958,11 @@ public static Int32 InitializeV850interface()
             {
                 INPUT[] inputs = new INPUT[1];
 
-                inputs[0].mi.dwFlags = MOUSEEVENTF_WHEEL;
+                inputs[0].u.mi.dwFlags = MOUSEEVENTF_WHEEL;
                 // The type field stays 0, which is INPUT_MOUSE. Negative counts wrap in the UInt32
                 // cast, and Windows reads the field as signed. Example: -2 becomes -240
                 // (0xFFFFFF10) and scrolls the other way.
-                inputs[0].mi.mouseData = (UInt32)(rotRev * WHEEL_DELTA);
+                inputs[0].u.mi.mouseData = (UInt32)(rotRev * WHEEL_DELTA);
                 SendInput(1, inputs, Marshal.SizeOf(typeof(INPUT)));
             }
         }
@@ -982,22 +987,22 @@ public static Int32 InitializeV850interface()
             INPUT[] inputs = new INPUT[4];
 
             inputs[0].type = INPUT_KEYBOARD;
-            inputs[0].ki.wVk = VK_CTRL;
-            inputs[0].ki.wScan = VK_CTRL;
-            inputs[0].ki.dwFlags = 0;
+            inputs[0].u.ki.wVk = VK_CTRL;
+            inputs[0].u.ki.wScan = VK_CTRL;
+            inputs[0].u.ki.dwFlags = 0;
 
             inputs[1].type = INPUT_KEYBOARD;
-            inputs[1].ki.wVk = VK_MENU;
-            inputs[1].ki.wScan = VK_MENU;
-            inputs[1].ki.dwFlags = 0;
+            inputs[1].u.ki.wVk = VK_MENU;
+            inputs[1].u.ki.wScan = VK_MENU;
+            inputs[1].u.ki.dwFlags = 0;
 
             inputs[2].type = INPUT_KEYBOARD;
-            inputs[2].ki.wVk = (UInt16)78;    // key:'N'
-            inputs[2].ki.wScan = (UInt16)78;  // key:'N'
-            inputs[2].ki.dwFlags = 0;
+            inputs[2].u.ki.wVk = (UInt16)78;    // key:'N'
+            inputs[2].u.ki.wScan = (UInt16)78;  // key:'N'
+            inputs[2].u.ki.dwFlags = 0;
 
             inputs[3].type = INPUT_MOUSE;
-            inputs[3].mi.dwFlags = MOUSEEVENTF_MIDDLEDOWN;
+            inputs[3].u.mi.dwFlags = MOUSEEVENTF_MIDDLEDOWN;
 
             SendInput(4, inputs, Marshal.SizeOf(typeof(INPUT)));
         }
@@ -1007,22 +1012,22 @@ public static Int32 InitializeV850interface()
             INPUT[] inputs = new INPUT[4];
 
             inputs[0].type = INPUT_KEYBOARD;
-            inputs[0].ki.wVk = VK_CTRL;
-            inputs[0].ki.wScan = VK_CTRL;
-            inputs[0].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[0].u.ki.wVk = VK_CTRL;
+            inputs[0].u.ki.wScan = VK_CTRL;
+            inputs[0].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             inputs[1].type = INPUT_KEYBOARD;
-            inputs[1].ki.wVk = VK_MENU;
-            inputs[1].ki.wScan = VK_MENU;
-            inputs[1].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[1].u.ki.wVk = VK_MENU;
+            inputs[1].u.ki.wScan = VK_MENU;
+            inputs[1].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             inputs[2].type = INPUT_KEYBOARD;
-            inputs[2].ki.wVk = (UInt16)78;    // key:'N'
-            inputs[2].ki.wScan = (UInt16)78;  // key:'N'
-            inputs[2].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[2].u.ki.wVk = (UInt16)78;    // key:'N'
+            inputs[2].u.ki.wScan = (UInt16)78;  // key:'N'
+            inputs[2].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             inputs[3].type = INPUT_MOUSE;
-            inputs[3].mi.dwFlags = MOUSEEVENTF_MIDDLEUP;
+            inputs[3].u.mi.dwFlags = MOUSEEVENTF_MIDDLEUP;
 
             SendInput(4, inputs, Marshal.SizeOf(typeof(INPUT)));
         }
@@ -1045,20 +1050,20 @@ public static Int32 InitializeV850interface()
             INPUT[] inputs = new INPUT[3];
 
             inputs[0].type = INPUT_KEYBOARD;
-            inputs[0].ki.wVk = VK_CTRL;
+            inputs[0].u.ki.wVk = VK_CTRL;
             // MapVirtualKey with map type 0 turns the virtual key into its scan code.
-            inputs[0].ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
-            inputs[0].ki.dwFlags = 0;
+            inputs[0].u.ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
+            inputs[0].u.ki.dwFlags = 0;
 
             inputs[1].type = INPUT_KEYBOARD;
-            inputs[1].ki.wVk = VK_MENU;
-            inputs[1].ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
-            inputs[1].ki.dwFlags = 0;
+            inputs[1].u.ki.wVk = VK_MENU;
+            inputs[1].u.ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
+            inputs[1].u.ki.dwFlags = 0;
 
             inputs[2].type = INPUT_KEYBOARD;
-            inputs[2].ki.wVk = (UInt16)89;    // key:'Y'
-            inputs[2].ki.wScan = (UInt16)MapVirtualKey(89, 0x00);    //89 key:'Y'
-            inputs[2].ki.dwFlags = 0;
+            inputs[2].u.ki.wVk = (UInt16)89;    // key:'Y'
+            inputs[2].u.ki.wScan = (UInt16)MapVirtualKey(89, 0x00);    //89 key:'Y'
+            inputs[2].u.ki.dwFlags = 0;
 
             SendInput(3, inputs, Marshal.SizeOf(typeof(INPUT)));
         }
@@ -1068,19 +1073,19 @@ public static Int32 InitializeV850interface()
             INPUT[] inputs = new INPUT[3];
 
             inputs[0].type = INPUT_KEYBOARD;
-            inputs[0].ki.wVk = VK_CTRL;
-            inputs[0].ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
-            inputs[0].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[0].u.ki.wVk = VK_CTRL;
+            inputs[0].u.ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
+            inputs[0].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             inputs[1].type = INPUT_KEYBOARD;
-            inputs[1].ki.wVk = VK_MENU;
-            inputs[1].ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
-            inputs[1].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[1].u.ki.wVk = VK_MENU;
+            inputs[1].u.ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
+            inputs[1].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             inputs[2].type = INPUT_KEYBOARD;
-            inputs[2].ki.wVk = (UInt16)89;    // key:'Y'
-            inputs[2].ki.wScan = (UInt16)MapVirtualKey(89, 0x00);    //89 key:'Y'
-            inputs[2].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[2].u.ki.wVk = (UInt16)89;    // key:'Y'
+            inputs[2].u.ki.wScan = (UInt16)MapVirtualKey(89, 0x00);    //89 key:'Y'
+            inputs[2].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             SendInput(3, inputs, Marshal.SizeOf(typeof(INPUT)));
         }
@@ -1127,19 +1132,19 @@ public static Int32 InitializeV850interface()
             INPUT[] inputs = new INPUT[3];
 
             inputs[0].type = INPUT_KEYBOARD;
-            inputs[0].ki.wVk = VK_CTRL;
-            inputs[0].ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
-            inputs[0].ki.dwFlags = 0;
+            inputs[0].u.ki.wVk = VK_CTRL;
+            inputs[0].u.ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
+            inputs[0].u.ki.dwFlags = 0;
 
             inputs[1].type = INPUT_KEYBOARD;
-            inputs[1].ki.wVk = VK_MENU;
-            inputs[1].ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
-            inputs[1].ki.dwFlags = 0;
+            inputs[1].u.ki.wVk = VK_MENU;
+            inputs[1].u.ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
+            inputs[1].u.ki.dwFlags = 0;
 
             inputs[2].type = INPUT_KEYBOARD;
-            inputs[2].ki.wVk = (UInt16)72;    // key:'H'
-            inputs[2].ki.wScan = (UInt16)MapVirtualKey(72, 0x00);    //72 key:'H'
-            inputs[2].ki.dwFlags = 0;
+            inputs[2].u.ki.wVk = (UInt16)72;    // key:'H'
+            inputs[2].u.ki.wScan = (UInt16)MapVirtualKey(72, 0x00);    //72 key:'H'
+            inputs[2].u.ki.dwFlags = 0;
 
             SendInput(3, inputs, Marshal.SizeOf(typeof(INPUT)));
         }
@@ -1149,19 +1154,19 @@ public static Int32 InitializeV850interface()
             INPUT[] inputs = new INPUT[3];
 
             inputs[0].type = INPUT_KEYBOARD;
-            inputs[0].ki.wVk = VK_CTRL;
-            inputs[0].ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
-            inputs[0].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[0].u.ki.wVk = VK_CTRL;
+            inputs[0].u.ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
+            inputs[0].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             inputs[1].type = INPUT_KEYBOARD;
-            inputs[1].ki.wVk = VK_MENU;
-            inputs[1].ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
-            inputs[1].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[1].u.ki.wVk = VK_MENU;
+            inputs[1].u.ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
+            inputs[1].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             inputs[2].type = INPUT_KEYBOARD;
-            inputs[2].ki.wVk = (UInt16)72;    // key:'H'
-            inputs[2].ki.wScan = (UInt16)MapVirtualKey(72, 0x00);    //72 key:'H'
-            inputs[2].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[2].u.ki.wVk = (UInt16)72;    // key:'H'
+            inputs[2].u.ki.wScan = (UInt16)MapVirtualKey(72, 0x00);    //72 key:'H'
+            inputs[2].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             SendInput(3, inputs, Marshal.SizeOf(typeof(INPUT)));
         }
@@ -1178,37 +1183,37 @@ public static Int32 InitializeV850interface()
             INPUT[] inputs = new INPUT[3];
 
             inputs[0].type = INPUT_KEYBOARD;
-            inputs[0].ki.wVk = VK_CTRL;
-            inputs[0].ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
-            inputs[0].ki.dwFlags = 0;
+            inputs[0].u.ki.wVk = VK_CTRL;
+            inputs[0].u.ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
+            inputs[0].u.ki.dwFlags = 0;
 
             inputs[1].type = INPUT_KEYBOARD;
-            inputs[1].ki.wVk = VK_MENU;
-            inputs[1].ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
-            inputs[1].ki.dwFlags = 0;
+            inputs[1].u.ki.wVk = VK_MENU;
+            inputs[1].u.ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
+            inputs[1].u.ki.dwFlags = 0;
 
             inputs[2].type = INPUT_KEYBOARD;
-            inputs[2].ki.wVk = (UInt16)82;    // key:'R'
-            inputs[2].ki.wScan = (UInt16)MapVirtualKey(82, 0x00);    //82 key:'R'
-            inputs[2].ki.dwFlags = 0;
+            inputs[2].u.ki.wVk = (UInt16)82;    // key:'R'
+            inputs[2].u.ki.wScan = (UInt16)MapVirtualKey(82, 0x00);    //82 key:'R'
+            inputs[2].u.ki.dwFlags = 0;
 
             SendInput(3, inputs, Marshal.SizeOf(typeof(INPUT)));
 
             // The same array is reused with key-up flags.
             inputs[0].type = INPUT_KEYBOARD;
-            inputs[0].ki.wVk = VK_CTRL;
-            inputs[0].ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
-            inputs[0].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[0].u.ki.wVk = VK_CTRL;
+            inputs[0].u.ki.wScan = (UInt16)MapVirtualKey(17, 0x00); //VK_CONTROL Ctrl L
+            inputs[0].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             inputs[1].type = INPUT_KEYBOARD;
-            inputs[1].ki.wVk = VK_MENU;
-            inputs[1].ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
-            inputs[1].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[1].u.ki.wVk = VK_MENU;
+            inputs[1].u.ki.wScan = (UInt16)MapVirtualKey(18, 0x00); //VK_MENU Alt L
+            inputs[1].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             inputs[2].type = INPUT_KEYBOARD;
-            inputs[2].ki.wVk = (UInt16)82;    // key:'R'
-            inputs[2].ki.wScan = (UInt16)MapVirtualKey(82, 0x00);    //82 key:'R'
-            inputs[2].ki.dwFlags = KEYEVENTF_KEYUP;
+            inputs[2].u.ki.wVk = (UInt16)82;    // key:'R'
+            inputs[2].u.ki.wScan = (UInt16)MapVirtualKey(82, 0x00);    //82 key:'R'
+            inputs[2].u.ki.dwFlags = KEYEVENTF_KEYUP;
 
             SendInput(3, inputs, Marshal.SizeOf(typeof(INPUT)));
         }
