@@ -15,7 +15,7 @@ namespace BradeZo.ImportExport.Core.Kml
         public StyleUrl StyleUrl { get; set; }
 
         /// <summary>
-        /// Reads forward to the first Placemark and returns it, recursing on any element that is not
+        /// Reads forward to the first Placemark and returns it, reading past any element that is not
         /// a Placemark; returns null at end of input.
         /// </summary>
         internal static Feature Read(XmlReader reader)
@@ -32,7 +32,7 @@ namespace BradeZo.ImportExport.Core.Kml
                             case "PLACEMARK":
                                 return Placemark.Read(reader);
                             default:
-                                return Feature.Read(reader);
+                                break;
                         }
 
                         break;
