@@ -370,28 +370,28 @@ namespace RcuTestTool
                     // Input[0] is left-down (0x0002) and Input[1] is left-up (0x0004). type is
                     // left at 0, the mouse kind, and dx and dy are zero, so the click lands
                     // wherever the cursor was just placed.
-                    Input[0].mi.dwFlags = 0x0002; Input[1].mi.dwFlags = 0x0004;
+                    Input[0].u.mi.dwFlags = 0x0002; Input[1].u.mi.dwFlags = 0x0004;
                     SendInput(2, Input, Marshal.SizeOf(Input[0]));      // マウスクリック
                     Cursor.Position = new Point(205, 85);
-                    Input[0].mi.dwFlags = 0x0002; Input[1].mi.dwFlags = 0x0004;
+                    Input[0].u.mi.dwFlags = 0x0002; Input[1].u.mi.dwFlags = 0x0004;
                     SendInput(2, Input, Marshal.SizeOf(Input[0]));      // マウスクリック
                     Cursor.Position = new Point(85, 85);
-                    Input[0].mi.dwFlags = 0x0002; Input[1].mi.dwFlags = 0x0004;
+                    Input[0].u.mi.dwFlags = 0x0002; Input[1].u.mi.dwFlags = 0x0004;
                     SendInput(2, Input, Marshal.SizeOf(Input[0]));      // マウスクリック
                     TestClose++;
                 }
                 else if (TestClose == 1)
                 {
                     Cursor.Position = new Point(305, 40);
-                    Input[0].mi.dwFlags = 0x0002; Input[1].mi.dwFlags = 0x0004;
+                    Input[0].u.mi.dwFlags = 0x0002; Input[1].u.mi.dwFlags = 0x0004;
                     SendInput(2, Input, Marshal.SizeOf(Input[0]));      // マウスクリック
                     Cursor.Position = new Point(205, 85);
-                    Input[0].mi.dwFlags = 0x0002; Input[1].mi.dwFlags = 0x0004;
+                    Input[0].u.mi.dwFlags = 0x0002; Input[1].u.mi.dwFlags = 0x0004;
                     SendInput(2, Input, Marshal.SizeOf(Input[0]));      // マウスクリック
                     // This step differs from step 0 only in the last point, which is 15 pixels
                     // lower.
                     Cursor.Position = new Point(85, 100);
-                    Input[0].mi.dwFlags = 0x0002; Input[1].mi.dwFlags = 0x0004;
+                    Input[0].u.mi.dwFlags = 0x0002; Input[1].u.mi.dwFlags = 0x0004;
                     SendInput(2, Input, Marshal.SizeOf(Input[0]));      // マウスクリック
                     // This blocks the UI thread for 2.5 s so the touch program can react before
                     // further input is handled.
@@ -401,7 +401,7 @@ namespace RcuTestTool
                 else
                 {
                     Cursor.Position = new Point(365, 40);
-                    Input[0].mi.dwFlags = 0x0002; Input[1].mi.dwFlags = 0x0004;
+                    Input[0].u.mi.dwFlags = 0x0002; Input[1].u.mi.dwFlags = 0x0004;
                     SendInput(2, Input, Marshal.SizeOf(Input[0]));      // マウスクリック
                     // TestCall is cleared before the kill, so later middle-button releases are
                     // ignored even if the kill throws.
@@ -722,10 +722,10 @@ namespace RcuTestTool
                 TestCall = true;
                 TestClose = 0;
                 Cursor.Position = new Point(305, 40);
-                Input[0].mi.dwFlags = 0x0002; Input[1].mi.dwFlags = 0x0004;
+                Input[0].u.mi.dwFlags = 0x0002; Input[1].u.mi.dwFlags = 0x0004;
                 SendInput(2, Input, Marshal.SizeOf(Input[0]));      // マウスクリック
                 Cursor.Position = new Point(205, 85);
-                Input[0].mi.dwFlags = 0x0002; Input[1].mi.dwFlags = 0x0004;
+                Input[0].u.mi.dwFlags = 0x0002; Input[1].u.mi.dwFlags = 0x0004;
                 SendInput(2, Input, Marshal.SizeOf(Input[0]));      // マウスクリック
             }
         }//private void label6_MouseClick(object sender, MouseEventArgs e)
@@ -955,21 +955,25 @@ namespace RcuTestTool
 		}
 
 		/// <summary>
-		/// This is a union. The mouse, keyboard and hardware payloads overlay each other at offset
-		/// 4, after the type field.
+		/// The type field, then the union of the mouse, keyboard and hardware payloads, which
+		/// follows at the pointer alignment (offset 4 in a 32-bit process, 8 in a 64-bit one).
 		/// </summary>
-		[StructLayout(LayoutKind.Explicit)]
 		private struct INPUT
 		{
-			[FieldOffset(0)]
 			public uint type;
-			[FieldOffset(4)]
+			public INPUTUNION u;
+		}
+
+		[StructLayout(LayoutKind.Explicit)]
+		private struct INPUTUNION
+		{
+			[FieldOffset(0)]
 			public MOUSEINPUT mi;
-			[FieldOffset(4)]
+			[FieldOffset(0)]
 			public KEYBDINPUT ki;
-			[FieldOffset(4)]
+			[FieldOffset(0)]
 			public KEYBDINPUT key;
-			[FieldOffset(4)]
+			[FieldOffset(0)]
 			public HARDWAREINPUT hi;
 		}
 

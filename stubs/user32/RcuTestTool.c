@@ -4,20 +4,22 @@
    sent. (The raw-input calls of RcuTestTool are answered by NN4SelfTest.c.) */
 #include <stdio.h>
 
-/* INPUT as the callers lay it out: type at 0, the mouse or keyboard data from offset 4. */
+/* INPUT as Win32 lays it out: type at 0, the mouse or keyboard data from the pointer alignment
+   (offset 4 in a 32-bit process, 8 in a 64-bit one). */
 int SendInput(int nInputs, const unsigned char *inputs, int cbSize)
 {
     int i;
     for (i = 0; i < nInputs; i++) {
         const unsigned char *in = inputs + i * cbSize;
         unsigned int type = *(const unsigned int *)in;
+        const unsigned char *u = in + sizeof(void *);
         if (type == 0)
             fprintf(stderr, "user32: SendInput mouse dx %d dy %d data %u flags 0x%x\n",
-                    *(const int *)(in + 4), *(const int *)(in + 8),
-                    *(const unsigned int *)(in + 12), *(const unsigned int *)(in + 16));
+                    *(const int *)u, *(const int *)(u + 4),
+                    *(const unsigned int *)(u + 8), *(const unsigned int *)(u + 12));
         else
             fprintf(stderr, "user32: SendInput key vk 0x%x flags 0x%x\n",
-                    *(const unsigned short *)(in + 4), *(const unsigned int *)(in + 8));
+                    *(const unsigned short *)u, *(const unsigned int *)(u + 4));
     }
     return nInputs;
 }
