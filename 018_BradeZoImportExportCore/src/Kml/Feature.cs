@@ -20,7 +20,6 @@ namespace BradeZo.ImportExport.Core.Kml
         /// </summary>
         internal static Feature Read(XmlReader reader)
         {
-            Feature feature = null;
             while (reader.Read())
             {
                 switch (reader.NodeType)
@@ -45,7 +44,7 @@ namespace BradeZo.ImportExport.Core.Kml
                 }
             }
 
-            return feature;
+            return null;
         }
     }
 }
