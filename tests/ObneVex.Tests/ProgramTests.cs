@@ -172,6 +172,31 @@ namespace ObneVex.Tests
             }
         }
 
+        // Job 2: with the router's power switched off, as its tool strip does, the reconnect after
+        // configuring ends: the unit takes the router's state and reports the connect complete.
+        [Fact]
+        public void ReconnectWithRouterPowerOffCompletesWithTheRoutersState()
+        {
+            using (Unit stands = new Unit())
+            {
+                TelvotecDevice unit = stands.NewTelvotec();
+                unit.Connect();
+                Unit.WaitUntil(() => unit.ConnectionState == ConnectionStateType.Connected, 40000, "unit connected");
+                unit.Router.PowerState = false;
+                Unit.WaitUntil(() => !unit.Router.PowerState, 15000, "router power read back off");
+                bool completed = false;
+                unit.ProgressCompletedEvent += (sender, e) => completed = true;
+
+                unit.ConfigureState = true;
+                unit.ConfigureState = false;
+                Unit.WaitUntil(() => completed, 15000, "reconnect completed");
+                Assert.Equal(ConnectionStateType.Connected, unit.ConnectionState);
+                Assert.Equal(ConnectionStateType.Not_Connected, unit.Spotlight.ConnectionState);
+                unit.Close("test");
+                unit.Dispose();
+            }
+        }
+
         // Job 2: a custom unit, as a generic search answer makes it, has no devices yet; it is
         // saved to the device list and closed without them.
         [Fact]

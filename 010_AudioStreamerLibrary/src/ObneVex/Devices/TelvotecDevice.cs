@@ -2501,8 +2501,8 @@ namespace ObneVex.Devices
             {
                 // This loop only looks for the router and stops at it. If the router's power is
                 // on, the loop breaks and normal connection follows. If it is off, every other
-                // device is closed and marked powered off, progress jumps to 100 and the method
-                // returns. In that case the completed handler is never called from here.
+                // device is closed and marked powered off, the TELVOTEC takes the router's state,
+                // progress jumps to 100 and the method returns through the completed handler.
                 while (index < networkDeviceList.Count)
                 {
                     if (cancellationToken.IsCancellationRequested)
@@ -2529,7 +2529,11 @@ namespace ObneVex.Devices
                         success = true;
                         message = ": Router power state is off. Skipping connection to remaining network devices.";
                         Debugging.TRACE_EVENT(TraceEventType.Warning, (int)EventIDs.Warning, className + method + message);
+                        // The field is written directly, as a Connected state is held back until
+                        // startup completes; the completed handler below signals the change.
+                        connectionState = mikroTikRouterDevice.ConnectionState;
                         reportProgress(100, ConnectionState);
+                        backgroundWorkerConnect_RunWorkerCompleted(null, null);
                         return;
                     }
                 }
