@@ -43,6 +43,11 @@ int RmSetFreeCommandCallbackFunc(void *callback)
     return 0;
 }
 
+int RmSetFreeCommandDataCallbackFunc(void *callback)
+{
+    return 0;
+}
+
 int RmGetRadarSource(int index, void *source, int *rangeNo)
 {
     return 0;

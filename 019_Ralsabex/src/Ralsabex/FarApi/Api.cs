@@ -3550,6 +3550,7 @@ namespace Ralsabex.FarApi
 
                 RadarDllAccess.FreeDataCallbackFunc func14 = new RadarDllAccess.FreeDataCallbackFunc(Wrapper.Sensor.FreeCommandDataCallback);
                 _RadarFreeCommandDataCallbackHandle = GCHandle.Alloc(func14);
+                RadarDllAccess.RmSetFreeCommandDataCallbackFunc(func14);
             }
             if ((useFunction & RalsabexFunction.Etr) != 0)
             {
