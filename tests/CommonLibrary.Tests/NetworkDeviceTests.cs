@@ -50,5 +50,15 @@ namespace CommonLibrary.Tests
                 listener.Stop();
             }
         }
+
+        // Equal devices, at one address on different ports, hash alike, so a set finds one by the other.
+        [Fact]
+        public void DevicesEqualOnDifferentPortsAreFoundInASet()
+        {
+            NetworkDevice control = new NetworkDevice("127.0.0.1", 5000, NetworkProtocolType.TCP);
+            NetworkDevice stream = new NetworkDevice("127.0.0.1", 5001, NetworkProtocolType.TCP);
+            Assert.True(control.Equals(stream));
+            Assert.Contains(stream, new System.Collections.Generic.HashSet<NetworkDevice> { control });
+        }
     }
 }

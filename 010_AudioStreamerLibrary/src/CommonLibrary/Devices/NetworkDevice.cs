@@ -545,10 +545,9 @@ namespace CommonLibrary.Devices {
             String methodName = "::GetHashCode";
             Debugging.TRACE_EVENT(TraceEventType.Verbose, EventTypes.CreationDestruction, className + methodName);
 
-            // Hashes only by port while Equals compares address, MAC, description and name; two
-            // equal devices on the same end point still hash the same. Throws if RemoteEndPoint is
-            // null, for example after Dispose.
-            return (this.RemoteEndPoint.Port);
+            // Hashes by address, which Equals compares, so equal devices hash the same whatever
+            // their ports. With no end point, for example after Dispose, the address is empty.
+            return (this.RemoteIpAddress.GetHashCode());
 
         } // end: GetHashCode() 
         #endregion
