@@ -1078,7 +1078,7 @@ namespace AudioStreamerLibrary.AudioIo
             }
         }
 
-        private byte linear2ulaw(short pcm_val)	/* 2's complement (16-bit range) */
+        private byte linear2ulaw(int pcm_val)	/* 2's complement (16-bit range) */
         {
             const string methodName = "::linear2ulaw";
             Debugging.TRACE_EVENT(TraceEventType.Verbose,
@@ -1088,10 +1088,10 @@ namespace AudioStreamerLibrary.AudioIo
             byte mask;
 
             if (pcm_val < 0) {
-                // Negative samples are turned into a biased magnitude. Mask 0x7F clears the sign
-                // bit in the result, and mask 0xFF marks positive samples. Both masks also invert
-                // the remaining bits.
-                pcm_val = (short)(0x84 - pcm_val);
+                // Negative samples are turned into a biased magnitude, held in an int so that a
+                // full-scale sample does not wrap. Mask 0x7F clears the sign bit in the result,
+                // and mask 0xFF marks positive samples. Both masks also invert the remaining bits.
+                pcm_val = 0x84 - pcm_val;
                 mask = 0x7F;
             }
             else {
@@ -1101,8 +1101,8 @@ namespace AudioStreamerLibrary.AudioIo
 
             byte seg = search(pcm_val);
 
-            if (seg >= 8) // out of range
-                return (byte)(0x6F ^ mask);
+            if (seg >= 8) // out of range, return maximum value.
+                return (byte)(0x7F ^ mask);
             else {
                 // Output byte layout: segment in bits 4-6, four mantissa bits taken from just
                 // below the segment's leading bit. For example, 0 becomes 0x84, which is segment 0
@@ -1111,7 +1111,7 @@ namespace AudioStreamerLibrary.AudioIo
                 return (byte)(uval ^ mask);
             }
         }
-        private byte search(short val)
+        private byte search(int val)
         {
             const string methodName = "::search";
             Debugging.TRACE_EVENT(TraceEventType.Verbose,
