@@ -36,6 +36,37 @@ namespace CommonLibrary.Tests
             }
         }
 
+        // With no remote name set, each upload goes under its own local file name, so a second
+        // file does not overwrite the first.
+        [Fact]
+        public void UploadsWithoutRemoteNameKeepEachFilesOwnName()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "ftproot-" + Guid.NewGuid().ToString("N"));
+            string first = "first-" + Guid.NewGuid().ToString("N") + ".bin";
+            string second = "second-" + Guid.NewGuid().ToString("N") + ".bin";
+            Directory.CreateDirectory(root);
+            File.WriteAllText(first, "first image");
+            File.WriteAllText(second, "second image");
+            try
+            {
+                using (FtpServer.FtpServer server = new FtpServer.FtpServer(root, 0, "atc", "secret"))
+                {
+                    FtpUpLoader upLoader = new FtpUpLoader("127.0.0.1:" + server.Port, "/", "atc", "secret");
+                    upLoader.UpLoad(first);
+                    upLoader.UpLoad(second);
+
+                    Assert.Equal("first image", File.ReadAllText(Path.Combine(root, first)));
+                    Assert.Equal("second image", File.ReadAllText(Path.Combine(root, second)));
+                }
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+                File.Delete(first);
+                File.Delete(second);
+            }
+        }
+
         [Fact]
         public void UploadWithWrongPasswordThrows()
         {

@@ -186,12 +186,13 @@ namespace CommonLibrary
 			if (String.IsNullOrEmpty(this.LocalFilePath))
 				throw new ArgumentNullException("LocalFilePath is null");
 
-			// With no remote name set, the local file name after the last backslash is used.
-			// Example: "C:\data\fw.bin" gives "fw.bin".
-			if (String.IsNullOrEmpty(RemoteFileName))
-				RemoteFileName = LocalFilePath.Substring(LocalFilePath.LastIndexOf('\\') + 1);
+			// With no remote name set, the local file name after the last backslash is used for
+			// this upload alone. Example: "C:\data\fw.bin" gives "fw.bin".
+			String remoteFileName = RemoteFileName;
+			if (String.IsNullOrEmpty(remoteFileName))
+				remoteFileName = LocalFilePath.Substring(LocalFilePath.LastIndexOf('\\') + 1);
 
-			initializeRequest("ftp://" + RemoteIpAddress + RemoteDirectory + RemoteFileName);
+			initializeRequest("ftp://" + RemoteIpAddress + RemoteDirectory + remoteFileName);
 
 			// Specify the command to be executed.
 			Request.Method = WebRequestMethods.Ftp.UploadFile;
@@ -201,8 +202,9 @@ namespace CommonLibrary
 			State.LocalFilePath = LocalFilePath;
 
 			// The callbacks signal this event after success or failure; without it UpLoad would
-			// return before the transfer ended.
+			// return before the transfer ended. It is reset here, as an earlier upload left it set.
 			waitObject = State.OperationComplete;
+			waitObject.Reset();
 
 			// Obtain the request stream
 			Request.BeginGetRequestStream(new AsyncCallback(endGetStreamCallback), State);
@@ -226,8 +228,8 @@ namespace CommonLibrary
 			String OOPS = "::UpLoad";
 			Debugging.TRACE_EVENT(TraceEventType.Verbose, (int)Debugging.Cookie.CLASSCTOR, className + OOPS);
 
-			// Replaces LocalFilePath and then uses the current RemoteFileName, which is kept from
-			// any earlier upload.
+			// Replaces LocalFilePath and then uses RemoteFileName, or the local file name when
+			// none is set.
 			LocalFilePath = filePath;
 			UpLoad();
 		}
