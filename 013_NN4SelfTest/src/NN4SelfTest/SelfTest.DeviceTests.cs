@@ -635,19 +635,23 @@ namespace NN4SelfTest {
                 Marshal.FreeHGlobal(deviceName);
                 // The first four characters of the device path are a prefix and are cut off; the
                 // remainder must hold at least three '#'-separated parts, which map to the Enum
-                // key path under HKLM.
+                // key path under HKLM. A device without them, or without that key, is passed over.
                 devicename = devicename.Substring(4);
                 string[] pathParts = devicename.Split('#');
+                if (pathParts.Length < 3)
+                    return;
                 string enumKeyPath = @"System\CurrentControlSet\Enum\" + pathParts[0] + @"\" + pathParts[1] + @"\" + pathParts[2];
                 RegistryKey rk = Registry.LocalMachine.OpenSubKey(enumKeyPath);
+                if (rk == null)
+                    return;
                 string[] id = (string[])rk.GetValue("HardwareID");
                 // The value taken is the third '&'-separated part of the first HardwareID, after
-                // its first four characters are dropped; a path, key or ID with fewer parts throws
-                // here.
+                // its first four characters are dropped; an ID with fewer parts is passed over.
                 id[0] = id[0].Substring(4);
                 string[] idParts = id[0].Split('&');
 
-                TouchFarmVer = idParts[2];
+                if (idParts.Length > 2)
+                    TouchFarmVer = idParts[2];
             }
         }
 
